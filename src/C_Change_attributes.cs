@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using AL4;
 using AL4.GUI;
 using AL4.GUI.LowLevel;
-using D_Global;
 using EvviTor;
 
 
@@ -1848,37 +1847,37 @@ public static void Do_init_fields_simple(C_Change_attributes Result)
   {
     Result.F_Alias = "";
     Result.F_Handle = 0;
-    Result.F_in_construct = F_false;
+    Result.F_in_construct = false;
     Result.F_local_window_handle = 0;
     Result.F_local_caption = "";
-    Result.F_No_frame = F_false;
-    Result.F_No_borders = F_false;
-    Result.F_Custom_colors = F_false;
+    Result.F_No_frame = false;
+    Result.F_No_borders = false;
+    Result.F_Custom_colors = false;
     Result.F_Custom_foreground = 0;
     Result.F_Custom_background = 0;
     Result.F_want_width = 0.0;
     Result.F_want_height = 0.0;
     Result.F_min_w = 0.0;
     Result.F_min_h = 0.0;
-    Result.F_local_form_visible = F_false;
+    Result.F_local_form_visible = false;
     Result.F_reason_closing = 0;
-    Result.F_Do_not_close = F_false;
-    Result.F_is_closed = F_false;
-    Result.F_Closed = F_false;
+    Result.F_Do_not_close = false;
+    Result.F_is_closed = false;
+    Result.F_Closed = false;
     Result.F_menu_alias = "";
-    Result.F_tracking_menu_sel = F_false;
+    Result.F_tracking_menu_sel = false;
     Result.F_Current_column = "";
     Result.F_r_vertical_wheel = 0.0;
     Result.F_count_sel_change = 0;
-    Result.F_any_change_handling = F_false;
+    Result.F_any_change_handling = false;
     Result.F_level_event = 0;
     Result.F_level_inc_on_event_kind = 0;
-    Result.F_need_any_change = F_false;
+    Result.F_need_any_change = false;
     Result.F_suspended_count = 0;
-    Result.F_any_change_while_suspended = F_false;
-    Result.F_adjust_horizontal_controls = F_false;
+    Result.F_any_change_while_suspended = false;
+    Result.F_adjust_horizontal_controls = false;
     // A new dialog allows stopping a long operation unless something clears this flag later.
-    Result.F_Can_stop_long_operation = F_true;
+    Result.F_Can_stop_long_operation = true;
     // Zero means no long operation is running when the dialog starts.
     Result.F_In_long_operation = 0;
     // This pattern string is copied into every new dialog. Its length and letters must stay as
@@ -1886,22 +1885,22 @@ public static void Do_init_fields_simple(C_Change_attributes Result)
     Result.F_how_to_handle = "kiiqiqqqqqssssskkkqkkiiiqqk";
     Result.F_Current_event = 0;
     Result.F_Alias_current_event = "";
-    Result.F_loaded_bounds = F_false;
+    Result.F_loaded_bounds = false;
     Result.F_local_form_state = 0;
     Result.F_in_process_count = 0;
-    Result.F_Ready = F_false;
+    Result.F_Ready = false;
     Result.F_Answer = "";
     Result.F_total_adj = 0;
     Result.F_anchoring = 0;
     // The application name and centring are on by default, unlike the other flags in this method,
     // which start false.
-    Result.F_Ask_app_name = F_true;
+    Result.F_Ask_app_name = true;
     Result.F_Ask_caption = "";
-    Result.F_Center = F_true;
+    Result.F_Center = true;
     Result.F_Hint = "";
     // The dialog starts idle. The cancel button and progress handling can check this flag before
     // acting.
-    Result.F_in_progress = F_false;
+    Result.F_in_progress = false;
   }
 /// <summary>
 /// Every object-valued field points at its class's shared None hard link, and every array starts
@@ -2005,10 +2004,10 @@ public static Ref_obj  New_owned(Ref_obj owner)
   }
 public static void  init_class_C_Change_attributes()
   {
-   // The check on F_true always passes, so both placeholder objects are always built. This must
+   // The check always passes, so both placeholder objects are always built. This must
    // run before any New call, because Do_init_fields_not_simple reads other classes' NoneObj hard
    // links.
-   if(  F_true )
+   if(  true )
      {
       // New_nofields skips both field initialisers. Every Ref_obj, array and string field of the
       // None and dummy instances stays at its language default until something assigns it.
@@ -2016,7 +2015,7 @@ public static void  init_class_C_Change_attributes()
       // A hard link count of -1 marks this instance as the shared None object. It must stay apart
       // from the counts 0 and 2 that New and New_nofields pass when they build the link.
       NoneObj_C_Change_attributes.hard_link.Count = -1;
-      NoneObj_C_Change_attributes.Is_NONE_object = F_true;
+      NoneObj_C_Change_attributes.Is_NONE_object = true;
       DummyObj_C_Change_attributes = (C_Change_attributes)New_nofields().Obj;
       // Writes made through the None object's Write property land on the dummy instance. The
       // shared None object's own fields therefore keep what New_nofields left them, and callers

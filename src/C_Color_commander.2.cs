@@ -8,71 +8,8 @@ namespace EvviTor
     /// so the common slots must stay in these switches. A slot belongs to exactly one value kind,
     /// and a slot handled by the wrong method is rejected.
     /// </summary>
-    public class C_Color_commander : C_Form_common 
+    public partial class C_Color_commander : C_Form_common 
     {
-        public long F_Max_size_image_to_preview;
-        public bool F_Dark;
-        public bool F_Grayscale_fore,F_Grayscale_back;
-        public bool F_Store_time_used;
-        public long F_Highlight_percents;
-        public bool F_Ignore_1st_sq;
-        public bool F_Use_hierog;
-        public double F_Scale;
-        public long F_is_linux,F_is_android,F_is_windows,F_is_vcl,F_is_sharp;
-        public long F_Previous_tab;
-        public long F_Was_prev;
-        public bool F_selecting_by_splitted;
-        public bool F_Preview_texts;
-        public bool F_Preview_images;
-        public bool F_Preview_sounds;
-        public bool F_Preview_videos;
-        public bool F_Preview_archives;
-        public bool F_Preview_descript_ion;
-        public bool F_Preview_dir;
-        public long F_hint_skip;
-        public bool F_hint_scroll;
-        public long F_Color_short_m;
-        public long F_Seconds_fire;
-        public bool F_Store_fire;
-        public bool F_scale_applied;
-        public bool F_Menu_active,F_executing_menu_item;
-        public bool F_Show_hidden,F_Show_system;
-        public byte F_Default_sort_order;
-        public bool F_Default_sort_desc;
-        public bool F_want_restore_bounds;
-        public bool F_circle_tabs;
-        public bool F_Highlighted_filters;
-        public bool F_columns_restored;
-        public bool F_loading_session;
-        public double F_Delete_progress_width;
-        public double F_Copy_progress_width;
-        public double F_Move_progress_width;
-        public bool F_Skip_temp;
-        public bool F_updating_addr,F_updating_2;
-        public bool F_address_changing;
-        public long F_Highlight_dir;
-        public bool F_Bold_dir,F_All_bold;
-        public bool F_need_save_bounds;
-        public bool F_need_any_change1;
-        public double F_Total_size_preview;
-        public double F_time_descr;
-        public bool F_Ignore_descript_ion;
-        public double F_Frame_process;
-        public bool F_Translations_loaded;
-        public double F_Current_volume;
-        public bool F_Auto_advance,F_Random_order;
-        public bool F_Filters_multiline;
-        public string F_Handle_unfinished_torrent_files;
-        public string F_Current_lang;
-        public string F_Short_message;
-        public string F_item_menu;
-        public string F_Session_ID;
-        public string F_Session_name;
-        public string F_Dir_ext;
-        public string F_Font_files;
-        public string F_path_description;
-        public string F_Audio_file;
-        public string F_Temp_audio_file;
 
         /// <summary>
         /// Index_in_array is not used by any slot in this class, so every value is read as a single

@@ -2,16 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using AL4;
-using static St_geometry;
-using static St_chars;
-using static St_form;
-using static Keys_enums;
-using static C_Date_time;
 using static AL4.St_highest;
-using static St_INI;
-using static St_file_system;
-using static St_demo;
-using static C_Geometry;
 
 namespace EvviTor {
 /// <summary>

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Text;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
-using TESTprogram;
-using TESTprogram.Properties;
 
 namespace EvviTor
 {
@@ -184,7 +182,7 @@ try{
 try{
 #endif
             { // { scope for object variables
-                AL4_object.Object_assign_hard(ref B, C_Bitmap.M_New_bitmap(1, 1, (long)(colors_t.color_black)).Obj);
+                AL4_object.Object_assign_hard(ref B, C_Bitmap.M_New_bitmap(1, 1, (long)(C_Canvas.ST_BLACK)).Obj);
                 B.Ref_dec_hard();//free object variables
                 if (C_AL4_drawing.M_Get_pcx_from_stream(X_S, ((C_Bitmap)B.Obj).F_Handle))
                 {

@@ -2463,11 +2463,11 @@ Result.F_shown_ok=false;}
 /// null. Code can therefore read any field of a fresh dialog before its controls are created.
 /// </summary>
 public static new void Do_init_fields_not_simple(C_Preview_config Result)
-  {Result.F_Child=new DynAObjHard(NoneObj_C_Control.hard_link);
+  {Result.F_Child=new DynAObjHard(C_Control.NoneObj_C_Control.hard_link);
 Result.F_Screen_=C_Screen.NoneObj_C_Screen.hard_link;
 Result.F_local_form_bounds=C_Geometry.St_rect.New();
 Result.F_local_monitors=new DynAObjHard(C_Geometry.St_rect.NoneObj_St_rect.hard_link);
-Result.F_sender_=NoneObj_C_Control.hard_link;
+Result.F_sender_=C_Control.NoneObj_C_Control.hard_link;
 Result.F_current_modal_dialog_=NoneObj_C_Form.hard_link;
 Result.F_columns=new DynAInt();
 Result.F_aliases=new DynAStr();
@@ -2475,17 +2475,17 @@ Result.F_aligns=new DynABool();
 Result.F_Default_button=C_Button.NoneObj_C_Button.hard_link;
 Result.F_Cancel_button=C_Button.NoneObj_C_Button.hard_link;
 Result.F_Key=C_Form.St_key_info.New();
-Result.F_grayable=new DynAObjHard(NoneObj_C_Control.hard_link);
-Result.F_can_hide=new DynAObjHard(NoneObj_C_Control.hard_link);
-Result.F_stack_senders=new DynAObjHard(NoneObj_C_Control.hard_link);
+Result.F_grayable=new DynAObjHard(C_Control.NoneObj_C_Control.hard_link);
+Result.F_can_hide=new DynAObjHard(C_Control.NoneObj_C_Control.hard_link);
+Result.F_stack_senders=new DynAObjHard(C_Control.NoneObj_C_Control.hard_link);
 Result.F_stack_kinds=new DynAByte();
 Result.F_queue_events=new DynAObjHard(C_Form.St_event_q.NoneObj_St_event_q.hard_link);
 Result.F_handling_events=new DynAObjHard(C_Form.St_event_q.NoneObj_St_event_q.hard_link);
 Result.F_parent_form_=NoneObj_C_Form.hard_link;
-Result.F_last_c=NoneObj_C_Control.hard_link;
+Result.F_last_c=C_Control.NoneObj_C_Control.hard_link;
 Result.F_Ask_size=C_Geometry.St_point.New();
-Result.F_on_wh=NoneObj_C_Control.hard_link;
-Result.F_reactivate=NoneObj_C_Control.hard_link;
+Result.F_on_wh=C_Control.NoneObj_C_Control.hard_link;
+Result.F_reactivate=C_Control.NoneObj_C_Control.hard_link;
 Result.F_timer_reactivate=C_Timer.NoneObj_C_Timer.hard_link;
 // The checkboxes and buttons only point at NONE placeholders at this stage. Until the real
 // controls are assigned, reads come from placeholders, and through the NONE write path writes land

@@ -455,6 +455,7 @@ namespace EvviTor
 
        // Names of enumerated type constants.
        public static String[] Names_E_sort_order = new String[] {"'BY_NAME'","'BY_EXT'","'BY_SIZE'","'BY_DATE'","'BY_DESCR'"}; // Array
+       public enum E_sort_order { SORT_BY_NAME, SORT_BY_EXT, SORT_BY_SIZE, SORT_BY_DATE, SORT_BY_DESCR }
 
        /// <summary>
        /// Static and so shared by all instances; RTTI_object_info_field reports its Count for

@@ -144,7 +144,7 @@ namespace EvviTor
 		    	// means "no detail slot yet".
 		    	if(AL4.AL4_system.Is_none(THIS.hard_link.Obj.F_Cat) == true)
 		    	{
-		        	AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Cat, /*C_List_str*/ C_List_str.New().Obj);
+		        	AL4.AL4_object.Object_assign_hard(ref ((C_Scan_cat)THIS.hard_link.Obj.write).F_Cat, /*C_List_str*/ C_List_str.New().Obj);
 
 		        	// Insert ".."
 		        	AL4.AL4_object.Object_assign_hard(ref Default_file, /*C_File_path.St_file_detail*/ C_File_path.St_file_detail.New().Obj); //ISR_ignore

@@ -22,7 +22,6 @@ using static AL4.Utilities_1;
 using static AL4.DMem;
 using static AL4.MakeC_libC;
 using static AL4.Utilities_b;
-using MC;
 
 namespace EvviTor
 {

@@ -6,9 +6,8 @@ using AL4;
 
 namespace EvviTor
 {
-	public class Methods_C_Directory : Methods_C_Prototype
+	public partial class Methods_C_Directory : Methods_C_Prototype
 	{
-		public C_Directory THIS {get; }
 		public virtual void M_apply_wanted()
 		{
 			List<ArrayAny> a = ArrayAny.allocate_list_temps();
@@ -266,7 +265,7 @@ namespace EvviTor
 				THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Set_top_line(AL4_system.Safe_rest(X_Value,THIS.Do.M_Lines_p()));
 				THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Set_current_line(AL4_system.Safe_rest(X_Value,THIS.Do.M_Lines_p()));
 				THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Invalidate_all();
-				AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Time_set_top,C_Date_time.M_Now().Obj);
+				AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_Time_set_top,C_Date_time.M_Now().Obj);
 				THIS.hard_link.Obj.F_Time_set_top.Ref_dec_hard();
 			}
 			finally
@@ -279,7 +278,7 @@ namespace EvviTor
 			THIS.hard_link.Obj.write.F_want_select = X_What;
 			// The time of the request is stamped so that M_apply_wanted can give up retrying after
 			// 3000 ms.
-			AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Time_wanted,C_Date_time.M_Now().Obj);
+			AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_Time_wanted,C_Date_time.M_Now().Obj);
 			THIS.hard_link.Obj.F_Time_wanted.Ref_dec_hard();
 		}
 		public virtual void M_Want_show_sel()

@@ -332,8 +332,8 @@ v_L="";
 for(int i=0, stop1=X_V.Count-1; i<=stop1; i++)
 {v_L=X_V.get_str(i);
 v_A=v_A+v_L+'\r'+'\n';}
-// Cuts Length-1-2 characters, here 6-3=3, giving "a\r", so the last item is cut as well as the
-// final separator. With an empty array the length is -3.
+// Ends at index Length-1-2 inclusive, here 3, giving "a\r\nb": only the final separator is cut.
+// An empty array gives "".
 THIS.Do.M_Set_items(AL4_system.Substring(v_A, 0, v_A.Length-1-(""+'\r'+'\n').Length));}
 /// <summary>
 /// How many visible items

@@ -78,10 +78,10 @@ namespace EvviTor
               // X_Cat empty.
               string[] dlist = System.IO.Directory.GetDirectories(z_dir);
               string[] flist = System.IO.Directory.GetFiles(z_dir, "*.*", System.IO.SearchOption.TopDirectoryOnly);
-              // Folders come first and end in a backslash, which tells them apart from files
-              // downstream.
+              // Folders come first and end in the path separator, which tells them apart from
+              // files downstream.
               foreach (string x in dlist)
-                  X_Cat.Add(System.IO.Path.GetFileName(x) + "\\");
+                  X_Cat.Add(System.IO.Path.GetFileName(x) + C_String_functions.M_Path_sep());
               foreach (string x in flist)
                   X_Cat.Add(System.IO.Path.GetFileName(x));
           }

@@ -4,9 +4,8 @@ using AL4;
 
 namespace EvviTor
 {
-public class Methods_C_Directory : Methods_C_Prototype
+public partial class Methods_C_Directory : Methods_C_Prototype
 {
-public C_Directory THIS{ get{ return (C_Directory) hard_link.Obj;}}
 
 public virtual void M_delete_selected( string X_Command) {
 List<ArrayAny> tmp=ArrayAny.allocate_list_temps();try{
@@ -41,9 +40,9 @@ k = C_Sorting.M_Max1(k,j);
 i = C_Sorting.M_Min1(i,j);
 }
 if(AL4_system.Is_none((THIS).F_Main_.Obj.F_Delete_progress))
-{AL4_object.Object_assign_hard(ref (THIS).F_Main_.Obj.write.F_Delete_progress,C_Delete.New().Obj);
-AL4_object.Object_assign_weak(ref (THIS).F_Main_.Obj.F_Delete_progress.Obj.write.F_Screen_,(THIS).F_Main_.Obj.F_Screen_.Obj);
-AL4_object.Object_assign_weak(ref (THIS).F_Main_.Obj.F_Delete_progress.Obj.write.F_Main_,(THIS).F_Main_.Obj);
+{AL4_object.Object_assign_hard(ref ((C_Color_commander)(THIS).F_Main_.Obj.write).F_Delete_progress,C_Delete.New().Obj);
+AL4_object.Object_assign_weak(ref ((C_Delete)(THIS).F_Main_.Obj.F_Delete_progress.Obj.write).F_Screen_,(THIS).F_Main_.Obj.F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Delete)(THIS).F_Main_.Obj.F_Delete_progress.Obj.write).F_Main_,(THIS).F_Main_.Obj);
 (THIS).F_Main_.Obj.F_Delete_progress.Obj.Do.CONSTRUCT();}
 AL4_object.Object_assign_hard(ref bounds_screen,(THIS).F_Main_.Obj.F_Delete_progress.Obj.Do.M_Bounds().Obj);bounds_screen.Ref_dec_hard();
 AL4_object.Object_assign_hard(ref bounds,THIS.Do.M_calc_progress_bounds(bounds_screen,60).Obj);bounds.Ref_dec_hard();
@@ -125,9 +124,9 @@ switch(cmd_case)
 {
 case 0:
 if(AL4_system.Is_none((THIS).F_Main_.Obj.F_Dialog_del_by_age))
-{AL4_object.Object_assign_hard(ref (THIS).F_Main_.Obj.write.F_Dialog_del_by_age,C_Select_age.New().Obj);
-AL4_object.Object_assign_weak(ref (THIS).F_Main_.Obj.F_Dialog_del_by_age.Obj.write.F_Screen_,(THIS).F_Main_.Obj.F_Screen_.Obj);
-AL4_object.Object_assign_weak(ref (THIS).F_Main_.Obj.F_Dialog_del_by_age.Obj.write.F_Main_,(THIS).F_Main_.Obj);
+{AL4_object.Object_assign_hard(ref ((C_Color_commander)(THIS).F_Main_.Obj.write).F_Dialog_del_by_age,C_Select_age.New().Obj);
+AL4_object.Object_assign_weak(ref ((C_Select_age)(THIS).F_Main_.Obj.F_Dialog_del_by_age.Obj.write).F_Screen_,(THIS).F_Main_.Obj.F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Select_age)(THIS).F_Main_.Obj.F_Dialog_del_by_age.Obj.write).F_Main_,(THIS).F_Main_.Obj);
 (THIS).F_Main_.Obj.F_Dialog_del_by_age.Obj.Do.CONSTRUCT();}
 int sel_count3, sel_pos3;for(sel_count3 = (THIS).F_Selected.Count,sel_pos3 = 0;sel_pos3 < sel_count3;sel_pos3++){
 ki = (long)((THIS).F_Selected.get_int(sel_pos3));
@@ -138,8 +137,8 @@ ki = (long)((THIS).F_Selected.get_int(sel_pos3));
 return ;
 case 1:
 any_dialog=true;
-ask=AL4_system.Localize_str[95+First_localize_item_C_Directory];
-ask=ask+C_String_functions.M_if((nice.Count>1),AL4_system.Localize_str[96+First_localize_item_C_Directory])+" ("+AL4_system.Str(nice.Count)+") "+AL4_system.Localize_str[97+First_localize_item_C_Directory]+".";
+ask=AL4_system.Localize_str[95+C_Directory.First_localize_item_C_Directory];
+ask=ask+C_String_functions.M_if((nice.Count>1),AL4_system.Localize_str[96+C_Directory.First_localize_item_C_Directory])+" ("+AL4_system.Str(nice.Count)+") "+AL4_system.Localize_str[97+C_Directory.First_localize_item_C_Directory]+".";
 break;
 case 2:
 wipe=true;
@@ -161,21 +160,21 @@ break;
 if((proceed)&&(!(perm_del_no_ask))&&(!(("UNFINISHED").Equals(X_Command))))
 {if(nice.Count==1)
 {if(C_String_functions.M_Ending(nice.get_str(0),C_String_functions.M_Path_sep()))
-{ask=AL4_system.Localize_str[98+First_localize_item_C_Directory]+" "+nice.get_str(0);}
+{ask=AL4_system.Localize_str[98+C_Directory.First_localize_item_C_Directory]+" "+nice.get_str(0);}
 else
-{ask=AL4_system.Localize_str[99+First_localize_item_C_Directory]+" "+nice.get_str(0);}
+{ask=AL4_system.Localize_str[99+C_Directory.First_localize_item_C_Directory]+" "+nice.get_str(0);}
 }
 else
-{ask=ask+AL4_system.Localize_str[100+First_localize_item_C_Directory]+" "+AL4_system.Str(nice.Count)+" "+AL4_system.Localize_str[101+First_localize_item_C_Directory];}
+{ask=ask+AL4_system.Localize_str[100+C_Directory.First_localize_item_C_Directory]+" "+AL4_system.Str(nice.Count)+" "+AL4_system.Localize_str[101+C_Directory.First_localize_item_C_Directory];}
 ask=ask+" ";
 if(wipe)
 {ask=ask+("will be WIPED and deleted PERMANENTLY."+'\r'+'\n'+'\r'+'\n');
 ask=ask+("(WARNING: Wiping does not garantee that files could not "+'\r'+'\n'+"be restored using some special equipment!)"+'\r'+'\n'+'\r'+'\n');}
 else
-{ask=ask+AL4_system.Localize_str[102+First_localize_item_C_Directory];}
+{ask=ask+AL4_system.Localize_str[102+C_Directory.First_localize_item_C_Directory];}
 }
 if((proceed)||(any_dialog))
-{if((!(perm_del_no_ask))&&(!(("").Equals(ask)))&&(!(((C_Color_commander)((THIS).F_Main_.Obj)).Do.M_Ask_yes_no(ask+" "+AL4_system.Localize_str[103+First_localize_item_C_Directory]))))
+{if((!(perm_del_no_ask))&&(!(("").Equals(ask)))&&(!(((C_Color_commander)((THIS).F_Main_.Obj)).Do.M_Ask_yes_no(ask+" "+AL4_system.Localize_str[103+C_Directory.First_localize_item_C_Directory]))))
 {return ;}
 }
 (THIS).F_Main_.Obj.F_Delete_progress.Obj.Do.M_Add(C_String_functions.M_Trailing_slash((THIS).F_Path),FixAStr.new_FixAStr(tmp,nice,0,nice.Count-1),C_Directory.M_or_space_char(""+C_String_functions.M_if(any_dialog,"-")+C_String_functions.M_if(wipe,"#")+C_String_functions.M_if(C_String_functions.M_Starting(X_Command,"PERM"),"*")+C_String_functions.M_if(("UNFINISHED").Equals(X_Command),"@")+C_String_functions.M_if(("EMPTY").Equals(X_Command),"?")));
@@ -225,9 +224,9 @@ bool resu = false;
 string temp = "";
 try{
 if(AL4_system.Is_none((THIS).F_Main_.Obj.F_Select_target))
-{AL4_object.Object_assign_hard(ref (THIS).F_Main_.Obj.write.F_Select_target,C_Target.New().Obj);
-AL4_object.Object_assign_weak(ref (THIS).F_Main_.Obj.F_Select_target.Obj.write.F_Screen_,(THIS).F_Main_.Obj.F_Screen_.Obj);
-AL4_object.Object_assign_weak(ref (THIS).F_Main_.Obj.F_Select_target.Obj.write.F_Main_,(THIS).F_Main_.Obj);
+{AL4_object.Object_assign_hard(ref ((C_Color_commander)(THIS).F_Main_.Obj.write).F_Select_target,C_Target.New().Obj);
+AL4_object.Object_assign_weak(ref ((C_Target)(THIS).F_Main_.Obj.F_Select_target.Obj.write).F_Screen_,(THIS).F_Main_.Obj.F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Target)(THIS).F_Main_.Obj.F_Select_target.Obj.write).F_Main_,(THIS).F_Main_.Obj);
 (THIS).F_Main_.Obj.F_Select_target.Obj.Do.CONSTRUCT();}
 (THIS).F_Main_.Obj.F_Select_target.Obj.write.F_Operation=X_Op;
 if(("OK").Equals(((C_Target)((THIS).F_Main_.Obj.F_Select_target.Obj)).Do.M_Show_modal(THIS.F_Main_)))
@@ -252,9 +251,9 @@ var bounds_c = C_Geometry.St_rect.New();
 try
 {
 if(AL4_system.Is_none((THIS).F_Main_.Obj.F_Copy_progress))
-{AL4_object.Object_assign_hard(ref (THIS).F_Main_.Obj.write.F_Copy_progress,C_Copy_move.New().Obj);
-AL4_object.Object_assign_weak(ref (THIS).F_Main_.Obj.F_Copy_progress.Obj.write.F_Screen_,(THIS).F_Main_.Obj.F_Screen_.Obj);
-AL4_object.Object_assign_weak(ref (THIS).F_Main_.Obj.F_Copy_progress.Obj.write.F_Main_,(THIS).F_Main_.Obj);
+{AL4_object.Object_assign_hard(ref ((C_Color_commander)(THIS).F_Main_.Obj.write).F_Copy_progress,C_Copy_move.New().Obj);
+AL4_object.Object_assign_weak(ref ((C_Copy_move)(THIS).F_Main_.Obj.F_Copy_progress.Obj.write).F_Screen_,(THIS).F_Main_.Obj.F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Copy_move)(THIS).F_Main_.Obj.F_Copy_progress.Obj.write).F_Main_,(THIS).F_Main_.Obj);
 (THIS).F_Main_.Obj.F_Copy_progress.Obj.write.F_Operation="COPY";
 (THIS).F_Main_.Obj.F_Copy_progress.Obj.Do.CONSTRUCT();}
 (THIS).F_Main_.Obj.F_Copy_progress.Obj.write.F_Skip_temp_files=(THIS).F_Main_.Obj.F_Skip_temp;

@@ -8,9 +8,8 @@ namespace EvviTor
   /// Per-window behaviour for the two-pane browser; every member reaches its state through
   /// THIS.hard_link, so fields written here are the window's own.
   /// </summary>
-  public class Methods_C_Color_commander : Methods_C_Form_common
+  public partial class Methods_C_Color_commander : Methods_C_Form_common
   {
-    public C_Color_commander THIS { get; }
     public virtual void M_Set_colors_by_session(AL4.Ref_obj X_F, long X_Mix_color) {
       if (!"".Equals(((C_Color_commander) THIS.hard_link.Obj).F_Session_name))
       {

@@ -7,9 +7,8 @@ using st_tim = AL4.Ref_obj;     //St_date_time
 
 namespace EvviTor
 {
-    public class Methods_C_Color_commander:Methods_C_Form_common
+    public partial class Methods_C_Color_commander:Methods_C_Form_common
     {
-        public C_Color_commander THIS { get { return (C_Color_commander)hard_link.Obj; } }
         /// <summary>
         /// Moves one step forward in the current tab's history. The newest forward entry is opened
         /// as a new computer view or directory, and that entry is dropped from the new object's

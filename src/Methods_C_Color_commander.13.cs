@@ -4,9 +4,8 @@ using System.Collections.Generic;
 
 namespace EvviTor
 {
-public class Methods_C_Color_commander : Methods_C_Form_common
+public partial class Methods_C_Color_commander : Methods_C_Form_common
 {
-public new C_Color_commander THIS { get { return (C_Color_commander)base.THIS; } }
 
 /// <summary>
 /// Shared guard against runaway recursion. The counter goes up before work and always comes down in

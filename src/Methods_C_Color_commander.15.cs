@@ -1,15 +1,12 @@
 using System;
 //---------------------------------------------------------------------------
 using AL4;
-using AL4_Win;
-using AL4_SQL;
 //---------------------------------------------------------------------------
 
 namespace EvviTor
 {
-    public class Methods_C_Color_commander : Methods_C_Form_common
+    public partial class Methods_C_Color_commander : Methods_C_Form_common
     {
-        public C_Color_commander THIS { get; }
 
         public virtual byte M_do_key_down()
         {
@@ -495,7 +492,7 @@ namespace EvviTor
 				{
 			        // The parent path is taken after stripping any trailing separator, and gets
 			        // one added back, e.g. "/a/b/" gives "/a/".
-			        new_path = C_File_path.M_Extract_path(X_Path.Ref_C_String().M_Remove_ending(X_Path.Ref_C_String().M_Path_sep())).Ref_C_String().M_Trailing_slash();
+			        new_path = C_String_functions.M_Trailing_slash(C_File_path.M_Extract_path(C_String_functions.M_Remove_ending(X_Path, C_String_functions.M_Path_sep())));
 
 				    for (i = 0; i <= THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.F_Data_.Count - 1; i++)
 				        {

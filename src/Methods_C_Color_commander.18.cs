@@ -4,15 +4,8 @@ using System.Windows.Forms;
 
 namespace EvviTor
 {
-	public class Methods_C_Color_commander: Methods_C_Form_common
+	public partial class Methods_C_Color_commander: Methods_C_Form_common
 	{
-		public C_Color_commander THIS
-		{
-			get
-			{
-				return(C_Color_commander)base.THIS;
-			}
-		}
 		  public virtual void M_do_address_change(bool X_force_jump)
 		  {
 		    string v_path_dir="";
@@ -37,8 +30,8 @@ namespace EvviTor
 		        return;
 		      }
 		      if(AL4_system.Is_none(THIS.hard_link.Obj.F_Main_cache_dir)){
-		        AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Main_cache_dir,C_Cached_dir.New().Obj);
-		        AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_Main_cache_dir.Obj.write.F_Main_,THIS.hard_link.Obj);
+		        AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.write).F_Main_cache_dir,C_Cached_dir.New().Obj);
+		        AL4_object.Object_assign_weak(ref ((C_Cached_dir)THIS.hard_link.Obj.F_Main_cache_dir.Obj.write).F_Main_,THIS.hard_link.Obj);
 		      }
 		      if(C_String_functions.M_Starting(v_addr, C_String_functions.M_Path_sep()) && THIS.hard_link.Obj.F_Main_cache_dir.Obj.Do.M_Is_root_network_addr(v_addr) && C_File_path.M_Directory_exists(v_addr)){
 		        AL4_object.Object_assign_hard(ref v_dir, C_Directory.M_New_dir(THIS.hard_link,v_addr).Obj);
@@ -393,9 +386,9 @@ namespace EvviTor
 		      }
 		    }
 		    else{
-		      AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Find,C_Find.New().Obj);
-		      AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_Find.Obj.write.F_Main_ , THIS.hard_link.Obj);
-		      AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_Find.Obj.write.F_Screen_,THIS.hard_link.Obj.F_Screen_.Obj);
+		      AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.write).F_Find,C_Find.New().Obj);
+		      AL4_object.Object_assign_weak(ref ((C_Find)THIS.hard_link.Obj.F_Find.Obj.write).F_Main_, THIS.hard_link.Obj);
+		      AL4_object.Object_assign_weak(ref ((C_Find)THIS.hard_link.Obj.F_Find.Obj.write).F_Screen_,THIS.hard_link.Obj.F_Screen_.Obj);
 		      THIS.hard_link.Obj.F_Find.Obj.Do.CONSTRUCT();
 		      THIS.hard_link.Obj.F_Find.Obj.Do.M_Set_size(THIS.Do.M_Width(),400,0);
 		    }

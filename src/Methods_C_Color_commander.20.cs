@@ -7,11 +7,10 @@ namespace EvviTor
 {
     /////////////////////////////////////////////////////////////////////////
 
-    public class Methods_C_Color_commander: Methods_C_Form_common
+    public partial class Methods_C_Color_commander: Methods_C_Form_common
     {
         ///////////////////////////////////////////////////
 
-        public C_Color_commander THIS { get; }
 
         ///////////////////////////////////////////////////
 

@@ -1,9 +1,7 @@
 namespace EvviTor {
    using static AL4.AL4_;
-   using static EvviTor.EvviTor_;
    using System.Windows.Forms;
-   public class Methods_C_Color_commander : Methods_C_Form_common {
-      public C_Color_commander THIS {get;}
+   public partial class Methods_C_Color_commander : Methods_C_Form_common {
 
       /// <summary>
       /// Releases everything the main window holds, then hands over to the shared form teardown.

@@ -9,19 +9,8 @@ namespace EvviTor
 	/// <summary>
 	/// The virtual methods class for the C_Color_commander class.
 	/// </summary>
-	public class Methods_C_Color_commander : Methods_C_Form_common
+	public partial class Methods_C_Color_commander : Methods_C_Form_common
 	{
-		/// <summary>
-		/// Gets the value of the THIS member variable in the most specialized class.
-		/// </summary>
-		/// <value> The value of the THIS member variable. </value>
-		public C_Color_commander THIS
-		{
-			get
-			{
-				return ((C_Color_commander)this.hard_link.Obj);
-			}
-		}
 
 		/// <summary>
 		/// Called on changing selection. Sender is in Object.Do.M_Sender_alias().

@@ -1,5 +1,4 @@
 using System;
-using CsToAL4_cs;
 using AL4;
 using static AL4.AL4_system;
 using static AL4.AL4_object;
@@ -8,10 +7,9 @@ using Object = AL4.Object_class;
 
 namespace EvviTor
 {
-public class Methods_C_Color_commander: Methods_C_Form_common
+public partial class Methods_C_Color_commander: Methods_C_Form_common
 {
 
-public C_Color_commander THIS { get { return (C_Color_commander)THIS_object; } }
 
        // Methods
 public override void M_mouse_down()
@@ -45,9 +43,9 @@ Ref_obj X22 = C_Geometry.St_rect.New();
 Ref_obj X23 = C_Geometry.St_point.New();
 try{
 try{
-{ Object_assign_hard( ref THIS.hard_link.Obj.write . F_Time_down_mouse,  C_Date_time.M_Now ().Obj ); }
+{ Object_assign_hard( ref ((C_Color_commander)THIS.hard_link.Obj.write).F_Time_down_mouse,  C_Date_time.M_Now ().Obj ); }
 THIS.hard_link.Obj . F_Time_down_mouse .Ref_dec_hard();
-{ Object_assign_hard( ref THIS.hard_link.Obj.write . F_down_pos,  THIS.Do.M_mouse ().Obj ); }
+{ Object_assign_hard( ref ((C_Color_commander)THIS.hard_link.Obj.write).F_down_pos,  THIS.Do.M_mouse ().Obj ); }
 THIS.hard_link.Obj . F_down_pos .Ref_dec_hard();
 { Object_assign_hard( ref X1,  THIS.hard_link.Obj.F_Tabs.Obj.Do.M_Bounds ().Obj ); }
 X1 .Ref_dec_hard();
@@ -89,9 +87,9 @@ if ( THIS.hard_link.Obj.F_Last_active.Obj != THIS.Do.M_Current_proto().Obj )
 // back and forth keeps the two distinct.
 if ( THIS.hard_link.Obj.F_Prev_active.Obj != THIS.hard_link.Obj.F_Last_active.Obj )
 {
-{ Object_assign_hard( ref THIS.hard_link.Obj.write . F_Prev_active,  THIS.hard_link.Obj.F_Last_active.Obj ); }
+{ Object_assign_hard( ref ((C_Color_commander)THIS.hard_link.Obj.write).F_Prev_active,  THIS.hard_link.Obj.F_Last_active.Obj ); }
 }
-{ Object_assign_hard( ref THIS.hard_link.Obj.write . F_Last_active,  THIS.Do.M_Current_proto().Obj ); }
+{ Object_assign_hard( ref ((C_Color_commander)THIS.hard_link.Obj.write).F_Last_active,  THIS.Do.M_Current_proto().Obj ); }
 THIS.hard_link.Obj . F_Last_active .Ref_dec_hard();
 }
 { Object_assign_hard( ref X13,  THIS.hard_link.Obj.F_Editor_2.Obj.Do.M_Bounds ().Obj ); }
@@ -261,7 +259,7 @@ Ref_obj X18 = C_Geometry.St_rect.New();
 Ref_obj X19 = C_Geometry.St_point.New();
 try{
 try{
-{ Object_assign_hard( ref THIS.hard_link.Obj.write . F_Time_mouse_up,  C_Date_time.M_Now ().Obj ); }
+{ Object_assign_hard( ref ((C_Color_commander)THIS.hard_link.Obj.write).F_Time_mouse_up,  C_Date_time.M_Now ().Obj ); }
 THIS.hard_link.Obj . F_Time_mouse_up .Ref_dec_hard();
 // When the press began in a panel, the release goes to the current panel and returns early, so the
 // child, filter, tab and menu checks below never run for that release.

@@ -1,8 +1,7 @@
 using System;
 using AL4;
 namespace EvviTor {
-public class Methods_C_Color_commander : Methods_C_Form_common {
-	public C_Color_commander THIS { get; }
+public partial class Methods_C_Color_commander : Methods_C_Form_common {
 	public virtual String M_Common_menu() {
 			String result = "";
 			Ref_obj cfg = C_Config.NoneObj_C_Config.hard_link;

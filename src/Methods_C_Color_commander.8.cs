@@ -2,19 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using AL4;
-using C_Geometry;
-using C_Date_time;
-using C_Sorting;
-using C_Error;
-using C_Color;
-using C_Bank;
-using C_File_system;
-using C_Line_end;
-using C_Twin_buffers;
-using C_Lines;
-using C_Form;
-using C_PNG;
-using C_Cell;
 
 namespace EvviTor
 {
@@ -22,13 +9,8 @@ namespace EvviTor
 	/// Input handlers for the two-pane browser form; "EDITOR" is the left pane and "EDITOR_2" is
 	/// the split pane of the current directory.
 	/// </summary>
-	public class Methods_C_Color_commander: Methods_C_Form_common
+	public partial class Methods_C_Color_commander: Methods_C_Form_common
 	{
-		public C_Color_commander THIS
-		{
-			get
-			{ return (C_Color_commander) hard_link.Obj; }
-		}
 
 		public override void M_mouse_double_click()
 		{

@@ -359,7 +359,7 @@ THIS.Do.M_S_message(AL4_system.Localize_str[85+C_Color_commander.First_localize_
 break;
 case 11:
 AL4_object.Object_assign_hard(ref form_name, C_Name_session.New().Obj);
-AL4_object.Object_assign_weak(ref form_name.Obj.write.expr<C_Name_session>().F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Name_session)form_name.Obj.write.expr<C_Name_session>()).F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
 form_name.Obj.expr<C_Name_session>().Do.CONSTRUCT();
 form_name.Obj.expr<C_Name_session>().F_Edit_name.Obj.expr<C_Edit>().Do.M_Set_text(THIS.hard_link.Obj.expr<C_Color_commander>().F_Session_name);
 // Any result other than "OK" leaves the session name, colours and caption unchanged.
@@ -429,7 +429,7 @@ return;
 };
 };
 AL4_object.Object_assign_hard(ref form_journal, C_Journal.New().Obj);
-AL4_object.Object_assign_weak(ref form_journal.Obj.write.expr<C_Journal>().F_Main_, THIS.hard_link.Obj);
+AL4_object.Object_assign_weak(ref ((C_Journal)form_journal.Obj.write.expr<C_Journal>()).F_Main_, THIS.hard_link.Obj);
 form_journal.Obj.expr<C_Prototype>().Do.CONSTRUCT();
 // F_All holds the journal. The local reference is released in the finally block.
 THIS.hard_link.Obj.expr<C_Color_commander>().F_All.Add(form_journal);
@@ -492,8 +492,8 @@ break;
 case 29:
 THIS.hard_link.Obj.write.expr<C_Color_commander>().F_Store_time_used = !THIS.hard_link.Obj.expr<C_Color_commander>().F_Store_time_used;
 AL4_object.Object_assign_hard(ref form_adjusting, C_Adjust_hlight.New().Obj);
-AL4_object.Object_assign_weak(ref form_adjusting.Obj.write.expr<C_Adjust_hlight>().F_Main_, THIS.hard_link.Obj);
-AL4_object.Object_assign_weak(ref form_adjusting.Obj.write.expr<C_Adjust_hlight>().F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Adjust_hlight)form_adjusting.Obj.write.expr<C_Adjust_hlight>()).F_Main_, THIS.hard_link.Obj);
+AL4_object.Object_assign_weak(ref ((C_Adjust_hlight)form_adjusting.Obj.write.expr<C_Adjust_hlight>()).F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
 form_adjusting.Obj.expr<C_Adjust_hlight>().Do.CONSTRUCT();
 "OK".Equals(form_adjusting.Obj.expr<C_Adjust_hlight>().Do.M_Show_modal(THIS.hard_link));
 THIS.hard_link.Obj.expr<C_Color_commander>().F_Editor.Obj.expr<C_Paint_table>().Do.M_Invalidate_all();
@@ -536,15 +536,15 @@ THIS.Do.M_save_session();
 break;
 case 32:
 AL4_object.Object_assign_hard(ref form_config, C_Preview_config.New().Obj);
-AL4_object.Object_assign_weak(ref form_config.Obj.write.expr<C_Preview_config>().F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
-AL4_object.Object_assign_weak(ref form_config.Obj.write.expr<C_Preview_config>().F_Main_, THIS.hard_link.Obj);
+AL4_object.Object_assign_weak(ref ((C_Preview_config)form_config.Obj.write.expr<C_Preview_config>()).F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Preview_config)form_config.Obj.write.expr<C_Preview_config>()).F_Main_, THIS.hard_link.Obj);
 form_config.Obj.expr<C_Preview_config>().Do.CONSTRUCT();
 form_config.Obj.expr<C_Preview_config>().Do.M_Show_modal(THIS.hard_link);
 THIS.Do.M_save_session();
 break;
 case 33:
 AL4_object.Object_assign_hard(ref form_max_size, C_Set_max_size_image.New().Obj);
-AL4_object.Object_assign_weak(ref form_max_size.Obj.write.expr<C_Set_max_size_image>().F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Set_max_size_image)form_max_size.Obj.write.expr<C_Set_max_size_image>()).F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
 form_max_size.Obj.expr<C_Set_max_size_image>().Do.CONSTRUCT();
 form_max_size.Obj.expr<C_Set_max_size_image>().F_Value.Obj.expr<C_Edit>().Do.M_Set_text(AL4_system.Str(THIS.hard_link.Obj.expr<C_Color_commander>().F_Max_size_image_to_preview));
 if (!"OK".Equals(form_max_size.Obj.expr<C_Set_max_size_image>().Do.M_Show_modal(THIS.hard_link)))
@@ -569,7 +569,7 @@ THIS.hard_link.Obj.expr<C_Color_commander>().F_Editor.Obj.expr<C_Paint_table>().
 break;
 case 34:
 AL4_object.Object_assign_hard(ref form_hlight, C_Set_dir_color.New().Obj);
-AL4_object.Object_assign_weak(ref form_hlight.Obj.write.expr<C_Set_dir_color>().F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Set_dir_color)form_hlight.Obj.write.expr<C_Set_dir_color>()).F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
 form_hlight.Obj.expr<C_Set_dir_color>().Do.CONSTRUCT();
 form_hlight.Obj.expr<C_Set_dir_color>().F_Directory_path.Obj.expr<C_Edit>().Do.M_Set_text(AL4_system.As_obj(THIS.Do.M_Current_proto(), C_Directory.NoneObj_C_Directory.hard_link).Obj.expr<C_Directory>().F_Path);
 form_hlight.Obj.expr<C_Set_dir_color>().F_Select_color.Obj.expr<C_Combo>().Do.M_Set_items(THIS.Do.M_List_web_colors());
@@ -614,7 +614,7 @@ AL4_system.As_obj(THIS.Do.M_Current_proto(), C_Directory.NoneObj_C_Directory.har
 break;
 case 37:
 AL4_object.Object_assign_hard(ref form_discard, C_Extensions_unfinished_files.New().Obj);
-AL4_object.Object_assign_weak(ref form_discard.Obj.write.expr<C_Extensions_unfinished_files>().F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Extensions_unfinished_files)form_discard.Obj.write.expr<C_Extensions_unfinished_files>()).F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
 form_discard.Obj.expr<C_Extensions_unfinished_files>().Do.CONSTRUCT();
 form_discard.Obj.expr<C_Extensions_unfinished_files>().F_Extensions.Obj.expr<C_Edit>().Do.M_Set_text(THIS.hard_link.Obj.expr<C_Color_commander>().F_Handle_unfinished_torrent_files);
 form_discard.Obj.expr<C_Extensions_unfinished_files>().Do.M_Show_modal(THIS.hard_link);
@@ -632,7 +632,7 @@ ini_file.Ref_dec_hard();
 // path are set only at creation.
 if (AL4_system.Is_none(THIS.hard_link.Obj.expr<C_Color_commander>().F_Dialog_setup_ffmpeg))
 {
-AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.expr<C_Color_commander>().F_Dialog_setup_ffmpeg, C_Dialog_file.M_New_dialog_open(THIS.hard_link, "FIND_FFMPEG").Obj);
+AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.write.expr<C_Color_commander>()).F_Dialog_setup_ffmpeg, C_Dialog_file.M_New_dialog_open(THIS.hard_link, "FIND_FFMPEG").Obj);
 THIS.hard_link.Obj.expr<C_Color_commander>().F_Dialog_setup_ffmpeg.Ref_dec_hard();
 THIS.hard_link.Obj.expr<C_Color_commander>().F_Dialog_setup_ffmpeg.Obj.write.expr<C_Dialog_file>().F_Title = "Select ffmpeg.exe location";
 THIS.hard_link.Obj.expr<C_Color_commander>().F_Dialog_setup_ffmpeg.Obj.write.expr<C_Dialog_file>().F_Filename = "ffmpeg.exe";
@@ -664,9 +664,9 @@ AL4_object.Object_assign_hard(ref splitted, C_Directory.M_New_dir(THIS.hard_link
 THIS.hard_link.Obj.expr<C_Color_commander>().F_All.Add(splitted);
 splitted.Ref_dec_hard();
 // The split directory draws into the second editor, and the second address box shows its path.
-AL4_object.Object_assign_weak(ref splitted.Obj.write.expr<C_Directory>().F_Edit_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Editor_2.Obj);
+AL4_object.Object_assign_weak(ref ((C_Directory)splitted.Obj.write.expr<C_Directory>()).F_Edit_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Editor_2.Obj);
 THIS.hard_link.Obj.expr<C_Color_commander>().F_Address_2.Obj.expr<C_Edit>().Do.M_Set_text(new_dir);
-AL4_object.Object_assign_weak(ref AL4_system.As_obj(THIS.Do.M_Current_proto(), C_Directory.NoneObj_C_Directory.hard_link).Obj.write.expr<C_Directory>().F_Splitted_, splitted.Obj);
+AL4_object.Object_assign_weak(ref ((C_Directory)AL4_system.As_obj(THIS.Do.M_Current_proto(), C_Directory.NoneObj_C_Directory.hard_link).Obj.write.expr<C_Directory>()).F_Splitted_, splitted.Obj);
 // The second panel gets a third of the window height.
 THIS.Do.M_Set_column_height_by_alias("PANEL_2", AL4_system.Safe_div(THIS.Do.M_Height(), 3));
 THIS.Do.M_copy_columns_w(false);
@@ -679,7 +679,7 @@ else
 // Turning split view off removes the split directory from F_All and resets the weak link to the
 // none object.
 THIS.hard_link.Obj.expr<C_Color_commander>().F_All.Remove(AL4_system.As_obj(THIS.Do.M_Current_proto(), C_Directory.NoneObj_C_Directory.hard_link).Obj.expr<C_Directory>().F_Splitted_);
-AL4_object.Object_assign_weak(ref AL4_system.As_obj(THIS.Do.M_Current_proto(), C_Directory.NoneObj_C_Directory.hard_link).Obj.write.expr<C_Directory>().F_Splitted_, C_Directory.NoneObj_C_Directory.hard_link.Obj);
+AL4_object.Object_assign_weak(ref ((C_Directory)AL4_system.As_obj(THIS.Do.M_Current_proto(), C_Directory.NoneObj_C_Directory.hard_link).Obj.write.expr<C_Directory>()).F_Splitted_, C_Directory.NoneObj_C_Directory.hard_link.Obj);
 };
 // Raises the flag that some change is pending, after either branch.
 THIS.hard_link.Obj.write.expr<C_Color_commander>().F_need_any_change1 = true;
@@ -688,9 +688,9 @@ case 40:
 // The disk monitor is created once and kept on the form. Later commands only show it again.
 if (AL4_system.Is_none(THIS.hard_link.Obj.expr<C_Color_commander>().F_Monitor_disk))
 {
-AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.expr<C_Color_commander>().F_Monitor_disk, C_Monitor_files_changing.New().Obj);
-AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.expr<C_Color_commander>().F_Monitor_disk.Obj.write.expr<C_Monitor_files_changing>().F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
-AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.expr<C_Color_commander>().F_Monitor_disk.Obj.write.expr<C_Monitor_files_changing>().F_Main_, THIS.hard_link.Obj);
+AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.write.expr<C_Color_commander>()).F_Monitor_disk, C_Monitor_files_changing.New().Obj);
+AL4_object.Object_assign_weak(ref ((C_Monitor_files_changing)THIS.hard_link.Obj.expr<C_Color_commander>().F_Monitor_disk.Obj.write.expr<C_Monitor_files_changing>()).F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_Monitor_files_changing)THIS.hard_link.Obj.expr<C_Color_commander>().F_Monitor_disk.Obj.write.expr<C_Monitor_files_changing>()).F_Main_, THIS.hard_link.Obj);
 THIS.hard_link.Obj.expr<C_Color_commander>().F_Monitor_disk.Obj.expr<C_Monitor_files_changing>().Do.CONSTRUCT();
 };
 THIS.hard_link.Obj.expr<C_Color_commander>().F_Monitor_disk.Obj.expr<C_Monitor_files_changing>().Do.M_Show();
@@ -704,8 +704,8 @@ THIS.Do.M_search_dupes();
 break;
 case 43:
 AL4_object.Object_assign_hard(ref about_frm, C_About.New().Obj);
-AL4_object.Object_assign_weak(ref about_frm.Obj.write.expr<C_About>().F_Main_, THIS.hard_link.Obj);
-AL4_object.Object_assign_weak(ref about_frm.Obj.write.expr<C_About>().F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
+AL4_object.Object_assign_weak(ref ((C_About)about_frm.Obj.write.expr<C_About>()).F_Main_, THIS.hard_link.Obj);
+AL4_object.Object_assign_weak(ref ((C_About)about_frm.Obj.write.expr<C_About>()).F_Screen_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Screen_.Obj);
 about_frm.Obj.expr<C_About>().Do.CONSTRUCT();
 about_frm.Obj.expr<C_About>().Do.M_Show_modal(THIS.hard_link);
 break;
@@ -723,8 +723,8 @@ new_path = C_String_functions.M_After(THIS.hard_link.Obj.expr<C_Color_commander>
 if ("".Equals(new_path))
 {
 AL4_object.Object_assign_hard(ref comp, C_Computer.New().Obj);
-AL4_object.Object_assign_weak(ref comp.Obj.write.expr<C_Computer>().F_Main_, THIS.hard_link.Obj);
-AL4_object.Object_assign_weak(ref comp.Obj.write.expr<C_Computer>().F_Edit_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Editor.Obj);
+AL4_object.Object_assign_weak(ref ((C_Computer)comp.Obj.write.expr<C_Computer>()).F_Main_, THIS.hard_link.Obj);
+AL4_object.Object_assign_weak(ref ((C_Computer)comp.Obj.write.expr<C_Computer>()).F_Edit_, THIS.hard_link.Obj.expr<C_Color_commander>().F_Editor.Obj);
 comp.Obj.expr<C_Computer>().Do.CONSTRUCT();
 THIS.hard_link.Obj.expr<C_Color_commander>().F_All.Add(comp);
 THIS.Do.M_Add_tab(comp);

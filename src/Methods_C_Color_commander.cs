@@ -3,7 +3,7 @@ using AL4;
 
 namespace EvviTor
 {
-    public class Methods_C_Color_commander: Methods_C_Form_common
+    public partial class Methods_C_Color_commander: Methods_C_Form_common
     {
         public C_Color_commander THIS
         {

@@ -102,7 +102,7 @@ tm_now.Ref_dec_hard();
 // The returned text is the time in milliseconds since F_start, and F_start is then reset to now,
 // so consecutive calls measure consecutive intervals.
 result = AL4_system.Str(C_Date_time.M_Milliseconds_diff(tm_now, THIS.hard_link.Obj.F_start));
-Object_assign_hard(ref THIS.hard_link.Obj.write.F_start, ((Structure_any)tm_now.Obj).Clone().Obj);
+Object_assign_hard(ref ((C_Computer)THIS.hard_link.Obj.write).F_start, ((Structure_any)tm_now.Obj).Clone().Obj);
 THIS.hard_link.Obj.F_start.Ref_dec_hard();
 return result;
 }
@@ -847,7 +847,7 @@ else if (THIS.hard_link.Obj.F_Disk.get_obj((int)i).Obj.f_Total_size < 4000000000
 label_width = label_width*0.75;
 }
 Object_assign_hard(ref size_clip_rect, C_Geometry.St_rect.New().Obj);
-Object_assign_hard(ref size_clip_rect.Obj.write.f_Loc, C_Geometry.M_Pt((6+path_rect.Obj.f_Width),ypos+2).Obj);
+Object_assign_hard(ref ((C_Geometry.St_rect)size_clip_rect.Obj.write).f_Loc, C_Geometry.M_Pt((6+path_rect.Obj.f_Width),ypos+2).Obj);
 size_clip_rect.Obj.f_Loc.Ref_dec_hard();
 size_clip_rect.Obj.write.f_Width = label_width;
 size_clip_rect.Obj.write.f_Height = AL4_system.Safe_div(THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height,2)-2;
@@ -870,7 +870,7 @@ cnv.Obj.write.F_Background = 0xFF008080L;
 }
 pie_width = pie_pt*size_clip_rect.Obj.f_Width;
 Object_assign_hard(ref free_rect, C_Geometry.St_rect.New().Obj);
-Object_assign_hard(ref free_rect.Obj.write.f_Loc, size_clip_rect.Obj.f_Loc.Obj.Clone().Obj);
+Object_assign_hard(ref ((C_Geometry.St_rect)free_rect.Obj.write).f_Loc, size_clip_rect.Obj.f_Loc.Obj.Clone().Obj);
 free_rect.Obj.f_Loc.Ref_dec_hard();
 free_rect.Obj.write.f_Height = size_clip_rect.Obj.f_Height;
 // free_rect is the used part, drawn from the left. The free part at the right remains the outline
@@ -906,7 +906,7 @@ Object_assign_hard(ref save_clip_rect, cnv.Obj.F_Clip.Obj);
 try {
 // The size text is drawn twice: in white clipped to the filled used part, then in black clipped to
 // the area to its right, so it stays readable across the edge of the bar.
-Object_assign_hard(ref cnv.Obj.write.F_Clip, free_rect.Obj.Clone().Obj);
+Object_assign_hard(ref ((C_Canvas)cnv.Obj.write).F_Clip, free_rect.Obj.Clone().Obj);
 cnv.Obj.F_Clip.Ref_dec_hard();
 size_offset = 6+path_rect.Obj.f_Width;
 Object_assign_hard(ref loc_total, C_Geometry.M_Pt(size_offset+row_top_offset,ypos+2+row_top_offset).Obj);
@@ -923,13 +923,13 @@ cnv.Obj.Do.M_Text(loc_free,S_free);
 }
 }
 finally {
-Object_assign_hard(ref cnv.Obj.write.F_Clip, save_clip_rect.Obj);
+Object_assign_hard(ref ((C_Canvas)cnv.Obj.write).F_Clip, save_clip_rect.Obj);
 }
 }
 // This second clip starts at the right edge of the used part and runs for the editor width,
 // covering the free part of the bar.
 Object_assign_hard(ref clip_rect, C_Geometry.St_rect.New().Obj);
-Object_assign_hard(ref clip_rect.Obj.write.f_Loc, C_Geometry.M_Pt(C_Geometry.M_Right(free_rect),
+Object_assign_hard(ref ((C_Geometry.St_rect)clip_rect.Obj.write).f_Loc, C_Geometry.M_Pt(C_Geometry.M_Right(free_rect),
 C_Geometry.M_Top(free_rect)).Obj);
 clip_rect.Obj.f_Loc.Ref_dec_hard();
 clip_rect.Obj.write.f_Height = size_clip_rect.Obj.f_Height;
@@ -938,7 +938,7 @@ clip_rect.Obj.write.f_Width = THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Width();
 Ref_obj save_clip_rect2 = C_Geometry.St_rect.NoneObj_St_rect.hard_link;
 Object_assign_hard(ref save_clip_rect2, cnv.Obj.F_Clip.Obj);
 try {
-Object_assign_hard(ref cnv.Obj.write.F_Clip, clip_rect.Obj.Clone().Obj);
+Object_assign_hard(ref ((C_Canvas)cnv.Obj.write).F_Clip, clip_rect.Obj.Clone().Obj);
 cnv.Obj.F_Clip.Ref_dec_hard();
 back_color = cnv.Obj.F_Foreground;
 try {
@@ -960,7 +960,7 @@ cnv.Obj.write.F_Foreground = back_color;
 }
 }
 finally {
-Object_assign_hard(ref cnv.Obj.write.F_Clip, save_clip_rect2.Obj);
+Object_assign_hard(ref ((C_Canvas)cnv.Obj.write).F_Clip, save_clip_rect2.Obj);
 }
 }
 }

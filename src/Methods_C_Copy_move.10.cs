@@ -6,13 +6,6 @@ namespace EvviTor
 
     public partial class Methods_C_Copy_move : Methods_C_Form_common
     {
-        public C_Copy_move THIS
-        {
-            get
-            {
-                return (C_Copy_move)hard_link.Obj; 
-            }
-        }
     public virtual bool M_do_copy(string X_source, double X_unit, bool X_journal_it, string X_dest, bool X_move_op, bool X_ignore_space_problem)
     {
         bool result = false;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
  namespace EvviTor {using AL4;using THIS_f=EvviTor.C_Copy_move;
 
 public partial class Methods_C_Copy_move: Methods_C_Form_common {
-public THIS_f THIS {get{return (THIS_f) F_THIS;}}
 
            public  virtual  void M_move_file (string X_source, string X_t, string X_overwrite, double X_unit, bool X_journal_it) {
         long L1_unit;
@@ -53,7 +52,7 @@ public THIS_f THIS {get{return (THIS_f) F_THIS;}}
         C_System_functions.M_Sleep(5);
         if(!C_File_path.M_Directory_exists(X_t)) {
 				AL4_object.Object_assign_hard(ref L3_bad, C_Copy_move.St_problem.New().Obj) ; 
-        AL4_object.Object_assign_hard(ref L3_bad.Obj.write.f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
+        AL4_object.Object_assign_hard(ref ((C_Copy_move.St_problem)L3_bad.Obj.write).f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
         L3_bad.Obj.f_Pair.Obj.write.f_Source = X_source;
         L3_bad.Obj.f_Pair.Obj.write.f_Dest = X_t;
 				L3_bad.Obj.f_Pair.Obj.write.f_Unit = AL4_system.Safe_div(X_unit,  L1_unit) ; 
@@ -122,7 +121,7 @@ public THIS_f THIS {get{return (THIS_f) F_THIS;}}
         switch(L9_op) { case "OVERWRITE":
         C_File_path.M_Recycle_file(L5_t_name);
         if(C_Color_commander.M_Any_exists(L5_t_name)) {AL4_object.Object_assign_hard(ref L13_op_problem, C_Copy_move.St_problem.New().Obj) ; 
-        AL4_object.Object_assign_hard(ref L13_op_problem.Obj.write.f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
+        AL4_object.Object_assign_hard(ref ((C_Copy_move.St_problem)L13_op_problem.Obj.write).f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
         L13_op_problem.Obj.f_Pair.Obj.write.f_Source = X_source;
         L13_op_problem.Obj.f_Pair.Obj.write.f_Dest = X_t;
         L13_op_problem.Obj.f_Pair.Obj.write.f_Unit = AL4_system.Safe_div(X_unit,  L1_unit) ; 
@@ -146,7 +145,7 @@ public THIS_f THIS {get{return (THIS_f) F_THIS;}}
         // the finally restores the caller's operation.
         THIS.hard_link.Obj.write.F_Operation = "RENAME";
         if(C_Color_commander.M_Any_exists(L5_t_name)) {AL4_object.Object_assign_hard(ref L15_merge_problem, C_Copy_move.St_problem.New().Obj) ; 
-        AL4_object.Object_assign_hard(ref L15_merge_problem.Obj.write.f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
+        AL4_object.Object_assign_hard(ref ((C_Copy_move.St_problem)L15_merge_problem.Obj.write).f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
         L15_merge_problem.Obj.f_Pair.Obj.write.f_Source = X_source;
         L15_merge_problem.Obj.f_Pair.Obj.write.f_Dest = X_t;
         L15_merge_problem.Obj.f_Pair.Obj.write.f_Unit = AL4_system.Safe_div(X_unit,  L1_unit) ; 
@@ -170,7 +169,7 @@ public THIS_f THIS {get{return (THIS_f) F_THIS;}}
         // A source ending with the path separator is a directory, so an unresolved clash is queued
         // as a merge problem (kind 2) instead of an overwrite problem.
         break;}if(L12_rename_over_problem && C_String_functions.M_Ending(X_source, C_String_functions.M_Path_sep()) && "".Equals(THIS.hard_link.Obj.F_Overwrite)) {AL4_object.Object_assign_hard(ref L16_over_problem, C_Copy_move.St_problem.New().Obj) ; 
-        AL4_object.Object_assign_hard(ref L16_over_problem.Obj.write.f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
+        AL4_object.Object_assign_hard(ref ((C_Copy_move.St_problem)L16_over_problem.Obj.write).f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
         L16_over_problem.Obj.f_Pair.Obj.write.f_Source = X_source;
         L16_over_problem.Obj.f_Pair.Obj.write.f_Dest = X_t;
         L16_over_problem.Obj.f_Pair.Obj.write.f_Unit = AL4_system.Safe_div(X_unit,  L1_unit) ; 
@@ -186,7 +185,7 @@ public THIS_f THIS {get{return (THIS_f) F_THIS;}}
         // Kind 4 marks a non-empty target about to be replaced by an empty or zero-size source;
         // every other clash is kind 3, so the dialog can tell the two apart.
         if(L18_dstDetail.Obj.f_Size > 0d && 0d >= L17_srcDetail.Obj.f_Size) {L19_temp_kind= 4; } else { L19_temp_kind= 3; } AL4_object.Object_assign_hard(ref L20_mv_problem, C_Copy_move.St_problem.New().Obj) ; 
-        AL4_object.Object_assign_hard(ref L20_mv_problem.Obj.write.f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
+        AL4_object.Object_assign_hard(ref ((C_Copy_move.St_problem)L20_mv_problem.Obj.write).f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
         L20_mv_problem.Obj.f_Pair.Obj.write.f_Source = X_source;
         L20_mv_problem.Obj.f_Pair.Obj.write.f_Dest = X_t;
         L20_mv_problem.Obj.f_Pair.Obj.write.f_Unit = AL4_system.Safe_div(X_unit,  L1_unit) ; 
@@ -217,7 +216,7 @@ public THIS_f THIS {get{return (THIS_f) F_THIS;}}
         L22_variable = !C_Color_commander.M_Any_exists(X_source);
          L22_variable = L22_variable && C_Color_commander.M_Any_exists(L5_t_name);
         if(!L22_variable) {AL4_object.Object_assign_hard(ref L23_mv_problem2, C_Copy_move.St_problem.New().Obj) ; 
-        AL4_object.Object_assign_hard(ref L23_mv_problem2.Obj.write.f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
+        AL4_object.Object_assign_hard(ref ((C_Copy_move.St_problem)L23_mv_problem2.Obj.write).f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
         L23_mv_problem2.Obj.f_Pair.Obj.write.f_Source = X_source;
         L23_mv_problem2.Obj.f_Pair.Obj.write.f_Dest = X_t;
         L23_mv_problem2.Obj.f_Pair.Obj.write.f_Unit = X_unit;
@@ -227,7 +226,7 @@ public THIS_f THIS {get{return (THIS_f) F_THIS;}}
         if(THIS.hard_link.Obj.F_ASK_IMMEDIATELY) {THIS.Do.M_do_asks();
         }}} else { if(THIS.Do.M_do_copy(X_source, X_unit, X_journal_it, X_t + C_File_path.M_Extract_file_name(X_source), true, "IGNORE".Equals(X_overwrite))) {C_File_path.M_Delete_file(X_source);
         if(C_Color_commander.M_Any_exists(X_source)) {AL4_object.Object_assign_hard(ref L24_del_problem, C_Copy_move.St_problem.New().Obj) ; 
-        AL4_object.Object_assign_hard(ref L24_del_problem.Obj.write.f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
+        AL4_object.Object_assign_hard(ref ((C_Copy_move.St_problem)L24_del_problem.Obj.write).f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
         L24_del_problem.Obj.f_Pair.Obj.write.f_Source = X_source;
         L24_del_problem.Obj.f_Pair.Obj.write.f_Dest = X_t;
         L24_del_problem.Obj.f_Pair.Obj.write.f_Unit = X_unit;
@@ -262,7 +261,7 @@ public THIS_f THIS {get{return (THIS_f) F_THIS;}}
         byte L2_op;
         try {
         // The journal writer is created lazily on first use.
-        if(AL4_system.Is_none(THIS.hard_link.Obj.F_Main_.Obj.F_Journaller)) {AL4_object.Object_assign_hard(ref  THIS.hard_link.Obj.F_Main_.Obj.write.F_Journaller, C_Journal_writer.New().Obj) ; }switch(THIS.hard_link.Obj.F_Operation) { case "COPY":
+        if(AL4_system.Is_none(THIS.hard_link.Obj.F_Main_.Obj.F_Journaller)) {AL4_object.Object_assign_hard(ref  ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Journaller, C_Journal_writer.New().Obj) ; }switch(THIS.hard_link.Obj.F_Operation) { case "COPY":
         L2_op = 0;
         break;
         case "RENAME":
@@ -285,7 +284,7 @@ public THIS_f THIS {get{return (THIS_f) F_THIS;}}
         default:
         L2_op = 0;
         break;}AL4_object.Object_assign_hard(ref L1_item, C_Journal_writer.St_journal_item.New().Obj) ; 
-        AL4_object.Object_assign_hard(ref L1_item.Obj.write.f_Time, C_Date_time.M_Now().Obj) ;
+        AL4_object.Object_assign_hard(ref ((C_Journal_writer.St_journal_item)L1_item.Obj.write).f_Time, C_Date_time.M_Now().Obj) ;
         L1_item.Obj.f_Time.Ref_dec_hard();
         L1_item.Obj.write.f_Source = X_Source;
         L1_item.Obj.write.f_Dest = X_Dest;

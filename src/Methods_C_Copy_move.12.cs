@@ -541,7 +541,7 @@ namespace EvviTor
           return;}
         // Bounds are stored per session and per operation name, so the copy and move windows each
         // keep their own size and position.
-        THIS.Do.M_Save_bounds  ("Color_commander", ((C_Color_commander)((C_Copy_move)THIS.hard_link.Obj).F_Main_.Obj).F_Session_ID + "\\" + ((C_Copy_move)THIS.hard_link.Obj).F_Operation, "*");
+        THIS.Do.M_Save_bounds  (((C_Color_commander)((C_Copy_move)THIS.hard_link.Obj).F_Main_.Obj).Do.M_App(), ((C_Color_commander)((C_Copy_move)THIS.hard_link.Obj).F_Main_.Obj).F_Session_ID + "\\" + ((C_Copy_move)THIS.hard_link.Obj).F_Operation, "*");
         // Here ends the manual code part of the method. }
         }
       }

@@ -1,13 +1,8 @@
 namespace EvviTor {
-  public class Methods_C_Copy_move
+  public partial class Methods_C_Copy_move
       : Methods_C_Form_common {
     #region properties
 
-    public C_Copy_move THIS {
-      get {
-        return (C_Copy_move) this.F_Object;
-      }
-    }
 
     #endregion properties
 

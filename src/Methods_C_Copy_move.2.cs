@@ -3,10 +3,7 @@ namespace EvviTor {
 	using System;
 	using System.Windows.Forms;
 
-	public class Methods_C_Copy_move : Methods_C_Form_common {
-		public C_Copy_move THIS {
-			get { return (C_Copy_move)p_this; }
-		}
+	public partial class Methods_C_Copy_move : Methods_C_Form_common {
 		public virtual void M_handle_tick() {
 			long ref_i;
 			DynAObjHard ref_new_tasks = new DynAObjHard(C_Copy_move.St_copy_move_op.NoneObj_St_copy_move_op.hard_link);
@@ -55,7 +52,7 @@ namespace EvviTor {
 							AL4_object.Object_assign_hard(ref ref_fd_trg, C_File_path.M_File_detail(THIS.hard_link.Obj.F_Queue.get_obj(THIS.hard_link.Obj.F_Queue.Count - 1).Obj.f_Source).Obj);
 							ref_fd_trg.Ref_dec_hard();
 							THIS.hard_link.Obj.F_Queue.get_obj(THIS.hard_link.Obj.F_Queue.Count - 1).Obj.write.f_Size = ref_fd_trg.Obj.f_Size;
-							AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Queue.get_obj(THIS.hard_link.Obj.F_Queue.Count - 1).Obj.write.f_Modified, C_Date_time.M_Date_time(ref_fd_trg.Obj.f_Modified).Obj);
+							AL4_object.Object_assign_hard(ref ((C_Copy_move.St_copy_move_op)THIS.hard_link.Obj.F_Queue.get_obj(THIS.hard_link.Obj.F_Queue.Count - 1).Obj.write).f_Modified, C_Date_time.M_Date_time(ref_fd_trg.Obj.f_Modified).Obj);
 							THIS.hard_link.Obj.F_Queue.get_obj(THIS.hard_link.Obj.F_Queue.Count - 1).Obj.f_Modified.Ref_dec_hard();
 						}
 					}
@@ -192,7 +189,7 @@ namespace EvviTor {
 					if ((Ref_wantfire || "BELL".Equals(THIS.hard_link.Obj.F_on_end.get_str(0))) && !THIS.hard_link.Obj.F_Silent_total) {
 						AL4_object.Object_assign_hard(ref ref_nmm, C_Non_modal_message.New().Obj);
 						ref_nmm.Obj.write.F_Text = Ref_smsg;
-						AL4_object.Object_assign_weak(ref ref_nmm.Obj.write.F_Screen_, THIS.hard_link.Obj.F_Screen_.Obj);
+						AL4_object.Object_assign_weak(ref ((C_Non_modal_message)ref_nmm.Obj.write).F_Screen_, THIS.hard_link.Obj.F_Screen_.Obj);
 						ref_nmm.Obj.write.F_Max_show_time = Ref_tm;
 						ref_nmm.Obj.Do.CONSTRUCT();
 						AL4_object.Object_assign_hard(ref ref_sr, THIS.hard_link.Obj.F_Main_.Obj.Do.M_Bounds().Obj);

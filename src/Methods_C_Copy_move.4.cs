@@ -11,7 +11,7 @@ namespace EvviTor {
 	/// runs only when its problem list is non-empty and its dialog holds an answer, or, for
 	/// overwrite, when the job runs silent.
 	/// </summary>
-	public class Methods_C_Copy_move : Methods_C_Form_common {
+	public partial class Methods_C_Copy_move : Methods_C_Form_common {
 		/// <summary>
 		/// Does nothing while the job is paused or cancelled, so answers stay in the dialogs until
 		/// the job resumes.
@@ -82,7 +82,7 @@ namespace EvviTor {
 									ask_set.Obj.write.f_Answer = C_String_functions.M_if_else(THIS.hard_link.Obj.F_Silent_total, "OVERWRITE", THIS.hard_link.Obj.F_Main_.Obj.F_Ask_overwrite.Obj.F_Answer);
 									ask_set.Obj.write.f_Unit = tmp_acopy_move.Obj.f_Pair.Obj.f_Unit; // Shallow copy.
 									ask_set.Obj.write.f_Size = tmp_acopy_move.Obj.f_Pair.Obj.f_Size; // Shallow copy.
-									AL4_object.Object_assign_hard(ref ask_set.Obj.write.f_Modified, tmp_acopy_move.Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
+									AL4_object.Object_assign_hard(ref ((C_Copy_move.St_copy_move_op)ask_set.Obj.write).f_Modified, tmp_acopy_move.Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
 									// Drops the extra hard reference left by the clone, so that
 									// f_Modified is owned by ask_set only.
 									ask_set.Obj.f_Modified.Ref_dec_hard(); // Fake object.
@@ -135,7 +135,7 @@ namespace EvviTor {
 									answer_set.Obj.write.f_Answer = C_String_functions.M_if_else(THIS.hard_link.Obj.F_Silent_total, "OVERWRITE", THIS.hard_link.Obj.F_Main_.Obj.F_Ask_overwrite_0.Obj.F_Answer);
 									answer_set.Obj.write.f_Unit = tmp_acopy_move.Obj.f_Pair.Obj.f_Unit; // Shallow copy.
 									answer_set.Obj.write.f_Size = tmp_acopy_move.Obj.f_Pair.Obj.f_Size; // Shallow copy.
-									AL4_object.Object_assign_hard(ref answer_set.Obj.write.f_Modified, tmp_acopy_move.Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
+									AL4_object.Object_assign_hard(ref ((C_Copy_move.St_copy_move_op)answer_set.Obj.write).f_Modified, tmp_acopy_move.Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
 									answer_set.Obj.f_Modified.Ref_dec_hard(); // Fake object.
 									THIS.hard_link.Obj.F_Queue.Insert(0, answer_set.Obj.Clone());
 								}
@@ -183,7 +183,7 @@ namespace EvviTor {
 								// default size.
 								merge_set.Obj.write.f_Answer = C_String_functions.M_if_else(THIS.hard_link.Obj.F_Silent_total, "MERGE", THIS.hard_link.Obj.F_Main_.Obj.F_Ask_merge.Obj.F_Answer);
 								merge_set.Obj.write.f_Unit = tmp_acopy_move.Obj.f_Pair.Obj.f_Unit; // Shallow copy.
-								AL4_object.Object_assign_hard(ref merge_set.Obj.write.f_Modified, tmp_acopy_move.Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
+								AL4_object.Object_assign_hard(ref ((C_Copy_move.St_copy_move_op)merge_set.Obj.write).f_Modified, tmp_acopy_move.Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
 								merge_set.Obj.f_Modified.Ref_dec_hard(); // Fake object.
 								THIS.hard_link.Obj.F_Queue.Insert(0, merge_set.Obj.Clone());
 							}
@@ -213,7 +213,7 @@ namespace EvviTor {
 									retry_set.Obj.write.f_Unit = THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Unit; // Shallow copy.
 									retry_set.Obj.write.f_Delete_source = THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Delete_source; // Shallow copy.
 									retry_set.Obj.write.f_Size = THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Size; // Shallow copy.
-									AL4_object.Object_assign_hard(ref retry_set.Obj.write.f_Modified, THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
+									AL4_object.Object_assign_hard(ref ((C_Copy_move.St_copy_move_op)retry_set.Obj.write).f_Modified, THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
 									retry_set.Obj.f_Modified.Ref_dec_hard(); // Fake object.
 									// Each match goes to the queue front, so errors checked later
 									// run earlier. Walking backwards therefore queues them in
@@ -239,7 +239,7 @@ namespace EvviTor {
 									ask_op.Obj.write.f_Unit = THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Unit; // Shallow copy.
 									ask_op.Obj.write.f_Delete_source = THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Delete_source; // Shallow copy.
 									ask_op.Obj.write.f_Size = THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Size; // Shallow copy.
-									AL4_object.Object_assign_hard(ref ask_op.Obj.write.f_Modified, THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
+									AL4_object.Object_assign_hard(ref ((C_Copy_move.St_copy_move_op)ask_op.Obj.write).f_Modified, THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
 									ask_op.Obj.f_Modified.Ref_dec_hard(); // Fake object.
 									THIS.hard_link.Obj.F_Queue.Insert(0, ask_op.Obj.Clone());
 									THIS.hard_link.Obj.F_Error.Del_struc((int)tmp_i);
@@ -269,7 +269,7 @@ namespace EvviTor {
 									answer_op.Obj.write.f_Unit = tmp_acopy_move.Obj.f_Pair.Obj.f_Unit; // Shallow copy.
 									answer_op.Obj.write.f_Delete_source = tmp_acopy_move.Obj.f_Pair.Obj.f_Delete_source; // Shallow copy.
 									answer_op.Obj.write.f_Size = tmp_acopy_move.Obj.f_Pair.Obj.f_Size; // Shallow copy.
-									AL4_object.Object_assign_hard(ref answer_op.Obj.write.f_Modified, tmp_acopy_move.Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
+									AL4_object.Object_assign_hard(ref ((C_Copy_move.St_copy_move_op)answer_op.Obj.write).f_Modified, tmp_acopy_move.Obj.f_Pair.Obj.f_Modified.Obj.Clone().Obj);
 									answer_op.Obj.f_Modified.Ref_dec_hard(); // Fake object.
 									THIS.hard_link.Obj.F_Queue.Insert(0, answer_op.Obj.Clone());
 								}

@@ -18,7 +18,7 @@ namespace EvviTor
 /// Handles the copy/move command's follow-up questions: overwrite problems, then merge problems,
 /// then errors, each shown through a dialog kept on the main form.
 /// </summary>
-public class Methods_C_Copy_move : Methods_C_Form_common
+public partial class Methods_C_Copy_move : Methods_C_Form_common
 {
     /// <summary>
     ///   do asks

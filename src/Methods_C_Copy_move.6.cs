@@ -2,7 +2,7 @@ using System;
 using AL4;
 namespace EvviTor
 {
-    public class Methods_C_Copy_move : Methods_C_Form_common
+    public partial class Methods_C_Copy_move : Methods_C_Form_common
     {
         public virtual void M_predict_problems(long X_From)
         {
@@ -289,6 +289,5 @@ namespace EvviTor
                 X_time.Discard_struct();
             }
         }
-        public C_Copy_move THIS { get; }
     } /*Methods_C_Copy_move*/
 } /*EvviTor*/

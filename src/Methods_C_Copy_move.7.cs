@@ -4,9 +4,8 @@ using AL4;
 
 namespace EvviTor
 	{
-	public class Methods_C_Copy_move: Methods_C_Form_common
+	public partial class Methods_C_Copy_move: Methods_C_Form_common
 		{
-		public C_Copy_move THIS{get;}
 		public virtual void M_calculate_progress(long X_i)
 			{
 			bool Procedure_continues=false;

@@ -5,13 +5,8 @@ using AL4;
 namespace EvviTor
 {
     // Class that contains operation of type Method, taken from operators Aux_method and Method.
-    public class Methods_C_Copy_move : Methods_C_Form_common
+    public partial class Methods_C_Copy_move : Methods_C_Form_common
     {
-        // Get hard link(= C#-reference) to object that is pointed to by instance variable this. 
-        public C_Copy_move THIS
-        {
-            get { return (C_Copy_move)hard_link; }
-        }
 
 
 

@@ -5,7 +5,7 @@ using AL4;
 namespace EvviTor
 {
 
-    public class Methods_C_Copy_move : Methods_C_Form_common
+    public partial class Methods_C_Copy_move : Methods_C_Form_common
     {
         public new C_Copy_move THIS { get { return This_obj == null ? C_Copy_move.NoneObj_C_Copy_move : (C_Copy_move) This_obj; } }
 

@@ -736,7 +736,7 @@ public class Methods_C_Delete:Methods_C_Form_common
 		AL4_object.Object_assign_hard(ref loc_item, C_Journal_writer.St_journal_item.New().Obj);
 		AL4_object.Object_assign_hard(ref ((C_Journal_writer.St_journal_item)loc_item.Obj.write).f_Time, C_Date_time.M_Now().Obj);
 		((C_Journal_writer.St_journal_item)loc_item.Obj).f_Time.Ref_dec_hard();
-		((C_Journal_writer.St_journal_item)loc_item.Obj.write).f_Operation = C_Journal_writer.Enum_journal_operation.Delete;
+		((C_Journal_writer.St_journal_item)loc_item.Obj.write).f_Operation = C_File_operation.C_Delete;
 		((C_Journal_writer.St_journal_item)loc_item.Obj.write).f_Source = X_Path;
 		((C_Journal_writer.St_journal_item)loc_item.Obj.write).f_Dest = C_String_functions.M_if(X_Permanently, "PERMANENT");
 		((C_Journal_writer)Main_obj.F_Journaller.Obj.write).F_Buffer.Add(((Structure_any)loc_item.Obj).Clone());
@@ -1108,7 +1108,8 @@ public class Methods_C_Delete:Methods_C_Form_common
 
 	public virtual void M_save_bounds1()
 	{
-		THIS.Do.M_Save_bounds("Color_commander", Main_obj.F_Session_ID+"\\Delete", "*");
+		if (Link_obj.F_in_construct) return;
+		THIS.Do.M_Save_bounds(Main_obj.Do.M_App(), Main_obj.F_Session_ID+"\\Delete", "*");
 	} // M_save_bounds1
 
 	public override void DESTRUCT()

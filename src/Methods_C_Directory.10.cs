@@ -1,12 +1,8 @@
 using System;
 using AL4;
-using AL4_modules;
 namespace EvviTor {
 
-public class Methods_C_Directory: Methods_C_Prototype {
-    public C_Directory THIS {
-        get { return (C_Directory)_THIS; }
-    }
+public partial class Methods_C_Directory: Methods_C_Prototype {
     public virtual bool M_Exists_txt_or_image_under(string X_Parent, string X_Dir) {
         bool
             Result = false;

@@ -2,7 +2,7 @@ using System;
 using AL4;
 namespace EvviTor
 {
-	public class Methods_C_Directory : Methods_C_Prototype
+	public partial class Methods_C_Directory : Methods_C_Prototype
 	{
 	   /// <summary>
 	   /// Draws the open-with buttons for the current selection, plus duplicate and paste buttons
@@ -244,7 +244,7 @@ namespace EvviTor
 	                        {
 	                           X_c.Obj.write.F_Foreground=THIS.hard_link.Obj.F_Main_.Obj.Do.M_Themed_fore(4294967295L);
 	                           AL4.AL4_object.Object_assign_hard(ref tmpr, C_Geometry.St_rect.New().Obj);
-	                           AL4.AL4_object.Object_assign_hard(ref tmpr.Obj.write.f_Loc, C_Geometry.M_Pt(x, 0.0).Obj);
+	                           AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)tmpr.Obj.write).f_Loc, C_Geometry.M_Pt(x, 0.0).Obj);
 	                           tmpr.Obj.f_Loc.Ref_dec_hard();
 	                           tmpr.Obj.write.f_Width=300.0;
 	                           tmpr.Obj.write.f_Height=THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height;
@@ -334,15 +334,15 @@ namespace EvviTor
 	                        
 	                        AL4.AL4_object.Object_assign_hard(ref Curli_open, C_Directory.St_open_with_button.New().Obj);
 	                        AL4.AL4_object.Object_assign_hard(ref r, C_Geometry.St_rect.New().Obj);
-	                        AL4.AL4_object.Object_assign_hard(ref r.Obj.write.f_Loc, C_Geometry.M_Pt(x, y).Obj);
+	                        AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)r.Obj.write).f_Loc, C_Geometry.M_Pt(x, y).Obj);
 	                        r.Obj.f_Loc.Ref_dec_hard();
 	                        // The button spans the allowed share of the width from x, but at least
 	                        // 20. It is then inset by 2 on each side.
 	                        r.Obj.write.f_Width=C_Sorting.M_Maximum_of_two_values((THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Client_width() - x) * my_y, 20.0);
 	                        r.Obj.write.f_Height=THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height - cmd_inc;
-	                        AL4.AL4_object.Object_assign_hard(ref Curli_open.Obj.write.f_Drawn, C_Geometry.M_Inflate(r, -2.0, 0.0).Obj);
+	                        AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_open_with_button)Curli_open.Obj.write).f_Drawn, C_Geometry.M_Inflate(r, -2.0, 0.0).Obj);
 	                        Curli_open.Obj.f_Drawn.Ref_dec_hard();
-	                        AL4.AL4_object.Object_assign_hard(ref Curli_open.Obj.write.f_App, THIS.hard_link.Obj.F_Main_.Obj.F_File_assoc.get_obj(((int)(ifnd))).Obj.f_Command.get_obj(((int)(idx))).Obj.Clone().Obj);
+	                        AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_open_with_button)Curli_open.Obj.write).f_App, THIS.hard_link.Obj.F_Main_.Obj.F_File_assoc.get_obj(((int)(ifnd))).Obj.f_Command.get_obj(((int)(idx))).Obj.Clone().Obj);
 	                        Curli_open.Obj.f_App.Ref_dec_hard();
 	                        XS_txt=Curli_open.Obj.f_App.Obj.f_Name;
 	                        // A command with no display name falls back to its executable file
@@ -434,7 +434,7 @@ namespace EvviTor
 	                                 {
 	                                    X_c.Obj.write.F_Foreground=THIS.hard_link.Obj.F_Main_.Obj.Do.M_Themed_fore(4294967295L);
 	                                    AL4.AL4_object.Object_assign_hard(ref r0_1, C_Geometry.St_rect.New().Obj);
-	                                    AL4.AL4_object.Object_assign_hard(ref r0_1.Obj.write.f_Loc, C_Geometry.M_Pt(x, 0.0).Obj);
+	                                    AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)r0_1.Obj.write).f_Loc, C_Geometry.M_Pt(x, 0.0).Obj);
 	                                    r0_1.Obj.f_Loc.Ref_dec_hard();
 	                                    r0_1.Obj.write.f_Width=300.0;
 	                                    r0_1.Obj.write.f_Height=THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height;
@@ -513,13 +513,13 @@ namespace EvviTor
 	                                 
 	                                 AL4.AL4_object.Object_assign_hard(ref Curli_open, C_Directory.St_open_with_button.New().Obj);
 	                                 AL4.AL4_object.Object_assign_hard(ref r0_2, C_Geometry.St_rect.New().Obj);
-	                                 AL4.AL4_object.Object_assign_hard(ref r0_2.Obj.write.f_Loc, C_Geometry.M_Pt(x, y).Obj);
+	                                 AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)r0_2.Obj.write).f_Loc, C_Geometry.M_Pt(x, y).Obj);
 	                                 r0_2.Obj.f_Loc.Ref_dec_hard();
 	                                 r0_2.Obj.write.f_Width=C_Sorting.M_Maximum_of_two_values((THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Client_width() - x) * my_y, 20.0);
 	                                 r0_2.Obj.write.f_Height=THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height - cmd_inc;
-	                                 AL4.AL4_object.Object_assign_hard(ref Curli_open.Obj.write.f_Drawn, C_Geometry.M_Inflate(r0_2, -2.0, 0.0).Obj);
+	                                 AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_open_with_button)Curli_open.Obj.write).f_Drawn, C_Geometry.M_Inflate(r0_2, -2.0, 0.0).Obj);
 	                                 Curli_open.Obj.f_Drawn.Ref_dec_hard();
-	                                 AL4.AL4_object.Object_assign_hard(ref Curli_open.Obj.write.f_App, THIS.hard_link.Obj.F_Main_.Obj.F_File_assoc.get_obj(((int)(ifnd))).Obj.f_Command.get_obj(((int)(idx))).Obj.Clone().Obj);
+	                                 AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_open_with_button)Curli_open.Obj.write).f_App, THIS.hard_link.Obj.F_Main_.Obj.F_File_assoc.get_obj(((int)(ifnd))).Obj.f_Command.get_obj(((int)(idx))).Obj.Clone().Obj);
 	                                 Curli_open.Obj.f_App.Ref_dec_hard();
 	                                 XS_txt=Curli_open.Obj.f_App.Obj.f_Name;
 	                                 if ("".Equals(XS_txt))
@@ -587,13 +587,13 @@ namespace EvviTor
 	            
 	            AL4.AL4_object.Object_assign_hard(ref Curli_open, C_Directory.St_open_with_button.New().Obj);
 	            AL4.AL4_object.Object_assign_hard(ref r4, C_Geometry.St_rect.New().Obj);
-	            AL4.AL4_object.Object_assign_hard(ref r4.Obj.write.f_Loc, C_Geometry.M_Pt(x, y).Obj);
+	            AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)r4.Obj.write).f_Loc, C_Geometry.M_Pt(x, y).Obj);
 	            r4.Obj.f_Loc.Ref_dec_hard();
 	            r4.Obj.write.f_Width=boc_duplicate_wid;
 	            r4.Obj.write.f_Height=THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height - cmd_inc;
-	            AL4.AL4_object.Object_assign_hard(ref Curli_open.Obj.write.f_Drawn, C_Geometry.M_Inflate(r4, -2.0, 0.0).Obj);
+	            AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_open_with_button)Curli_open.Obj.write).f_Drawn, C_Geometry.M_Inflate(r4, -2.0, 0.0).Obj);
 	            Curli_open.Obj.f_Drawn.Ref_dec_hard();
-	            AL4.AL4_object.Object_assign_hard(ref Curli_open.Obj.write.f_App, C_Open_by.St_application_assoc.New().Obj);
+	            AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_open_with_button)Curli_open.Obj.write).f_App, C_Open_by.St_application_assoc.New().Obj);
 	            Curli_open.Obj.f_App.Obj.write.f_Name=my_txt;
 	            // f_Run_on_finish carries a control character instead of a command line. This
 	            // marks the button as the built-in duplicate action and not an external program.
@@ -612,13 +612,13 @@ namespace EvviTor
 	               marked_for_pasting_wid=boc_duplicate_wid - 2.0;
 	               AL4.AL4_object.Object_assign_hard(ref Curli_open, C_Directory.St_open_with_button.New().Obj);
 	               AL4.AL4_object.Object_assign_hard(ref r5, C_Geometry.St_rect.New().Obj);
-	               AL4.AL4_object.Object_assign_hard(ref r5.Obj.write.f_Loc, C_Geometry.M_Pt(x + boc_duplicate_wid + 2.0, y).Obj);
+	               AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)r5.Obj.write).f_Loc, C_Geometry.M_Pt(x + boc_duplicate_wid + 2.0, y).Obj);
 	               r5.Obj.f_Loc.Ref_dec_hard();
 	               r5.Obj.write.f_Width=marked_for_pasting_wid;
 	               r5.Obj.write.f_Height=THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height - cmd_inc;
-	               AL4.AL4_object.Object_assign_hard(ref Curli_open.Obj.write.f_Drawn, C_Geometry.M_Inflate(r5, -2.0, 0.0).Obj);
+	               AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_open_with_button)Curli_open.Obj.write).f_Drawn, C_Geometry.M_Inflate(r5, -2.0, 0.0).Obj);
 	               Curli_open.Obj.f_Drawn.Ref_dec_hard();
-	               AL4.AL4_object.Object_assign_hard(ref Curli_open.Obj.write.f_App, C_Open_by.St_application_assoc.New().Obj);
+	               AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_open_with_button)Curli_open.Obj.write).f_App, C_Open_by.St_application_assoc.New().Obj);
 	               Curli_open.Obj.f_App.Obj.write.f_Name=duplicate_txt;
 	               Curli_open.Obj.f_App.Obj.write.f_Run_on_finish="\u0002";
 	               // If the paste button would end within 10 units of the editor's right edge, it
@@ -626,7 +626,7 @@ namespace EvviTor
 	               // before it, the duplicate button.
 	               if (C_Geometry.M_Right(Curli_open.Obj.f_Drawn) > THIS.hard_link.Obj.F_Main_.Obj.F_Editor.Obj.Do.M_Width() - 10.0)
 	               {
-	                  AL4.AL4_object.Object_assign_hard(ref Curli_open.Obj.f_Drawn.Obj.write.f_Loc, C_Geometry.M_Pt(x + 2.0, y + THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height + 2.0).Obj);
+	                  AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)Curli_open.Obj.f_Drawn.Obj.write).f_Loc, C_Geometry.M_Pt(x + 2.0, y + THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height + 2.0).Obj);
 	                  Curli_open.Obj.f_Drawn.Obj.f_Loc.Ref_dec_hard();
 	                  Curli_open.Obj.f_Drawn.Obj.write.f_Width=THIS.hard_link.Obj.F_Open_commands.get_obj(THIS.hard_link.Obj.F_Open_commands.Count - 1).Obj.f_Drawn.Obj.f_Width;
 	               }
@@ -667,7 +667,7 @@ namespace EvviTor
 	            if (!"".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.f_Path))
 	            {
 	               AL4.AL4_object.Object_assign_hard(ref r0, C_Geometry.St_rect.New().Obj);
-	               AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.write.f_Drawn, r0.Obj.Clone().Obj);
+	               AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_launch_process)THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.write).f_Drawn, r0.Obj.Clone().Obj);
 	               THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.f_Drawn.Ref_dec_hard();
 	               XsolidX=false;
 	               cmd_i=0;
@@ -681,7 +681,7 @@ namespace EvviTor
 	               }
 	               
 	               AL4.AL4_object.Object_assign_hard(ref r0, C_Geometry.St_rect.New().Obj);
-	               AL4.AL4_object.Object_assign_hard(ref r0.Obj.write.f_Loc, C_Geometry.M_Pt(Da_wid, y).Obj);
+	               AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)r0.Obj.write).f_Loc, C_Geometry.M_Pt(Da_wid, y).Obj);
 	               r0.Obj.f_Loc.Ref_dec_hard();
 	               r0.Obj.write.f_Width=THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Client_width() - Da_wid - 2.0;
 	               r0.Obj.write.f_Height=THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height * 2.0;
@@ -757,7 +757,7 @@ namespace EvviTor
 	               AL4.AL4_object.Object_assign_hard(ref old_clip37, X_c.Obj.F_Clip.Obj);
 	               try
 	               {
-	                  AL4.AL4_object.Object_assign_hard(ref X_c.Obj.write.F_Clip, r0.Obj.Clone().Obj);
+	                  AL4.AL4_object.Object_assign_hard(ref ((C_Canvas)X_c.Obj.write).F_Clip, r0.Obj.Clone().Obj);
 	                  X_c.Obj.F_Clip.Ref_dec_hard();
 	                  string old_face37=X_c.Obj.F_Font.Obj.F_Face;
 	                  try
@@ -807,7 +807,7 @@ namespace EvviTor
 	               }
 	               finally
 	               {
-	                  AL4.AL4_object.Object_assign_hard(ref X_c.Obj.write.F_Clip, old_clip37.Obj);
+	                  AL4.AL4_object.Object_assign_hard(ref ((C_Canvas)X_c.Obj.write).F_Clip, old_clip37.Obj);
 	               }
 	               if (X_From_top_to_bottom)
 	               {
@@ -830,7 +830,7 @@ namespace EvviTor
 	               if (not_clear_lys)
 	               {
 	                  AL4.AL4_object.Object_assign_hard(ref r1, C_Geometry.St_rect.New().Obj);
-	                  AL4.AL4_object.Object_assign_hard(ref r1.Obj.write.f_Loc, C_Geometry.M_Offset(r0.Obj.f_Loc, 2.0, 2.0).Obj);
+	                  AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)r1.Obj.write).f_Loc, C_Geometry.M_Offset(r0.Obj.f_Loc, 2.0, 2.0).Obj);
 	                  r1.Obj.f_Loc.Ref_dec_hard();
 	                  r1.Obj.write.f_Width=6.0;
 	                  r1.Obj.write.f_Height=10.0;
@@ -881,7 +881,7 @@ namespace EvviTor
 	               not_clear_lys=false;
 	               // The stored rectangle is a clone of r0 taken after drawing, so it always
 	               // matches the area that was actually painted.
-	               AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.write.f_Drawn, r0.Obj.Clone().Obj);
+	               AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_launch_process)THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.write).f_Drawn, r0.Obj.Clone().Obj);
 	               THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.f_Drawn.Ref_dec_hard();
 	            }
 	            
@@ -897,7 +897,7 @@ namespace EvviTor
 	            }
 	            else if ((THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.f_Status == 0L) && (THIS.hard_link.Obj.F_Selected.Count == 1) && !C_String_functions.M_Ending(THIS.hard_link.Obj.F_Cat.get_str(((int)(THIS.hard_link.Obj.F_Selected.get_int(0)))), C_String_functions.M_Path_sep()) && "".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Queued_process.Obj.f_Path))
 	            {
-	               AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Possible_process, C_Directory.St_launch_process.New().Obj);
+	               AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_Possible_process, C_Directory.St_launch_process.New().Obj);
 	               THIS.hard_link.Obj.F_Possible_process.Obj.write.f_Path=C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Path) + THIS.hard_link.Obj.F_Cat.get_str(((int)(THIS.hard_link.Obj.F_Selected.get_int(0))));
 	               THIS.hard_link.Obj.F_Possible_process.Obj.write.f_Status=2L;
 	               AL4.AL4_object.Object_assign_hard(ref Zx1, THIS.hard_link.Obj.F_Possible_process.Obj.Clone().Obj);
@@ -906,7 +906,7 @@ namespace EvviTor
 	            else
 	            {
 	               AL4.AL4_object.Object_assign_hard(ref Zx1, C_Directory.St_launch_process.New().Obj);
-	               AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Possible_process, C_Directory.St_launch_process.New().Obj);
+	               AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_Possible_process, C_Directory.St_launch_process.New().Obj);
 	            }
 	            
 	            if (!"".Equals(Zx1.Obj.f_Path))
@@ -920,7 +920,7 @@ namespace EvviTor
 	               }
 	               
 	               AL4.AL4_object.Object_assign_hard(ref r0_1, C_Geometry.St_rect.New().Obj);
-	               AL4.AL4_object.Object_assign_hard(ref r0_1.Obj.write.f_Loc, C_Geometry.M_Pt(Da_wid, y).Obj);
+	               AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)r0_1.Obj.write).f_Loc, C_Geometry.M_Pt(Da_wid, y).Obj);
 	               r0_1.Obj.f_Loc.Ref_dec_hard();
 	               r0_1.Obj.write.f_Width=THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Client_width() - Da_wid - 2.0;
 	               r0_1.Obj.write.f_Height=THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height * 2.0;
@@ -989,7 +989,7 @@ namespace EvviTor
 	               AL4.AL4_object.Object_assign_hard(ref old_clip49, X_c.Obj.F_Clip.Obj);
 	               try
 	               {
-	                  AL4.AL4_object.Object_assign_hard(ref X_c.Obj.write.F_Clip, r0_1.Obj.Clone().Obj);
+	                  AL4.AL4_object.Object_assign_hard(ref ((C_Canvas)X_c.Obj.write).F_Clip, r0_1.Obj.Clone().Obj);
 	                  X_c.Obj.F_Clip.Ref_dec_hard();
 	                  string old_face49=X_c.Obj.F_Font.Obj.F_Face;
 	                  try
@@ -1035,7 +1035,7 @@ namespace EvviTor
 	               }
 	               finally
 	               {
-	                  AL4.AL4_object.Object_assign_hard(ref X_c.Obj.write.F_Clip, old_clip49.Obj);
+	                  AL4.AL4_object.Object_assign_hard(ref ((C_Canvas)X_c.Obj.write).F_Clip, old_clip49.Obj);
 	               }
 	               if (X_From_top_to_bottom)
 	               {
@@ -1054,7 +1054,7 @@ namespace EvviTor
 	               if (not_clear_lys)
 	               {
 	                  AL4.AL4_object.Object_assign_hard(ref r1, C_Geometry.St_rect.New().Obj);
-	                  AL4.AL4_object.Object_assign_hard(ref r1.Obj.write.f_Loc, C_Geometry.M_Offset(r0_1.Obj.f_Loc, 2.0, 2.0).Obj);
+	                  AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)r1.Obj.write).f_Loc, C_Geometry.M_Offset(r0_1.Obj.f_Loc, 2.0, 2.0).Obj);
 	                  r1.Obj.f_Loc.Ref_dec_hard();
 	                  r1.Obj.write.f_Width=6.0;
 	                  r1.Obj.write.f_Height=10.0;
@@ -1106,12 +1106,12 @@ namespace EvviTor
 	               // so clicks can be matched to the queued or the possible process.
 	               if (Y_possible_selected)
 	               {
-	                  AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.F_Queued_process.Obj.write.f_Drawn, r0_1.Obj.Clone().Obj);
+	                  AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_launch_process)THIS.hard_link.Obj.F_Main_.Obj.F_Queued_process.Obj.write).f_Drawn, r0_1.Obj.Clone().Obj);
 	                  THIS.hard_link.Obj.F_Main_.Obj.F_Queued_process.Obj.f_Drawn.Ref_dec_hard();
 	               }
 	               else
 	               {
-	                  AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Possible_process.Obj.write.f_Drawn, r0_1.Obj.Clone().Obj);
+	                  AL4.AL4_object.Object_assign_hard(ref ((C_Directory.St_launch_process)THIS.hard_link.Obj.F_Possible_process.Obj.write).f_Drawn, r0_1.Obj.Clone().Obj);
 	                  THIS.hard_link.Obj.F_Possible_process.Obj.f_Drawn.Ref_dec_hard();
 	               }
 	               

@@ -23,14 +23,13 @@ using Ref_obj = AL4.Ref_obj;
 
 namespace EvviTor
 {
-    public class Methods_C_Directory : Methods_C_Prototype
+    public partial class Methods_C_Directory : Methods_C_Prototype
     {
 
 //-------------------------------------------
 #region "declarations of properties"
 
 
-        public C_Directory THIS { get => (C_Directory)hard_link.Obj; }
         #endregion
 //-------------------------------------------
 #region "the properties!"

@@ -4,9 +4,8 @@ using AL4;
 
 namespace EvviTor // Methods_C_Directory
 {
-  public class Methods_C_Directory : Methods_C_Prototype
+  public partial class Methods_C_Directory : Methods_C_Prototype
   {
-  public C_Directory THIS {get;}
   public override bool M_Mouse_double_click(Ref_obj X_M /* C_Geometry.St_point */, byte X_B)
   {
 // The depth check runs before the increment, and the finally block always decrements, so every
@@ -25,7 +24,7 @@ Ref_obj d = C_Preview.NoneObj_C_Preview.hard_link;
 Ref_obj ppt = C_Geometry.St_point.New();
 Ref_obj proc = C_Process.NoneObj_C_Process.hard_link;
 try{
-AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_time_double_click,C_Date_time.M_Now().Obj);
+AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_time_double_click,C_Date_time.M_Now().Obj);
 THIS.hard_link.Obj.F_time_double_click.Ref_dec_hard();
 THIS.hard_link.Obj.write.F_button = 0;
 THIS.hard_link.Obj.write.F_down_lmb = false;
@@ -76,7 +75,7 @@ if (idx >= THIS.hard_link.Obj.F_Filtered.Count)
  idx = -1;
 
 
-AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_last_double_click_time,C_Date_time.M_Now().Obj);
+AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_last_double_click_time,C_Date_time.M_Now().Obj);
 THIS.hard_link.Obj.F_last_double_click_time.Ref_dec_hard();
 
 // If the last selected entry shows a preview and the click falls inside its area, the preview
@@ -176,12 +175,12 @@ if ((THIS.hard_link.Obj.F_Selected.Count == 1) && C_String_functions.M_Ending(TH
 
     C_System_functions.M_Set_working_dir(Wd);
     THIS.Do.M_set_time_creation((int) i);
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.write.F_Launched_process,C_Directory.St_launch_process.New().Obj);
+    AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Launched_process,C_Directory.St_launch_process.New().Obj);
     ((C_Directory.St_launch_process) THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.write).f_Path = C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Path) + THIS.hard_link.Obj.F_Cat.get_str((int) i);
     ((C_Directory.St_launch_process) THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.write).f_Status = 0;
     // The launched process is handed to the main window and the invalidate timer is turned on so
     // it can be watched.
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.write.F_Launched_process_obj,proc.Obj);
+    AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Launched_process_obj,proc.Obj);
     ((C_Timer) THIS.hard_link.Obj.F_Main_.Obj.F_Timer_invalidate.Obj).Do.M_Set_active(true);
     T = true;
 

@@ -160,10 +160,10 @@ override void M_Mouse_move( Ref_obj X_M )
        !C_Mathematics.M_Near( ((C_Geometry.St_point)THIS.hard_link.Obj.F_last_point_mouse.Obj).
        f_Y, ((C_Geometry.St_point)X_M.Obj).f_Y ))
       {
-         Object_assign_hard( ref THIS.hard_link.Obj.write.F_last_mouse_move_time,
+         Object_assign_hard( ref ((C_Directory)THIS.hard_link.Obj.write).F_last_mouse_move_time,
           C_Date_time.M_Now().Obj );
          THIS.hard_link.Obj.F_last_mouse_move_time.Ref_dec_hard();
-         Object_assign_hard( ref THIS.hard_link.Obj.write.F_last_point_mouse,
+         Object_assign_hard( ref ((C_Directory)THIS.hard_link.Obj.write).F_last_point_mouse,
           ((Structure_any)X_M.Obj).Clone().Obj );
          THIS.hard_link.Obj.F_last_point_mouse.Ref_dec_hard();
       }
@@ -204,7 +204,7 @@ void M_mouse_move1( Ref_obj X_M )
       att1.Ref_dec_hard();
       // F_last_mouse_p is the cursor relative to the filters panel origin. The drag and resize
       // tests below compare it against column widths and F_down_pos.
-      Object_assign_hard( ref THIS.hard_link.Obj.write.F_last_mouse_p, C_Geometry.M_Offset_pt( X_M,
+      Object_assign_hard( ref ((C_Directory)THIS.hard_link.Obj.write).F_last_mouse_p, C_Geometry.M_Offset_pt( X_M,
        -C_Geometry.M_Left( att ), -C_Geometry.M_Top( att1 ) ).Obj );
       THIS.hard_link.Obj.F_last_mouse_p.Ref_dec_hard();
 

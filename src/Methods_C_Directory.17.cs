@@ -6,8 +6,7 @@ namespace EvviTor {
 	/// Key and menu handling for a directory view; THIS is the C_Directory this methods object is
 	/// bound to through hard_link.
 	/// </summary>
-	public class Methods_C_Directory : Methods_C_Prototype {
-		public C_Directory THIS { get { return (C_Directory)hard_link.Obj; } }
+	public partial class Methods_C_Directory : Methods_C_Prototype {
 		public override bool M_Key_press() {
 			// The shared recursion counter is checked before it is raised; the finally block
 			// lowers it again on every exit, including the early returns.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using AL4;
 namespace EvviTor
 {
-   public class Methods_C_Directory : Methods_C_Prototype
+   public partial class Methods_C_Directory : Methods_C_Prototype
    {
     public virtual void M_do_Menu_item (string X_Item)
     {

@@ -4,9 +4,8 @@ namespace EvviTor
     using System.Windows.Forms;
     using AL4;
 
-    public class Methods_C_Directory: Methods_C_Prototype
+    public partial class Methods_C_Directory: Methods_C_Prototype
     {
-        public C_Directory THIS { get { return (C_Directory)hard_link.Obj; } }
         /// <summary>
         /// True only for a path whose second character is a colon and whose drive type is one of
         /// the two listed codes.
@@ -14,9 +13,9 @@ namespace EvviTor
         public virtual bool M_drive_removable()
         {
             bool Result = false;
-            if (":".Equals(AL4_system.Single_symbol(THIS.hard_link.Obj.ast_F_Path, 1)))
+            if (":".Equals(AL4_system.Single_symbol(THIS.hard_link.Obj.F_Path, 1)))
             {
-                if (AL4_system.ArrayContains(new byte[] { 2, 5 } /* REMOVABLE, CDROM */, C_Hardware.M_Get_drive_type(THIS.hard_link.Obj.ast_F_Path)))
+                if (AL4_system.ArrayContains(new byte[] { 2, 5 } /* REMOVABLE, CDROM */, C_Hardware.M_Get_drive_type(THIS.hard_link.Obj.F_Path)))
                 { Result = true; }
             }
             return Result;
@@ -26,12 +25,12 @@ namespace EvviTor
             Ref_obj COMPUT = C_Computer.NoneObj_C_Computer.hard_link;
             try
             {
-                AL4_object.Object_assign_hard(ref COMPUT, THIS.hard_link.Obj.ast_F_Main_.Obj.Do.M_Create_computer().Obj);
+                AL4_object.Object_assign_hard(ref COMPUT, THIS.hard_link.Obj.F_Main_.Obj.Do.M_Create_computer().Obj);
                 // The earlier assignment already counted the object returned by M_Create_computer,
                 // so one reference is dropped here; the finally block drops the one still held by
                 // COMPUT.
                 COMPUT.Ref_dec_hard(); // Because the call of hard_link before the variable COMPUT was assigned this function result
-                THIS.hard_link.Obj.ast_F_Main_.Obj.Do.M_Add_tab(COMPUT);
+                THIS.hard_link.Obj.F_Main_.Obj.Do.M_Add_tab(COMPUT);
             }
             finally
             {
@@ -40,7 +39,7 @@ namespace EvviTor
         }
         public virtual void M_open_recycle_bin()
         {
-            if (THIS.hard_link.Obj.ast_F_Main_.Obj.Do.M_Is_windows()) // windows with explorer.exe loader
+            if (THIS.hard_link.Obj.F_Main_.Obj.Do.M_Is_windows()) // windows with explorer.exe loader
             {
                 C_System_functions.M_Start_program(
                     "explorer.exe",
@@ -49,7 +48,7 @@ namespace EvviTor
             }
             else
             {
-                THIS.hard_link.Obj.ast_F_Main_.Obj.Do.M_Explore_dir(
+                THIS.hard_link.Obj.F_Main_.Obj.Do.M_Explore_dir(
                     "~/.local/share/Trash",
                     ""
                 );
@@ -62,61 +61,61 @@ namespace EvviTor
             {
                 // The make-folder dialog is built once and reused, and only target and mode are
                 // set again on each call.
-                if (AL4_system.Is_none(THIS.hard_link.Obj.F_Main_.Obj.ast_F_Make_dir))
+                if (AL4_system.Is_none(THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir))
                 {
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.write.ast_F_Make_dir, C_Make_dir.New().Obj);                              // The local file for create directory but not change directory
-                    AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.write.ast_F_Screen_, THIS.hard_link.Obj.ast_F_Main_.Obj.ast_F_Screen_.Obj);
-                    AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.write.ast_F_Main_, THIS.hard_link.Obj.ast_F_Main_.Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Make_dir, C_Make_dir.New().Obj);                              // The local file for create directory but not change directory
+                    AL4_object.Object_assign_weak(ref ((C_Make_dir)THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.write).F_Screen_, THIS.hard_link.Obj.F_Main_.Obj.F_Screen_.Obj);
+                    AL4_object.Object_assign_weak(ref ((C_Make_dir)THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.write).F_Main_, THIS.hard_link.Obj.F_Main_.Obj);
                     THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.Do.CONSTRUCT();
                 }
-                THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.write.ast_F_Target = THIS.hard_link.Obj.ast_F_Path;
-                THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.write.ast_F_Create_file = X_create_file;
+                THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.write.F_Target = THIS.hard_link.Obj.F_Path;
+                THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.write.F_Create_file = X_create_file;
                 // Only an "ok" result leads on; any other result leaves the panel untouched. The
                 // created name is read straight from the dialog after it closes.
-                if ("ok".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.Do.M_Show_modal(THIS.hard_link.Obj.ast_F_Main_)))
+                if ("ok".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.Do.M_Show_modal(THIS.hard_link.Obj.F_Main_)))
                 {
-                    SS = THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.ast_F_Created_name;
+                    SS = THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.F_Created_name;
                     // created_name is set in the minor program after the command is successful
                     // we can find out the result immediately
                     if (!X_create_file) { SS += C_String_functions.M_Path_sep(); } // in all options is necesary add slash to dir name. Sometimes it need to be added in previous if
-                    if (THIS.hard_link.Obj.ast_F_Main_.Obj.F_Make_dir.Obj.ast_F_Focus.Obj.Do.M_Checked())
+                    if (THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.F_Focus.Obj.Do.M_Checked())
                     {
                         THIS.Do.M_Want_select(SS);
                         THIS.Do.M_Refresh();
                     }
-                    THIS.hard_link.Obj.ast_F_Main_.Obj.Do.M_Set_active(THIS.hard_link.Obj.ast_F_Edit_);
+                    THIS.hard_link.Obj.F_Main_.Obj.Do.M_Set_active(THIS.hard_link.Obj.F_Edit_);
                     Ref_obj SAVED_STAMP;
                     // The matching folder is made in the other pane only when that pane exists,
                     // shows a different path, a folder rather than a file was asked for, and no
                     // folder of that name exists there yet.
-                    if ((!AL4_system.Is_none(THIS.hard_link.Obj.ast_F_Splitted_)) && (!THIS.hard_link.Obj.ast_F_Path.Equals(THIS.hard_link.Obj.ast_F_Splitted_.Obj.ast_F_Path)) && (!X_create_file) && (!C_File_path.M_Directory_exists(THIS.hard_link.Obj.ast_F_Splitted_.Obj.ast_F_Path + SS))) // if the second directory is different from the first and not file was choosen,  Create the directory
+                    if ((!AL4_system.Is_none(THIS.hard_link.Obj.F_Splitted_)) && (!THIS.hard_link.Obj.F_Path.Equals(THIS.hard_link.Obj.F_Splitted_.Obj.F_Path)) && (!X_create_file) && (!C_File_path.M_Directory_exists(THIS.hard_link.Obj.F_Splitted_.Obj.F_Path + SS))) // if the second directory is different from the first and not file was choosen,  Create the directory
                     {
-                        C_File_path.M_Create_dir(THIS.hard_link.Obj.ast_F_Splitted_.Obj.ast_F_Path + SS);
-                        if (THIS.hard_link.Obj.ast_F_Main_.Obj.F_Make_dir.Obj.ast_F_Focus.Obj.Do.M_Checked())
+                        C_File_path.M_Create_dir(THIS.hard_link.Obj.F_Splitted_.Obj.F_Path + SS);
+                        if (THIS.hard_link.Obj.F_Main_.Obj.F_Make_dir.Obj.F_Focus.Obj.Do.M_Checked())
                         {
-                            THIS.hard_link.Obj.ast_F_Splitted_.Obj.Do.M_Want_select(SS); // the created name need to select
+                            THIS.hard_link.Obj.F_Splitted_.Obj.Do.M_Want_select(SS); // the created name need to select
                         }
                         // Starts from the empty stamp so that the finally block can restore a
                         // valid value if the assignment below fails.
                         SAVED_STAMP = C_Date_time.St_date_time.NoneObj_St_date_time.hard_link;
-                        AL4_object.Object_assign_hard(ref SAVED_STAMP, THIS.hard_link.Obj.ast_F_Main_.Obj.ast_F_Time_mouse_up.Obj);
+                        AL4_object.Object_assign_hard(ref SAVED_STAMP, THIS.hard_link.Obj.F_Main_.Obj.F_Time_mouse_up.Obj);
                         try
                         {
                             // The mouse-up stamp is replaced with a fresh value so the other pane
                             // refreshes at once, and it is put back in the finally block even if
                             // that refresh throws.
-                            AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.write.ast_F_Time_mouse_up, C_Date_time.St_date_time.New().Obj); // to prevent delaying directory refresh, this is access to the second directory after update time by the second directory refresh. Bad practice but we need refresh of second directory.
-                            THIS.hard_link.Obj.ast_F_Splitted_.Obj.Do.M_Refresh();
+                            AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Time_mouse_up, C_Date_time.St_date_time.New().Obj); // to prevent delaying directory refresh, this is access to the second directory after update time by the second directory refresh. Bad practice but we need refresh of second directory.
+                            THIS.hard_link.Obj.F_Splitted_.Obj.Do.M_Refresh();
                         }
                         finally
                         {
-                            AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.write.ast_F_Time_mouse_up, SAVED_STAMP.Obj);
+                            AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Time_mouse_up, SAVED_STAMP.Obj);
                         }
                     }
                     Ref_obj S_STAT = C_File_path.St_file_detail.New();
                     try
                     {
-                        AL4_object.Object_assign_hard(ref S_STAT, C_File_path.M_File_detail(THIS.hard_link.Obj.ast_F_Path + SS).Obj);
+                        AL4_object.Object_assign_hard(ref S_STAT, C_File_path.M_File_detail(THIS.hard_link.Obj.F_Path + SS).Obj);
                         // The call result already carried a reference, so the count taken by the
                         // assignment is dropped again to keep it balanced.
                         S_STAT.Ref_dec_hard(); // Because the call of hard_link before the variable S_STAT was assigned this function result
@@ -207,12 +206,12 @@ namespace EvviTor
         {
             string SAVED = ("");
             SAVED = C_System_functions.M_Get_working_dir();
-            C_System_functions.M_Set_working_dir(THIS.hard_link.Obj.ast_F_Path);
-            if (THIS.hard_link.Obj.ast_F_Main_.Obj.Do.M_Is_linux())
+            C_System_functions.M_Set_working_dir(THIS.hard_link.Obj.F_Path);
+            if (THIS.hard_link.Obj.F_Main_.Obj.Do.M_Is_linux())
             {
                 C_System_functions.M_Start_program("xterm", "");
             }
-            else if (THIS.hard_link.Obj.ast_F_Main_.Obj.ast_F_Key.Obj.f_Shift)
+            else if (THIS.hard_link.Obj.F_Main_.Obj.F_Key.Obj.f_Shift)
             {
                 C_System_functions.M_Start_program("runas", "/user:administrator cmd.exe");
             }
@@ -226,8 +225,8 @@ namespace EvviTor
         {
             string SS = ("");
             // The last selected item is used, so at least one item must be selected.
-            SS = THIS.hard_link.Obj.ast_F_Path + THIS.hard_link.Obj.F_Cat.get_str((int)THIS.hard_link.Obj.F_Selected.get_int(THIS.hard_link.Obj.F_Selected.Count - 1));
-            THIS.hard_link.Obj.ast_F_Main_.Obj.Do.M_View_as_tree(SS);
+            SS = THIS.hard_link.Obj.F_Path + THIS.hard_link.Obj.F_Cat.get_str((int)THIS.hard_link.Obj.F_Selected.get_int(THIS.hard_link.Obj.F_Selected.Count - 1));
+            THIS.hard_link.Obj.F_Main_.Obj.Do.M_View_as_tree(SS);
         }
         public virtual void M_open_with()
         {
@@ -264,10 +263,10 @@ namespace EvviTor
                     }
                 }
                 AL4_object.Object_assign_hard(ref SEL, C_Open_by.New().Obj);
-                AL4_object.Object_assign_weak(ref SEL.Obj.write.ast_F_Main_, THIS.hard_link.Obj.ast_F_Main_.Obj);
-                AL4_object.Object_assign_weak(ref SEL.Obj.write.ast_F_Screen_, THIS.hard_link.Obj.F_Main_.Obj.ast_F_Screen_.Obj);
-                SEL.Obj.write.ast_F_Ext = EXT;
-                SEL.Obj.write.ast_F_Multiselect = (THIS.hard_link.Obj.F_Selected.Count > 1);
+                AL4_object.Object_assign_weak(ref ((C_Open_by)SEL.Obj.write).F_Main_, THIS.hard_link.Obj.F_Main_.Obj);
+                AL4_object.Object_assign_weak(ref ((C_Open_by)SEL.Obj.write).F_Screen_, THIS.hard_link.Obj.F_Main_.Obj.F_Screen_.Obj);
+                SEL.Obj.write.F_Ext = EXT;
+                SEL.Obj.write.F_Multiselect = (THIS.hard_link.Obj.F_Selected.Count > 1);
                 SEL.Obj.Do.CONSTRUCT();
                 if ("OK".Equals(SEL.Obj.Do.M_Show_modal(THIS.hard_link.Obj.F_Main_)))
                 {
@@ -294,32 +293,32 @@ namespace EvviTor
         {
             // The run dialog is built once and kept by the main window; later calls only fill in
             // the application and the working folder.
-            if (AL4_system.Is_none(THIS.hard_link.Obj.ast_F_Main_.Obj.ast_F_Run))
+            if (AL4_system.Is_none(THIS.hard_link.Obj.F_Main_.Obj.F_Run))
             {
-                AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.write.ast_F_Run, C_Run.New().Obj);
-                AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_Main_.Obj.F_Run.Obj.write.ast_F_Screen_, THIS.hard_link.Obj.ast_F_Main_.Obj.ast_F_Screen_.Obj);
-                AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_Main_.Obj.F_Run.Obj.write.ast_F_Main_, THIS.hard_link.Obj.ast_F_Main_.Obj);
+                AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Run, C_Run.New().Obj);
+                AL4_object.Object_assign_weak(ref ((C_Run)THIS.hard_link.Obj.F_Main_.Obj.F_Run.Obj.write).F_Screen_, THIS.hard_link.Obj.F_Main_.Obj.F_Screen_.Obj);
+                AL4_object.Object_assign_weak(ref ((C_Run)THIS.hard_link.Obj.F_Main_.Obj.F_Run.Obj.write).F_Main_, THIS.hard_link.Obj.F_Main_.Obj);
                 THIS.hard_link.Obj.F_Main_.Obj.F_Run.Obj.Do.CONSTRUCT();
             }
             // The trailing separator is made sure of, so the path and the name join into one full
             // path.
-            THIS.hard_link.Obj.F_Main_.Obj.F_Run.Obj.write.ast_F_Application = (C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.ast_F_Path) + THIS.hard_link.Obj.F_Cat.get_str((int)THIS.hard_link.Obj.F_Selected.get_int(0)));
-            THIS.hard_link.Obj.F_Main_.Obj.F_Run.Obj.F_Work_dir.Obj.Do.M_Set_text(THIS.hard_link.Obj.ast_F_Path);
+            THIS.hard_link.Obj.F_Main_.Obj.F_Run.Obj.write.F_Application = (C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Path) + THIS.hard_link.Obj.F_Cat.get_str((int)THIS.hard_link.Obj.F_Selected.get_int(0)));
+            THIS.hard_link.Obj.F_Main_.Obj.F_Run.Obj.F_Work_dir.Obj.Do.M_Set_text(THIS.hard_link.Obj.F_Path);
             THIS.hard_link.Obj.F_Main_.Obj.F_Run.Obj.Do.M_Show();
         }
         public virtual void M_not_implemented()
         {
-            THIS.hard_link.Obj.ast_F_Main_.Obj.Do.M_Message_OK("Not yet implemented!");
+            THIS.hard_link.Obj.F_Main_.Obj.Do.M_Message_OK("Not yet implemented!");
         }
         public virtual void M_delete_unfinished()
         {
             // Asks the user first; a negative answer returns without deleting.
-            if (!THIS.hard_link.Obj.ast_F_Main_.Obj.Do.M_ask(AL4_system.Localize_str[93 + C_Directory.First_localize_item_C_Directory])) { return; }
+            if (!THIS.hard_link.Obj.F_Main_.Obj.Do.M_ask(AL4_system.Localize_str[93 + C_Directory.First_localize_item_C_Directory])) { return; }
             THIS.Do.M_delete_selected("UNFINISHED");
         }
         public virtual void M_delete_empty()
         {
-            if (!THIS.hard_link.Obj.ast_F_Main_.Obj.Do.M_ask(AL4_system.Localize_str[94 + C_Directory.First_localize_item_C_Directory])) { return; }
+            if (!THIS.hard_link.Obj.F_Main_.Obj.Do.M_ask(AL4_system.Localize_str[94 + C_Directory.First_localize_item_C_Directory])) { return; }
             THIS.Do.M_delete_selected("EMPTY");
         }
     }

@@ -3,13 +3,12 @@ using System;
 using System.Collections.Generic;
 namespace EvviTor
 {
- public class Methods_C_Directory : Methods_C_Prototype
+ public partial class Methods_C_Directory : Methods_C_Prototype
  {
   /// <summary>
   /// Casts the object behind the hard link each time it is read, so every member below works on the
   /// live C_Directory state.
   /// </summary>
-  public C_Directory THIS { get {return (C_Directory)hard_link.Obj;} }
 
 
   /// <summary>
@@ -603,8 +602,8 @@ namespace EvviTor
       Exts.Add(C_String_functions.M_Remove_starting(C_String_functions.M_Lower(C_File_path.M_Ext(THIS.F_Cat.get_str((int)Ni))), "."));
     }
     AL4_object.Object_assign_hard(ref Setup, C_Setup_colors.New().Obj);
-    AL4_object.Object_assign_weak(ref Setup.Dereference().write.F_Main_, THIS.F_Main_.Obj);
-    AL4_object.Object_assign_weak(ref Setup.Dereference().write.F_Screen_, THIS.F_Main_.Dereference().F_Screen_.Obj);
+    AL4_object.Object_assign_weak(ref ((C_Setup_colors)Setup.Dereference().write).F_Main_, THIS.F_Main_.Obj);
+    AL4_object.Object_assign_weak(ref ((C_Setup_colors)Setup.Dereference().write).F_Screen_, THIS.F_Main_.Dereference().F_Screen_.Obj);
     // The extensions go to the colour setup as one comma-separated string.
     Setup.Dereference().write.F_Extensions_now = C_String_functions.M_Merge1(FixAStr.new_FixAStr(Temps, Exts, 0, Exts.Count - 1), ",");
     // The fields are set before CONSTRUCT, so setup starts with the main window, screen and

@@ -238,9 +238,9 @@ public virtual void M_Show_attr()
     {
         // The attribute window is created once and reused; later calls only update its file and
         // show it again.
-        AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.write.F_Attributes, C_Attributes.New().Obj);
-        AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_Main_.Obj.F_Attributes.Obj.write.F_Main_, THIS.hard_link.Obj.F_Main_.Obj);
-        AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_Main_.Obj.F_Attributes.Obj.write.F_Screen_, THIS.hard_link.Obj.F_Main_.Obj.F_Screen_.Obj);
+        AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Attributes, C_Attributes.New().Obj);
+        AL4_object.Object_assign_weak(ref ((C_Attributes)THIS.hard_link.Obj.F_Main_.Obj.F_Attributes.Obj.write).F_Main_, THIS.hard_link.Obj.F_Main_.Obj);
+        AL4_object.Object_assign_weak(ref ((C_Attributes)THIS.hard_link.Obj.F_Main_.Obj.F_Attributes.Obj.write).F_Screen_, THIS.hard_link.Obj.F_Main_.Obj.F_Screen_.Obj);
         THIS.hard_link.Obj.F_Main_.Obj.F_Attributes.Obj.Do.CONSTRUCT();
     }
     // With zero or several items selected, an empty file name is passed to the window.
@@ -258,8 +258,8 @@ public virtual void M_Change_attr()
     try
     {
         AL4_object.Object_assign_hard(ref v__form, C_Change_attributes.New().Obj);
-        AL4_object.Object_assign_weak(ref v__form.Obj.write.F_Main_, THIS.hard_link.Obj.F_Main_.Obj);
-        AL4_object.Object_assign_weak(ref v__form.Obj.write.F_Screen_, THIS.hard_link.Obj.F_Main_.Obj.F_Screen_.Obj);
+        AL4_object.Object_assign_weak(ref ((C_Change_attributes)v__form.Obj.write).F_Main_, THIS.hard_link.Obj.F_Main_.Obj);
+        AL4_object.Object_assign_weak(ref ((C_Change_attributes)v__form.Obj.write).F_Screen_, THIS.hard_link.Obj.F_Main_.Obj.F_Screen_.Obj);
         v__form.Obj.Do.CONSTRUCT();
         for (int ci__ = 0, ci_lim__ = THIS.hard_link.Obj.F_Selected.Count; ci__ < ci_lim__; ci__++)
         {fi__ = THIS.hard_link.Obj.F_Selected.get_int(ci__);
@@ -453,7 +453,7 @@ public virtual double M_calc_offset()
         THIS.hard_link.Obj.write.F_Last_amp = 0;
     // The timestamp is refreshed on every call, so the next increment measures only the time since
     // this call.
-    AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Time_calc_amp, C_Date_time.M_Now().Obj);
+    AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_Time_calc_amp, C_Date_time.M_Now().Obj);
     THIS.hard_link.Obj.F_Time_calc_amp.Ref_dec_hard();
     R_ = THIS.hard_link.Obj.F_Last_amp;
     return R_;

@@ -1,8 +1,7 @@
-namespace EvviTor
+using WELREVIK = AL4; namespace EvviTor
 {
-	public class Methods_C_Directory : Methods_C_Prototype
+	public partial class Methods_C_Directory : Methods_C_Prototype
 	{
-		public C_Directory THIS {get;} 
 		
 		public override void DESTRUCT()
 		{

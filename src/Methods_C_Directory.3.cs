@@ -64,11 +64,11 @@ if (L_use_time) {
             // Recalculate the range of creation times by
             // linear search after resetting the range.
             if (C_Date_time.M_DT(THIS.hard_link.Obj.F_minimal_time) <= 0) {
-AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_maximal_time, C_Date_time.M_Date_time(0).Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_maximal_time, C_Date_time.M_Date_time(0).Obj);
                   THIS.hard_link.Obj.F_maximal_time.Ref_dec_hard();
 // The minimum is seeded from entry 0 and the maximum from zero. The loop can then only move each
 // bound inward toward real values. With an empty detail list, get_obj(0) would be reached here.
-AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_minimal_time, C_Date_time.M_Date_time(((C_File_path.St_file_detail)(THIS.hard_link.Obj.F_Det.get_obj(0).Obj)).f_Creation).Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_minimal_time, C_Date_time.M_Date_time(((C_File_path.St_file_detail)(THIS.hard_link.Obj.F_Det.get_obj(0).Obj)).f_Creation).Obj);
                   THIS.hard_link.Obj.F_minimal_time.Ref_dec_hard();
 
 long L_first = 0;
@@ -77,11 +77,11 @@ L_last++;
 
 for (L_i = L_first; L_i < L_last; L_i++) {
 if (((C_File_path.St_file_detail)(THIS.hard_link.Obj.F_Det.get_obj((int)(L_i)).Obj)).f_Creation < C_Date_time.M_DT(THIS.hard_link.Obj.F_minimal_time)) {
-AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_minimal_time, C_Date_time.M_Date_time(((C_File_path.St_file_detail)(THIS.hard_link.Obj.F_Det.get_obj((int)(L_i)).Obj)).f_Creation).Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_minimal_time, C_Date_time.M_Date_time(((C_File_path.St_file_detail)(THIS.hard_link.Obj.F_Det.get_obj((int)(L_i)).Obj)).f_Creation).Obj);
 THIS.hard_link.Obj.F_minimal_time.Ref_dec_hard();
 }
 if (((C_File_path.St_file_detail)(THIS.hard_link.Obj.F_Det.get_obj((int)(L_i)).Obj)).f_Creation > C_Date_time.M_DT(THIS.hard_link.Obj.F_maximal_time)) {
-AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_maximal_time, C_Date_time.M_Date_time(((C_File_path.St_file_detail)(THIS.hard_link.Obj.F_Det.get_obj((int)(L_i)).Obj)).f_Creation).Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_maximal_time, C_Date_time.M_Date_time(((C_File_path.St_file_detail)(THIS.hard_link.Obj.F_Det.get_obj((int)(L_i)).Obj)).f_Creation).Obj);
 THIS.hard_link.Obj.F_maximal_time.Ref_dec_hard();
 }
 } // for
@@ -94,7 +94,7 @@ AL4.AL4_object.Object_assign_hard(ref L_minimal_is_min_now, C_Date_time.M_Now().
 // If the newest creation time lies in the future relative to now, the maximum is pulled back to
 // now. Otherwise every real entry would look older than it is.
 if (C_Date_time.M_Difference(L_minimal_is_min_now, THIS.hard_link.Obj.F_maximal_time) < 0) {
-AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_maximal_time, C_Date_time.M_Now().Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_maximal_time, C_Date_time.M_Now().Obj);
                   THIS.hard_link.Obj.F_maximal_time.Ref_dec_hard();
 }
 }

@@ -9,13 +9,6 @@ namespace EvviTor
 {
     public partial class Methods_C_Directory : Methods_C_Prototype
     {
-        public C_Directory THIS
-        {
-            get
-            {
-                return (((C_Directory)((hard_link != null) ? hard_link.Obj : null)));
-            }
-        }
 
         /// <summary>
         /// Counts names in F_Cat that begin with X_Letter, either directly, through a translation
@@ -31,11 +24,11 @@ namespace EvviTor
 
             long jp;
 
-            ((C_Color_commander)((C_Prototype)((hard_link != null) ? hard_link.Obj : null)).F_Main_.Obj).Do.M_Provide_translations();
-            int tv13 = ((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Cat.Count;
+            ((C_Color_commander)((C_Prototype)(THIS.hard_link.Obj)).F_Main_.Obj).Do.M_Provide_translations();
+            int tv13 = ((C_Directory)(THIS.hard_link.Obj)).F_Cat.Count;
             for (int js0 = 0; js0 < tv13; js0++)
             {
-                s = ((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Cat.get_str(js0);
+                s = ((C_Directory)(THIS.hard_link.Obj)).F_Cat.get_str(js0);
                 // A direct match on the first character counts the name and moves to the next one
                 // without looking at the translation table.
                 if (X_Letter.Equals(AL4_system.Single_symbol(s, 0)) == true)
@@ -44,10 +37,10 @@ namespace EvviTor
                     continue;
                 }
 
-                int tv14 = (((C_Color_commander)((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Main_.Obj)).F_Translations.Count;
+                int tv14 = (((C_Color_commander)((C_Directory)(THIS.hard_link.Obj)).F_Main_.Obj)).F_Translations.Count;
                 for (int js12 = 0; js12 < tv14; js12++)
                 {
-                    s_t = (((C_Color_commander)((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Main_.Obj)).F_Translations.get_str(js12);
+                    s_t = (((C_Color_commander)((C_Directory)(THIS.hard_link.Obj)).F_Main_.Obj)).F_Translations.get_str(js12);
                     // A translation entry pairs two characters, the target letter at index 0 and a
                     // source glyph at index 1; a name counts when its first glyph matches the
                     // source and the target equals X_Letter.
@@ -80,10 +73,10 @@ namespace EvviTor
                         break;
                     }
 
-                    int tv17 = (((C_Color_commander)((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Main_.Obj)).F_Translations.Count;
+                    int tv17 = (((C_Color_commander)((C_Directory)(THIS.hard_link.Obj)).F_Main_.Obj)).F_Translations.Count;
                     for (int jp0 = 0; jp0 < tv17; jp0++)
                     {
-                        s_t = (((C_Color_commander)((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Main_.Obj)).F_Translations.get_str(jp0);
+                        s_t = (((C_Color_commander)((C_Directory)(THIS.hard_link.Obj)).F_Main_.Obj)).F_Translations.get_str(jp0);
                         if (AL4_system.like_str(AL4_system.Single_symbol(M_cat, (int)(jp)), AL4_system.Single_symbol(s_t, 1)) == true && 
                             X_Letter.Equals(AL4_system.Single_symbol(s_t, 0)) == true)
                         {
@@ -97,7 +90,7 @@ namespace EvviTor
                                         // at the first letter-like glyph whose upper and lower
                                         // forms differ, or at the first digit; the scan continues
                                         // only through glyphs that fail all three tests.
-                                        if ((((C_Color_commander)((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Main_.Obj)).F_Use_hierog == true && 
+                                        if ((((C_Color_commander)((C_Directory)(THIS.hard_link.Obj)).F_Main_.Obj)).F_Use_hierog == true && 
                         C_String_functions.M_Ord(AL4_system.Single_symbol(M_cat, (int)(jp))) >= 1280L || 
                         (AL4_system.Single_symbol(M_Cat, (int)(jp))).Equals(AL4_system.Single_symbol(M_cat, (int)(jp))) == false || 
                         AL4_system.Single_symbol(s, (int)(jp)).Length > 0 && "0123456789".IndexOf(AL4_system.Single_symbol(s, (int)(jp))) >= 0)
@@ -122,22 +115,22 @@ namespace EvviTor
             if ("<>".Equals(X_Ext) == true)
             {
                 long tv18 = 0;
-                long tv19 = (((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Det.Count) - 1;
+                long tv19 = (((C_Directory)(THIS.hard_link.Obj)).F_Det.Count) - 1;
                 tv19 = tv19 + 1;
                 jk = tv18;
                 for (; jk < tv19; jk++)
                 {
-                    if (unchecked((((C_File_path.St_file_detail)((((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Det.get_obj((int)(jk))).Obj)).f_Attrib & 16L)) != 0)
+                    if (unchecked((((C_File_path.St_file_detail)((((C_Directory)(THIS.hard_link.Obj)).F_Det.get_obj((int)(jk))).Obj)).f_Attrib & 16L)) != 0)
                         Result++;
                 }
 
                 return Result;
             }
 
-            int tv20 = ((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Cat.Count;
+            int tv20 = ((C_Directory)(THIS.hard_link.Obj)).F_Cat.Count;
             for (int js0 = 0; js0 < tv20; js0++)
             {
-                M_cat_d = ((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Cat.get_str(js0);
+                M_cat_d = ((C_Directory)(THIS.hard_link.Obj)).F_Cat.get_str(js0);
                 M_ext = C_File_path.M_Ext(M_cat_d);
                 // M_Ext returns the extension with its dot, so the substring from position 1 drops
                 // the dot before the like_str comparison with X_Ext.
@@ -159,12 +152,12 @@ namespace EvviTor
             long jk = 0;
 
             long tv21 = 0;
-            long tv22 = (((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Det.Count) - 1;
+            long tv22 = (((C_Directory)(THIS.hard_link.Obj)).F_Det.Count) - 1;
             tv22 = tv22 + 1;
             jk = tv21;
             for (; jk < tv22; jk++)
             {
-                if ((((C_File_path.St_file_detail)((((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Det.get_obj((int)(jk))).Obj)).f_Size <= X_up) == true)
+                if ((((C_File_path.St_file_detail)((((C_Directory)(THIS.hard_link.Obj)).F_Det.get_obj((int)(jk))).Obj)).f_Size <= X_up) == true)
                     Result++;
             }
 
@@ -194,12 +187,12 @@ namespace EvviTor
                 M_now.Ref_dec_hard();
 
                 long tv23 = 0;
-                long tv24 = (((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Det.Count) - 1;
+                long tv24 = (((C_Directory)(THIS.hard_link.Obj)).F_Det.Count) - 1;
                 tv24 = tv24 + 1;
                 jk = tv23;
                 for (; jk < tv24; jk++)
                 {
-                    AL4_object.Object_assign_hard(ref M_date, ((C_Date_time.M_Date_time((((C_File_path.St_file_detail)((((C_Directory)((hard_link != null) ? hard_link.Obj : null)).F_Det.get_obj((int)(jk))).Obj)).f_Modified)))).Obj);
+                    AL4_object.Object_assign_hard(ref M_date, ((C_Date_time.M_Date_time((((C_File_path.St_file_detail)((((C_Directory)(THIS.hard_link.Obj)).F_Det.get_obj((int)(jk))).Obj)).f_Modified)))).Obj);
                     M_date.Ref_dec_hard();
                     jp_r = -1;
 

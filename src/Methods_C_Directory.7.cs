@@ -2,8 +2,7 @@ namespace EvviTor {
   using System.Collections.Generic;
   using AL4;
   using EvviTor;
-  public class Methods_C_Directory : Methods_C_Prototype {
-    public C_Directory THIS {get;}
+  public partial class Methods_C_Directory : Methods_C_Prototype {
     /// <summary>
     /// Fills the edit cell's rectangle with F_diagonal_bends, then draws 3-pixel lines in
     /// F_diagonal_lines clipped one pixel inside it. Every canvas setting changed here is restored
@@ -26,7 +25,7 @@ namespace EvviTor {
         Ref_obj v_old_clip = C_Geometry.St_rect.NoneObj_St_rect.hard_link;
         AL4_object.Object_assign_hard(ref v_old_clip,v_cv.Obj.F_Clip.Obj);
         try {
-          AL4_object.Object_assign_hard(ref v_cv.Obj.write.F_Clip,v_cliprect.Obj.Clone().Obj);
+          AL4_object.Object_assign_hard(ref ((C_Canvas)v_cv.Obj.write).F_Clip,v_cliprect.Obj.Clone().Obj);
           v_cv.Obj.F_Clip.Ref_dec_hard();
           long v_old_bg = v_cv.Obj.F_Background;
           try {
@@ -43,7 +42,7 @@ namespace EvviTor {
           } finally {
             v_cv.Obj.write.F_Background = v_old_bg;
           }
-          AL4_object.Object_assign_hard(ref v_cv.Obj.write.F_Clip,C_Geometry.M_Inflate(v_cliprect,-C_AL4_form.M_Pixels(1.0),-C_AL4_form.M_Pixels(1.0)).Obj);
+          AL4_object.Object_assign_hard(ref ((C_Canvas)v_cv.Obj.write).F_Clip,C_Geometry.M_Inflate(v_cliprect,-C_AL4_form.M_Pixels(1.0),-C_AL4_form.M_Pixels(1.0)).Obj);
           v_cv.Obj.F_Clip.Ref_dec_hard();
           long v_old_fg_000 = v_cv.Obj.F_Foreground;
           try {
@@ -90,7 +89,7 @@ namespace EvviTor {
             v_cv.Obj.write.F_Foreground = v_old_fg_000;
           }
         } finally {
-          AL4_object.Object_assign_hard(ref v_cv.Obj.write.F_Clip,v_old_clip.Obj);
+          AL4_object.Object_assign_hard(ref ((C_Canvas)v_cv.Obj.write).F_Clip,v_old_clip.Obj);
         }
         THIS.hard_link.Obj.F_Edit_.Obj.F_Drawing.Obj.write.f_Erase_r = false;
         THIS.hard_link.Obj.F_Edit_.Obj.F_Drawing.Obj.write.f_Fill = false;
@@ -513,12 +512,12 @@ namespace EvviTor {
     /// </summary>
     public virtual void M_filters_mouse_down(Ref_obj X_M, byte X_B) {
       THIS.hard_link.Obj.write.F_down_in_filters = true;
-      AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_f_down_pos,(X_M.Obj as Structure_any).Clone().Obj);
+      AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_f_down_pos,(X_M.Obj as Structure_any).Clone().Obj);
       THIS.hard_link.Obj.F_f_down_pos.Ref_dec_hard();
       THIS.hard_link.Obj.write.F_filters_x0 = THIS.hard_link.Obj.F_filters_x_off;
     }
     public virtual void M_filters_mouse_move(Ref_obj X_M) {
-      AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_filters_m,THIS.hard_link.Obj.F_Main_.Obj.Do.M_Mouse_position().Obj);
+      AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_filters_m,THIS.hard_link.Obj.F_Main_.Obj.Do.M_Mouse_position().Obj);
       THIS.hard_link.Obj.F_filters_m.Ref_dec_hard();
       if (THIS.hard_link.Obj.F_down_in_filters && !THIS.hard_link.Obj.F_Main_.Obj.F_Filters_multiline) {
         // Horizontal drag applies only in single-line filter layout: new offset = start offset +

@@ -4,7 +4,6 @@ using AL4;
 namespace EvviTor {
 public partial class Methods_C_Directory :Methods_C_Prototype {
 
-public C_Directory THIS {get{return (C_Directory)base.THIS;}}		///<summary>Casts base THIS to known type</summary>
 
 /// <summary>
 /// Handles mouse-up on the filter panel: right button (X_B 2) clears every filter, any other button

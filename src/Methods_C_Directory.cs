@@ -8,7 +8,7 @@ using fi=AL4.File_as_Structure_any;
 using st=AL4.Structure_any;
 namespace EvviTor
 {
-public class Methods_C_Directory : Methods_C_Prototype
+public partial class Methods_C_Directory : Methods_C_Prototype
 {
 public C_Directory THIS{get{if (This_obj==null)return C_Directory.NoneObj_C_Directory;return
 (C_Directory)This_obj;}}
@@ -33,7 +33,7 @@ public override void CONSTRUCT()
 // F_Need_refresh starts at the moment of construction, so the first refresh sees a request made
 // less than 200 ms ago.
 AL4.AL4_object.Object_assign_hard(ref
-THIS.Unconst_ref.F_Need_refresh, C_Date_time.M_Now().Obj);
+((C_Directory)THIS.Unconst_ref).F_Need_refresh, C_Date_time.M_Now().Obj);
 THIS.Unconst_ref.F_Need_refresh.Ref_dec_hard();
 }}
   catch(AL4.TooDeepRecursionException E)
@@ -257,7 +257,7 @@ THIS.F_Main_.Unconst.F_Filters_panel.Unconst.Do.M_Invalidate_all();
 }
 if (C_Mathematics.M_Near(C_Date_time.M_DT(THIS.F_First_time_scanned), 0))
 {
-AL4.AL4_object.Object_assign_hard(ref THIS.Unconst_ref.F_First_time_scanned,
+AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.Unconst_ref).F_First_time_scanned,
 C_Date_time.M_Now().Obj);
 THIS.F_First_time_scanned.Ref_dec_hard();
 }
@@ -295,8 +295,8 @@ C_System_functions.M_Execute_program(THIS.F_Main_.Unconst.F_Launched_process.Unc
 C_System_functions.M_Set_working_dir(old_dir);}
 // The finished launch is cleared before any queued launch starts, so the queued one can take its
 // place.
-AL4.AL4_object.Object_assign_hard(ref THIS.F_Main_.Unconst.Unconst_ref.F_Launched_process,C_Directory.St_launch_process.New().Obj);
-AL4.AL4_object.Object_assign_hard(ref THIS.F_Main_.Unconst.Unconst_ref.F_Launched_process_obj,C_Process.NoneObj_C_Process.hard_link.Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.F_Main_.Unconst.Unconst_ref).F_Launched_process,C_Directory.St_launch_process.New().Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.F_Main_.Unconst.Unconst_ref).F_Launched_process_obj,C_Process.NoneObj_C_Process.hard_link.Obj);
 THIS.F_Edit_.Unconst.Do.M_Invalidate_all();
 if (!"".Equals(THIS.F_Main_.Unconst.F_Queued_process.Unconst.f_Path))
 THIS.Do.M_do_Menu_item("LAUNCH_QUEUED" );}
@@ -317,7 +317,7 @@ if (THIS.F_popped_menu)
 {
 THIS.Do.M_apply_wanted();
 return Result;}
-AL4.AL4_object.Object_assign_hard(ref THIS.Unconst_ref.F_last_refr, C_Date_time.M_Now().Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.Unconst_ref).F_last_refr, C_Date_time.M_Now().Obj);
 THIS.F_last_refr.Ref_dec_hard();
 if (THIS.F_Selected.Count>0)
 {
@@ -329,9 +329,9 @@ THIS.F_Edit_.Unconst.Do.M_Invalidate_rect(((C_Preview)Preview.Unconst).F_Area);}
 // refresh advances it by one M_Work step.
 if (AL4.AL4_system.Is_none(THIS.F_scan_dir))
 {
-AL4.AL4_object.Object_assign_hard(ref THIS.Unconst_ref.F_scan_dir,C_Cached_dir.New().Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.Unconst_ref).F_scan_dir,C_Cached_dir.New().Obj);
 THIS.F_scan_dir.Unconst.Unconst_ref.F_Path=THIS.F_Path;
-AL4.AL4_object.Object_assign_weak(ref THIS.F_scan_dir.Unconst.Unconst_ref.F_Main_,THIS.F_Main_.Obj);
+AL4.AL4_object.Object_assign_weak(ref ((C_Cached_dir)THIS.F_scan_dir.Unconst.Unconst_ref).F_Main_,THIS.F_Main_.Obj);
 THIS.F_scan_dir.Unconst.Do.M_Begin_scan();}
 THIS.F_scan_dir.Unconst.Do.M_Work();
 // Merges the scanner's names into F_Cat without reordering: a new name is appended and its details
@@ -408,7 +408,7 @@ THIS.F_Edit_.Unconst.Do.M_Invalidate_all();
 public virtual void M_Reset_minimal_time()
 {
 // Sets the minimal time to date-time 0.
-AL4.AL4_object.Object_assign_hard(ref THIS.Unconst_ref.F_minimal_time, C_Date_time.M_Date_time(0).Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.Unconst_ref).F_minimal_time, C_Date_time.M_Date_time(0).Obj);
 THIS.F_minimal_time.Ref_dec_hard();
 }
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using WELREVIK;
+using AL4; using WELREVIK = AL4;
 
 namespace EvviTor {
     public partial class Methods_C_Directory : Methods_C_Prototype {
@@ -219,10 +219,10 @@ namespace EvviTor {
                                 // A fresh launch record with status 0 is stored, along with the
                                 // process. Turning on the invalidate timer then lets the display
                                 // follow it.
-                                WELREVIK.WELREVIK_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.write.F_Launched_process, C_Directory.St_launch_process.New().Obj);
+                                WELREVIK.WELREVIK_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Launched_process, C_Directory.St_launch_process.New().Obj);
                                 THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.write.f_Path = C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Path) + THIS.hard_link.Obj.F_Cat.get_str((int)Loc_in2);
                                 THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.write.f_Status = 0;
-                                WELREVIK.WELREVIK_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Main_.Obj.write.F_Launched_process_obj, Loc_launched_process.Obj);
+                                WELREVIK.WELREVIK_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Launched_process_obj, Loc_launched_process.Obj);
                                 THIS.hard_link.Obj.F_Main_.Obj.F_Timer_invalidate.Obj.Do.M_Set_active(true);
                                 Loc_command_recognized = true; // no just select
                                 break;
@@ -650,9 +650,7 @@ namespace EvviTor {
                                 Loc_menu = Loc_menu + "COPYPATH:Copy path" + "\t" + "Ctrl-Shift-C" + "\r\n";
                             }
                             if (THIS.hard_link.Obj.F_Selected.Count >= 1) {
-                                // This test uses a literal backslash, while the other directory
-                                // tests use the platform separator.
-                                if (C_String_functions.M_Ending(THIS.hard_link.Obj.F_Cat.get_str((int)THIS.hard_link.Obj.F_Selected.get_int(0)), "\\")) {
+                                if (C_String_functions.M_Ending(THIS.hard_link.Obj.F_Cat.get_str((int)THIS.hard_link.Obj.F_Selected.get_int(0)), C_String_functions.M_Path_sep())) {
                                     Loc_menu = Loc_menu + "LISTCAT:Catalog to text list" + "\r\n";
                                 }
                                 Loc_menu += THIS.Do.M_menu_open_with(THIS.hard_link.Obj.F_Cat.get_str((int)Loc_in2));

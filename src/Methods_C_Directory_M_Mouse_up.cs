@@ -377,7 +377,7 @@ namespace EvviTor
             if (THIS.hard_link.Obj.F_Selected.Count == (long)1) L_30 += "COPYPATH:" + AL4.AL4_system.Localize_str[59 + C_Directory.First_localize_item_C_Directory] + '\t' + "Ctrl-Shift-C" + '\r' + '\n';
             if (THIS.hard_link.Obj.F_Selected.Count >= (long)1)
             {
-              if (C_String_functions.M_Ending(THIS.hard_link.Obj.F_Cat.get_str((int)THIS.hard_link.Obj.F_Selected.get_int((int)0)), "\\")) L_30 += "LISTCAT:" + AL4.AL4_system.Localize_str[60 + C_Directory.First_localize_item_C_Directory] + '\r' + '\n';
+              if (C_String_functions.M_Ending(THIS.hard_link.Obj.F_Cat.get_str((int)THIS.hard_link.Obj.F_Selected.get_int((int)0)), C_String_functions.M_Path_sep())) L_30 += "LISTCAT:" + AL4.AL4_system.Localize_str[60 + C_Directory.First_localize_item_C_Directory] + '\r' + '\n';
               L_30 += THIS.Do.M_menu_open_with(THIS.hard_link.Obj.F_Cat.get_str((int)L_23));
             }
             if ((((C_File_path.St_file_detail)THIS.hard_link.Obj.F_Det.get_obj((int)L_23).Obj).f_Attrib & (long)16) != (long)0 && THIS.hard_link.Obj.F_Selected.Count == (long)1) L_30 += "SHOW_TREE:" + AL4.AL4_system.Localize_str[61 + C_Directory.First_localize_item_C_Directory] + '\r' + '\n';

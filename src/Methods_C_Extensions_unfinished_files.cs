@@ -42,21 +42,21 @@ namespace EvviTor
                         _Sizes.Ref_dec_hard();
                         // The first, unnamed column holds the label.
                         THIS.Do.M_new_column("", 0, _Sizes);
-                        AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_1, C_Label.New().Obj);
-                        AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_Label_1.Obj.write.F_Form_, THIS.hard_link.Obj);
+                        AL4_object.Object_assign_hard(ref ((C_Extensions_unfinished_files)THIS.hard_link.Obj.write).F_Label_1, C_Label.New().Obj);
+                        AL4_object.Object_assign_weak(ref ((C_Label)THIS.hard_link.Obj.F_Label_1.Obj.write).F_Form_, THIS.hard_link.Obj);
                         THIS.hard_link.Obj.F_Label_1.Obj.write.F_Alias = "LABEL_1";
                         THIS.hard_link.Obj.F_Label_1.Obj.Do.CONSTRUCT();
                         THIS.hard_link.Obj.F_Label_1.Obj.Do.M_Set_text("Extansions for unfinished files (ignored, and final extension will be used):");
                         // The freshly created edit box is released once after assignment so the
                         // field remains its only hard owner.
-                        AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Extensions, C_Edit.M_New_edit(THIS.hard_link, "EXTENSIONS").Obj); THIS.hard_link.Obj.F_Extensions.Ref_dec_hard();
+                        AL4_object.Object_assign_hard(ref ((C_Extensions_unfinished_files)THIS.hard_link.Obj.write).F_Extensions, C_Edit.M_New_edit(THIS.hard_link, "EXTENSIONS").Obj); THIS.hard_link.Obj.F_Extensions.Ref_dec_hard();
                         AL4_object.Object_assign_hard(ref _Controls_sizes, C_Form.M_DEFAULT_SIZES().Obj);
                         _Controls_sizes.Ref_dec_hard();
                         THIS.Do.M_new_column("COL_1", 4, _Controls_sizes);
                         // Controls added from here on go into the four-wide column.
                         THIS.Do.M_Set_column_controls_layout(4);
-                        AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_B_Reset, C_Button.M_New_button(THIS.hard_link, "B_RESET", "Reset to default").Obj); THIS.hard_link.Obj.F_B_Reset.Ref_dec_hard();
-                        AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Button_1, C_Button.M_New_button(THIS.hard_link, "OK", "OK [ENTER]").Obj); THIS.hard_link.Obj.F_Button_1.Ref_dec_hard();
+                        AL4_object.Object_assign_hard(ref ((C_Extensions_unfinished_files)THIS.hard_link.Obj.write).F_B_Reset, C_Button.M_New_button(THIS.hard_link, "B_RESET", "Reset to default").Obj); THIS.hard_link.Obj.F_B_Reset.Ref_dec_hard();
+                        AL4_object.Object_assign_hard(ref ((C_Extensions_unfinished_files)THIS.hard_link.Obj.write).F_Button_1, C_Button.M_New_button(THIS.hard_link, "OK", "OK [ENTER]").Obj); THIS.hard_link.Obj.F_Button_1.Ref_dec_hard();
                         // Makes OK the default button, so Enter confirms the dialog as its caption
                         // says.
                         THIS.hard_link.Obj.F_Button_1.Obj.Do.M_Make_default();

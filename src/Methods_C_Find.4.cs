@@ -6,9 +6,8 @@ using System.IO ; // Directory_info // File_stream
 using AL4 ;
 namespace EvviTor
 {
-public class Methods_C_Find : Methods_C_Form_common
+public partial class Methods_C_Find : Methods_C_Form_common
 {// C_Find methods
-public C_Find THIS { get { return ( (C_Find) hard_link.Obj ) ; } }
 public virtual void M_search_in_dir ( string X_s , long X_p , ArrayObjHard X_next_level ) 
   {// M_search_in_dir
   // File details are filled only by the detailed listing below; when they are not needed this list

@@ -1,11 +1,7 @@
 namespace EvviTor
 {
-public class Methods_C_Find:Methods_C_Form_common
+public partial class Methods_C_Find:Methods_C_Form_common
 {
-public C_Find THIS
-{
-get{return ((C_Find)( hard_link.Obj));}
-}
 
 public override void M_paint_item() //method
 {

@@ -1,6 +1,5 @@
 using System;
 using AL4;
-using AL4_Library;
 
 namespace EvviTor {
   public partial class Methods_C_Find : Methods_C_Form_common {

@@ -36,27 +36,27 @@ namespace EvviTor {
 					AL4.AL4_object.Object_assign_hard (ref TEMP_COLS, C_Form.St_sizes_col.New ().Obj);
 					TEMP_COLS.Obj.write.f_Label = 70D;
 					THIS.Do.M_new_column ("", 0, TEMP_COLS);
-					AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_Label_name, C_Label.New ().Obj);
-					AL4.AL4_object.Object_assign_weak (ref THIS.hard_link.Obj.F_Label_name.Obj.write.F_Form_, THIS.hard_link.Obj);
+					AL4.AL4_object.Object_assign_hard (ref ((C_Make_dir)THIS.hard_link.Obj.write).F_Label_name, C_Label.New ().Obj);
+					AL4.AL4_object.Object_assign_weak (ref ((C_Label)THIS.hard_link.Obj.F_Label_name.Obj.write).F_Form_, THIS.hard_link.Obj);
 					THIS.hard_link.Obj.F_Label_name.Obj.write.F_Alias = "LABEL_NAME";
 					THIS.hard_link.Obj.F_Label_name.Obj.Do.CONSTRUCT ();
 					THIS.hard_link.Obj.F_Label_name.Obj.Do.M_Set_text (AL4.AL4_system.Localize_str [C_Make_dir.First_localize_item_C_Make_dir + 0]);
-					AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_Edit_name, C_Edit.M_New_edit (THIS.hard_link, "EDIT_NAME").Obj);
+					AL4.AL4_object.Object_assign_hard (ref ((C_Make_dir)THIS.hard_link.Obj.write).F_Edit_name, C_Edit.M_New_edit (THIS.hard_link, "EDIT_NAME").Obj);
 					// Each control factory returns a reference that holds an extra hard count;
 					// dropping it leaves the dialog field as the owner.
 					THIS.hard_link.Obj.F_Edit_name.Ref_dec_hard ();
-					AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_Label_ext, C_Label.New ().Obj);
-					AL4.AL4_object.Object_assign_weak (ref THIS.hard_link.Obj.F_Label_ext.Obj.write.F_Form_, THIS.hard_link.Obj);
+					AL4.AL4_object.Object_assign_hard (ref ((C_Make_dir)THIS.hard_link.Obj.write).F_Label_ext, C_Label.New ().Obj);
+					AL4.AL4_object.Object_assign_weak (ref ((C_Label)THIS.hard_link.Obj.F_Label_ext.Obj.write).F_Form_, THIS.hard_link.Obj);
 					THIS.hard_link.Obj.F_Label_ext.Obj.write.F_Alias = "LABEL_EXT";
 					THIS.hard_link.Obj.F_Label_ext.Obj.Do.CONSTRUCT ();
 					// The extension controls are listed as hideable; M_hidden_control decides when
 					// they are hidden.
 					THIS.hard_link.Obj.F_can_hide.Add (THIS.hard_link.Obj.F_Label_ext);
 					THIS.hard_link.Obj.F_Label_ext.Obj.Do.M_Set_text (AL4.AL4_system.Localize_str [C_Make_dir.First_localize_item_C_Make_dir + 1]);
-					AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_Edit_ext, C_Edit.M_New_edit (THIS.hard_link, "EDIT_EXT").Obj);
+					AL4.AL4_object.Object_assign_hard (ref ((C_Make_dir)THIS.hard_link.Obj.write).F_Edit_ext, C_Edit.M_New_edit (THIS.hard_link, "EDIT_EXT").Obj);
 					THIS.hard_link.Obj.F_can_hide.Add (THIS.hard_link.Obj.F_Edit_ext);
 					THIS.hard_link.Obj.F_Edit_ext.Ref_dec_hard ();
-					AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_Focus, C_Checkbox.M_New_checkbox (THIS.hard_link, "FOCUS", AL4.AL4_system.Localize_str [C_Make_dir.First_localize_item_C_Make_dir + 2]).Obj);
+					AL4.AL4_object.Object_assign_hard (ref ((C_Make_dir)THIS.hard_link.Obj.write).F_Focus, C_Checkbox.M_New_checkbox (THIS.hard_link, "FOCUS", AL4.AL4_system.Localize_str [C_Make_dir.First_localize_item_C_Make_dir + 2]).Obj);
 					THIS.hard_link.Obj.F_Focus.Ref_dec_hard ();
 					// The focus checkbox starts checked on every construction.
 					THIS.hard_link.Obj.F_Focus.Obj.Do.M_Set_check (true);
@@ -65,14 +65,14 @@ namespace EvviTor {
 					TEMP_COLB.Ref_dec_hard ();
 					THIS.Do.M_new_column ("COL_BUTTONS", 4, TEMP_COLB);
 					THIS.Do.M_Set_column_controls_layout (4);
-					AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_Button_OK, C_Button.M_New_button (THIS.hard_link, "OK", AL4.AL4_system.Localize_str [C_Make_dir.First_localize_item_C_Make_dir + 3]).Obj);
+					AL4.AL4_object.Object_assign_hard (ref ((C_Make_dir)THIS.hard_link.Obj.write).F_Button_OK, C_Button.M_New_button (THIS.hard_link, "OK", AL4.AL4_system.Localize_str [C_Make_dir.First_localize_item_C_Make_dir + 3]).Obj);
 					// OK is listed as grayable, so M_disabled decides when it is enabled.
 					THIS.hard_link.Obj.F_grayable.Add (THIS.hard_link.Obj.F_Button_OK);
 					THIS.hard_link.Obj.F_Button_OK.Ref_dec_hard ();
 					THIS.hard_link.Obj.F_Button_OK.Obj.Do.M_Make_default ();
-					AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_B_Copy_cur, C_Button.M_New_button (THIS.hard_link, "B_COPY_CUR", AL4.AL4_system.Localize_str [C_Make_dir.First_localize_item_C_Make_dir + 4]).Obj);
+					AL4.AL4_object.Object_assign_hard (ref ((C_Make_dir)THIS.hard_link.Obj.write).F_B_Copy_cur, C_Button.M_New_button (THIS.hard_link, "B_COPY_CUR", AL4.AL4_system.Localize_str [C_Make_dir.First_localize_item_C_Make_dir + 4]).Obj);
 					THIS.hard_link.Obj.F_B_Copy_cur.Ref_dec_hard ();
-					AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_Button_cancel, C_Button.M_New_button (THIS.hard_link, "CANCEL", AL4.AL4_system.Localize_str [C_Make_dir.First_localize_item_C_Make_dir + 5]).Obj);
+					AL4.AL4_object.Object_assign_hard (ref ((C_Make_dir)THIS.hard_link.Obj.write).F_Button_cancel, C_Button.M_New_button (THIS.hard_link, "CANCEL", AL4.AL4_system.Localize_str [C_Make_dir.First_localize_item_C_Make_dir + 5]).Obj);
 					THIS.hard_link.Obj.F_Button_cancel.Ref_dec_hard ();
 					THIS.hard_link.Obj.F_Button_cancel.Obj.Do.M_Make_cancel ();
 					// Size & position
@@ -304,10 +304,10 @@ namespace EvviTor {
 				// The journal writer is created on first use, so the first entry never finds it
 				// missing.
 				if ((AL4.AL4_system.Is_none (THIS.hard_link.Obj.F_Main_.Obj.F_Journaller))) {
-					AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.F_Main_.Obj.write.F_Journaller, C_Journal_writer.New ().Obj);
+					AL4.AL4_object.Object_assign_hard (ref ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj.write).F_Journaller, C_Journal_writer.New ().Obj);
 				}
 				AL4.AL4_object.Object_assign_hard (ref NEW_ITEM, C_Journal_writer.St_journal_item.New ().Obj);
-				AL4.AL4_object.Object_assign_hard (ref NEW_ITEM.Obj.write.f_Time, C_Date_time.M_Now ().Obj);
+				AL4.AL4_object.Object_assign_hard (ref ((C_Journal_writer.St_journal_item)NEW_ITEM.Obj.write).f_Time, C_Date_time.M_Now ().Obj);
 				// Releases the extra hard reference from M_Now, so the item field is left as the
 				// only holder of the time object.
 				NEW_ITEM.Obj.f_Time.Ref_dec_hard ();

@@ -1,6 +1,5 @@
 using AL4;
 using global::EvviTor;
-using inc_AL4_CS;
 
 namespace EvviTor
 {

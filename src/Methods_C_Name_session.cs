@@ -46,11 +46,11 @@ namespace EvviTor
 
                     THIS.Do.M_new_column("", 0, Sizes);
 
-                    AL4_object.Object_assign_hard(ref THIS.F_Edit_name, C_Edit.M_New_edit(THIS, "EDIT_NAME")); THIS.F_Edit_name.Ref_dec_hard();
+                    AL4_object.Object_assign_hard(ref THIS.F_Edit_name, C_Edit.M_New_edit(THIS.hard_link, "EDIT_NAME")); THIS.F_Edit_name.Ref_dec_hard();
 
                     // The button caption is the first localized item of this class and the window
                     // caption the next one.
-                    AL4_object.Object_assign_hard(ref THIS.F_Button_ok, C_Button.M_New_button(THIS, "OK", AL4_system.Localize_str[C_Name_session.First_localize_item_C_Name_session])); THIS.F_Button_ok.Ref_dec_hard();
+                    AL4_object.Object_assign_hard(ref THIS.F_Button_ok, C_Button.M_New_button(THIS.hard_link, "OK", AL4_system.Localize_str[C_Name_session.First_localize_item_C_Name_session])); THIS.F_Button_ok.Ref_dec_hard();
                     ((C_Button)THIS.F_Button_ok).Do.M_Make_default();
                     // Auto height runs after the hook so controls added in M_after_CONSTRUCT are
                     // counted in the height.

@@ -149,7 +149,7 @@ public class Methods_C_Non_modal_message : Methods_C_Form_common
 				}
 			}
 			else base.M_timer();
-			} break;
+			break; }
 		}
 
 
@@ -171,7 +171,7 @@ public class Methods_C_Non_modal_message : Methods_C_Form_common
 				THIS.Do.M_Close();
 			}
 			break;
-			} break;
+			break; }
 		}
 
 

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Text;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
-using TESTprogram;
-using TESTprogram.Properties;
 
 namespace EvviTor
 {

@@ -42,44 +42,44 @@ KKK__sizes.Ref_dec_hard();
 //              columns(TEXT_VAL NUM_VAL sizes).#new_column("")
 /*QR*/THIS.Do.M_new_column("", 0, KKK__sizes);
 //              chk_texts:=CAN_CAST(new_checkbox("CHK_TEXTS" localize[First_localize_item+0])->C_Checkbox HardObj)
-/*QR*/AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Chk_texts, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 31
+/*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_Chk_texts, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 31
  "CHK_TEXTS",//## paragraph C_Preview_config
  AL4.AL4_system.Localize_str[C_Preview_config.First_localize_item_C_Preview_config + 0]).Obj);
 // Each checkbox is stored in its own field; its alias string is what the change and click handlers
 // later compare, so an alias and its handler case must change together.
 THIS.hard_link.Obj.F_Chk_texts.Ref_dec_hard();
 //              chk_archives:=CAN_CAST(new_checkbox("CHK_ARCHIVES" localize[First_localize_item+1])->C_Checkbox HardObj)
-/*QR*/AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Chk_archives, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 32
+/*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_Chk_archives, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 32
  "CHK_ARCHIVES",//## paragraph C_Preview_config
  AL4.AL4_system.Localize_str[C_Preview_config.First_localize_item_C_Preview_config + 1]).Obj);
 THIS.hard_link.Obj.F_Chk_archives.Ref_dec_hard();
 //              chk_video:=CAN_CAST(new_checkbox("CHK_VIDEO" localize[First_localize_item+2])->C_Checkbox HardObj)
-/*QR*/AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Chk_video, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 33
+/*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_Chk_video, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 33
  "CHK_VIDEO",//## paragraph C_Preview_config
  AL4.AL4_system.Localize_str[C_Preview_config.First_localize_item_C_Preview_config + 2]).Obj);
 THIS.hard_link.Obj.F_Chk_video.Ref_dec_hard();
 //              chk_audio:=CAN_CAST(new_checkbox("CHK_AUDIO" localize[First_localize_item+3])->C_Checkbox HardObj)
-/*QR*/AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Chk_audio, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 34
+/*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_Chk_audio, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 34
  "CHK_AUDIO",//## paragraph C_Preview_config
  AL4.AL4_system.Localize_str[C_Preview_config.First_localize_item_C_Preview_config + 3]).Obj);
 THIS.hard_link.Obj.F_Chk_audio.Ref_dec_hard();
 //              chk_images:=CAN_CAST(new_checkbox("CHK_IMAGES" localize[First_localize_item+4])->C_Checkbox HardObj)
-/*QR*/AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Chk_images, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 35
+/*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_Chk_images, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 35
  "CHK_IMAGES",//## paragraph C_Preview_config
  AL4.AL4_system.Localize_str[C_Preview_config.First_localize_item_C_Preview_config + 4]).Obj);
 THIS.hard_link.Obj.F_Chk_images.Ref_dec_hard();
 //              chk_descr:=CAN_CAST(new_checkbox("CHK_DESCR" localize[First_localize_item+5])->C_Checkbox HardObj)
-/*QR*/AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Chk_descr, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 36
+/*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_Chk_descr, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 36
  "CHK_DESCR",//## paragraph C_Preview_config
  AL4.AL4_system.Localize_str[C_Preview_config.First_localize_item_C_Preview_config + 5]).Obj);
 THIS.hard_link.Obj.F_Chk_descr.Ref_dec_hard();
 //              chk_dir:=CAN_CAST(new_checkbox("CHK_DIR" localize[First_localize_item+6])->C_Checkbox HardObj)
-/*QR*/AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Chk_dir, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 37
+/*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_Chk_dir, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 37
  "CHK_DIR",//## paragraph C_Preview_config
  AL4.AL4_system.Localize_str[C_Preview_config.First_localize_item_C_Preview_config + 6]).Obj);
 THIS.hard_link.Obj.F_Chk_dir.Ref_dec_hard();
 //              all_possible:=CAN_CAST(new_button("ALL_POSSIBLE" localize[First_localize_item+7])->C_Button HardObj)
-/*QR*/AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_All_possible, C_Button.M_New_button(THIS.hard_link,//## line 38
+/*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_All_possible, C_Button.M_New_button(THIS.hard_link,//## line 38
  "ALL_POSSIBLE",//## paragraph C_Preview_config
  AL4.AL4_system.Localize_str[C_Preview_config.First_localize_item_C_Preview_config + 7]).Obj);
 // The select-all button is made the default, so pressing Enter checks everything.
@@ -87,12 +87,12 @@ THIS.hard_link.Obj.F_All_possible.Ref_dec_hard();
 //              all_possible.#Make_default
 /*QR*/THIS.hard_link.Obj.F_All_possible.Obj.Do.M_Make_default();
 //              none:=CAN_CAST(new_button("NONE" localize[First_localize_item+8])->C_Button HardObj)
-/*QR*/AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_None, C_Button.M_New_button(THIS.hard_link,//## line 39
+/*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_None, C_Button.M_New_button(THIS.hard_link,//## line 39
  "NONE",//## paragraph C_Preview_config
  AL4.AL4_system.Localize_str[C_Preview_config.First_localize_item_C_Preview_config + 8]).Obj);
 THIS.hard_link.Obj.F_None.Ref_dec_hard();
 //              b_close:=CAN_CAST(new_button("B_CLOSE" localize[First_localize_item+9])->C_Button HardObj)
-/*QR*/AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_B_close, C_Button.M_New_button(THIS.hard_link,//## line 40
+/*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_B_close, C_Button.M_New_button(THIS.hard_link,//## line 40
  "B_CLOSE",//## paragraph C_Preview_config
  AL4.AL4_system.Localize_str[C_Preview_config.First_localize_item_C_Preview_config + 9]).Obj);
 // The close button is made the cancel button, so Escape reaches the same close path.

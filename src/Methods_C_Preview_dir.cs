@@ -15,7 +15,7 @@ public class Methods_C_Preview_dir : Methods_C_Preview
 		base.CONSTRUCT();
 		// The scanner must exist and have its path and time limit set before its own CONSTRUCT
 		// runs.
-		AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Scanner, C_Scan_cat.New().Obj);
+		AL4.AL4_object.Object_assign_hard(ref ((C_Preview_dir)THIS.hard_link.Obj.write).F_Scanner, C_Scan_cat.New().Obj);
 		THIS.hard_link.Obj.F_Scanner.Obj.write.F_Path = THIS.hard_link.Obj.F_Path;
 		THIS.hard_link.Obj.F_Scanner.Obj.write.F_Time_max = 20;
 		THIS.hard_link.Obj.F_Scanner.Obj.Do.CONSTRUCT();
@@ -106,7 +106,7 @@ public class Methods_C_Preview_dir : Methods_C_Preview
 			try {
 				// The area keeps its own clone of the destination rectangle. Ref_dec_hard drops
 				// the extra reference left by Clone.
-				AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Area, X_Dest.Obj.Clone().Obj);
+				AL4.AL4_object.Object_assign_hard(ref ((C_Preview_dir)THIS.hard_link.Obj.write).F_Area, X_Dest.Obj.Clone().Obj);
 				THIS.hard_link.Obj.F_Area.Ref_dec_hard();
 				AL4.Ref_obj temporaryvar_Ref_obj_4 = C_Geometry.St_rect.NoneObj_St_rect.hard_link;
 				AL4.Ref_obj Ex_Clip = temporaryvar_Ref_obj_4;
@@ -114,7 +114,7 @@ public class Methods_C_Preview_dir : Methods_C_Preview
 				// so the canvas comes back unchanged even if painting throws.
 				AL4.AL4_object.Object_assign_hard(ref Ex_Clip, X_C.Obj.F_Clip.Obj);
 				try {
-					AL4.AL4_object.Object_assign_hard(ref X_C.Obj.write.F_Clip, THIS.hard_link.Obj.F_Area.Obj.Clone().Obj);
+					AL4.AL4_object.Object_assign_hard(ref ((C_Canvas)X_C.Obj.write).F_Clip, THIS.hard_link.Obj.F_Area.Obj.Clone().Obj);
 					X_C.Obj.F_Clip.Ref_dec_hard();
 					long temporaryvar_long_1 = X_C.Obj.F_Foreground;
 					long Ex_fc = temporaryvar_long_1;
@@ -125,7 +125,7 @@ public class Methods_C_Preview_dir : Methods_C_Preview
 						X_C.Obj.write.F_Foreground = Ex_fc;
 					}
 				} finally {
-					AL4.AL4_object.Object_assign_hard(ref X_C.Obj.write.F_Clip, Ex_Clip.Obj);
+					AL4.AL4_object.Object_assign_hard(ref ((C_Canvas)X_C.Obj.write).F_Clip, Ex_Clip.Obj);
 				}
 			} catch(AL4.TooDeepRecursionException EXPTEMP_8) {
 				AL4.AL4_system.Any_exception(EXPTEMP_8);

@@ -44,11 +44,11 @@ namespace EvviTor
                     AL4_object.Object_assign_hard(ref sizes_col, C_Form.St_sizes_col.New().Obj); ((C_Form.St_sizes_col)sizes_col.Obj.write).f_Label = 150;
                     
                     THIS.Do.M_new_column("", 0, sizes_col);
-                        AL4_object.Object_assign_hard(ref THIS.F_Label_1, C_Label.New().Obj); AL4_object.Object_assign_weak(ref THIS.F_Label_1.Obj.write.F_Form_, THIS.hard_link.Obj); THIS.F_Label_1.Obj.write.F_Alias = "LABEL_1"; THIS.F_Label_1.Obj.Do.CONSTRUCT(); THIS.F_Label_1.Obj.Do.M_Set_text(AL4_system.Localize_str[C_Set_dir_color.First_localize_item_C_Set_dir_color+0]);
+                        AL4_object.Object_assign_hard(ref THIS.F_Label_1, C_Label.New().Obj); AL4_object.Object_assign_weak(ref ((C_Label)THIS.F_Label_1.Obj.write).F_Form_, THIS.hard_link.Obj); THIS.F_Label_1.Obj.write.F_Alias = "LABEL_1"; THIS.F_Label_1.Obj.Do.CONSTRUCT(); THIS.F_Label_1.Obj.Do.M_Set_text(AL4_system.Localize_str[C_Set_dir_color.First_localize_item_C_Set_dir_color+0]);
                         // The factory result is taken with a hard reference and then released
                         // once, so the field ends up as the only owner.
                         AL4_object.Object_assign_hard(ref THIS.F_Directory_path, C_Edit.M_New_read_only_edit(THIS.hard_link, "DIRECTORY_PATH").Obj); THIS.F_Directory_path.Ref_dec_hard();
-                        AL4_object.Object_assign_hard(ref THIS.F_Label_2, C_Label.New().Obj); AL4_object.Object_assign_weak(ref THIS.F_Label_2.Obj.write.F_Form_, THIS.hard_link.Obj); THIS.F_Label_2.Obj.write.F_Alias = "LABEL_2"; THIS.F_Label_2.Obj.Do.CONSTRUCT(); THIS.F_Label_2.Obj.Do.M_Set_text(AL4_system.Localize_str[C_Set_dir_color.First_localize_item_C_Set_dir_color+1]);
+                        AL4_object.Object_assign_hard(ref THIS.F_Label_2, C_Label.New().Obj); AL4_object.Object_assign_weak(ref ((C_Label)THIS.F_Label_2.Obj.write).F_Form_, THIS.hard_link.Obj); THIS.F_Label_2.Obj.write.F_Alias = "LABEL_2"; THIS.F_Label_2.Obj.Do.CONSTRUCT(); THIS.F_Label_2.Obj.Do.M_Set_text(AL4_system.Localize_str[C_Set_dir_color.First_localize_item_C_Set_dir_color+1]);
                         AL4_object.Object_assign_hard(ref THIS.F_Select_color, C_Combo.M_New_combo(THIS.hard_link, "SELECT_COLOR", "").Obj); THIS.F_Select_color.Ref_dec_hard();
                         AL4_object.Object_assign_hard(ref THIS.F_Same_for_subdir, C_Checkbox.M_New_checkbox(THIS.hard_link, "SAME_FOR_SUBDIR", AL4_system.Localize_str[C_Set_dir_color.First_localize_item_C_Set_dir_color+2]).Obj); THIS.F_Same_for_subdir.Ref_dec_hard();
                         // Anchoring the swatch to the bottom lets it follow the dialog's height.

@@ -52,7 +52,7 @@ namespace EvviTor
 				AL4.AL4_object.Object_assign_hard(ref col1, C_Form.St_sizes_col.New().Obj);
 				((C_Form.St_sizes_col)col1.Obj.write).f_Label= 100.0d;
 				THIS.Do.M_new_column("", 0, col1);
-				AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_1,
+				AL4.AL4_object.Object_assign_hard(ref ((C_Set_max_size_image)THIS.hard_link.Obj.write).F_Label_1,
 					C_Label.New().Obj);
 				AL4.AL4_object.Object_assign_weak(
 					ref ((C_Label)THIS.hard_link.Obj.F_Label_1.Obj.write).F_Form_,
@@ -65,7 +65,7 @@ namespace EvviTor
 					AL4.AL4_system.Localize_str[
 						C_Set_max_size_image.First_localize_item_C_Set_max_size_image
 						+0]);
-				AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Value,
+				AL4.AL4_object.Object_assign_hard(ref ((C_Set_max_size_image)THIS.hard_link.Obj.write).F_Value,
 					C_Edit.M_New_edit(THIS.hard_link, "VALUE").Obj);
 				// Creation and the field assignment each add a hard reference; dropping one leaves
 				// the field as the sole owner.
@@ -78,14 +78,14 @@ namespace EvviTor
 				col2.Ref_dec_hard();
 				THIS.Do.M_new_column("COL_1", 4, col2);
 				THIS.Do.M_Set_column_controls_layout(4);
-				AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Button_ok,
+				AL4.AL4_object.Object_assign_hard(ref ((C_Set_max_size_image)THIS.hard_link.Obj.write).F_Button_ok,
 					C_Button.M_New_button(THIS.hard_link, "OK",
 					AL4.AL4_system.Localize_str[
 						C_Set_max_size_image.First_localize_item_C_Set_max_size_image
 						+1]).Obj);
 				THIS.hard_link.Obj.F_Button_ok.Ref_dec_hard();
 				((C_Button)THIS.hard_link.Obj.F_Button_ok.Obj).Do.M_Make_default();
-				AL4.AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Button_cancel,
+				AL4.AL4_object.Object_assign_hard(ref ((C_Set_max_size_image)THIS.hard_link.Obj.write).F_Button_cancel,
 					C_Button.M_New_button(THIS.hard_link, "CANCEL",
 					AL4.AL4_system.Localize_str[
 						C_Set_max_size_image.First_localize_item_C_Set_max_size_image

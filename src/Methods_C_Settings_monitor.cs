@@ -39,7 +39,7 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
                     AL4_object.Object_assign_hard(ref St_X_col, C_Form.M_DEFAULT_SIZES().Obj);
                     St_X_col.Ref_dec_hard();
                     THIS.Do.M_new_column("", 0, St_X_col);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Alerts_conf, C_Paint_table.M_New_paint_table(THIS.hard_link, "ALERTS_CONF", "VH").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Alerts_conf, C_Paint_table.M_New_paint_table(THIS.hard_link, "ALERTS_CONF", "VH").Obj);
                     THIS.F_Alerts_conf.Ref_dec_hard();
                     THIS.F_Alerts_conf.Obj.Do.M_Set_anchor_bottom(true);
                         // The column widths are given as text, one "name:width" per line; the last
@@ -49,12 +49,12 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
                     St_sizes_col1.Ref_dec_hard();
                     THIS.Do.M_new_column("COL_1", 4, St_sizes_col1);
                     THIS.Do.M_Set_column_controls_layout(4);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Alerts_on, C_Checkbox.M_New_checkbox(THIS.hard_link, "ALERTS_ON", AL4_system.Localize_str[C_Settings_monitor.First_localize_item_C_Settings_monitor]).Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Alerts_on, C_Checkbox.M_New_checkbox(THIS.hard_link, "ALERTS_ON", AL4_system.Localize_str[C_Settings_monitor.First_localize_item_C_Settings_monitor]).Obj);
                     THIS.F_Alerts_on.Ref_dec_hard();
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_P_Hints, C_Paintbox.M_New_paintbox(THIS.hard_link, "P_HINTS", "").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_P_Hints, C_Paintbox.M_New_paintbox(THIS.hard_link, "P_HINTS", "").Obj);
                     THIS.F_P_Hints.Ref_dec_hard();
                     THIS.F_P_Hints.Obj.Do.M_Set_anchor_bottom(true);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Button_close, C_Button.M_New_button(THIS.hard_link, "CANCEL", AL4_system.Localize_str[1+C_Settings_monitor.First_localize_item_C_Settings_monitor]).Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Button_close, C_Button.M_New_button(THIS.hard_link, "CANCEL", AL4_system.Localize_str[1+C_Settings_monitor.First_localize_item_C_Settings_monitor]).Obj);
                     THIS.F_Button_close.Ref_dec_hard();
                     THIS.F_Button_close.Obj.Do.M_Make_cancel();
                     // The second column gets explicit sizes instead of the defaults: 210 wide, 80
@@ -64,88 +64,88 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
                     St_sizes_col2.Obj.write.f_Label = 80d;
                     St_sizes_col2.Obj.write.f_Align_right = true;
                     THIS.Do.M_new_column("COL_2", 2, St_sizes_col2);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_1, C_Label.M_New_label(THIS.hard_link, AL4_system.Localize_str[2+C_Settings_monitor.First_localize_item_C_Settings_monitor]).Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Label_1, C_Label.M_New_label(THIS.hard_link, AL4_system.Localize_str[2+C_Settings_monitor.First_localize_item_C_Settings_monitor]).Obj);
                     THIS.F_Label_1.Ref_dec_hard();
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Edit_name, C_Edit.M_New_edit(THIS.hard_link, "EDIT_NAME").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Edit_name, C_Edit.M_New_edit(THIS.hard_link, "EDIT_NAME").Obj);
                     THIS.F_Edit_name.Ref_dec_hard();
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_2, C_Label.New().Obj);
-                    AL4_object.Object_assign_weak(ref THIS.F_Label_2.Obj.write.F_Form_, THIS.hard_link.Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Label_2, C_Label.New().Obj);
+                    AL4_object.Object_assign_weak(ref ((C_Label)THIS.F_Label_2.Obj.write).F_Form_, THIS.hard_link.Obj);
                     THIS.F_Label_2.Obj.write.F_Alias = "LABEL_2";
                     THIS.F_Label_2.Obj.Do.CONSTRUCT();
                     THIS.F_Label_2.Obj.Do.M_Set_text(AL4_system.Localize_str[3+C_Settings_monitor.First_localize_item_C_Settings_monitor]);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Edit_path_masks, C_Edit.M_New_edit(THIS.hard_link, "EDIT_PATH_MASKS").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Edit_path_masks, C_Edit.M_New_edit(THIS.hard_link, "EDIT_PATH_MASKS").Obj);
                     THIS.F_Edit_path_masks.Ref_dec_hard();
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_9, C_Label.New().Obj);
-                    AL4_object.Object_assign_weak(ref THIS.F_Label_9.Obj.write.F_Form_, THIS.hard_link.Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Label_9, C_Label.New().Obj);
+                    AL4_object.Object_assign_weak(ref ((C_Label)THIS.F_Label_9.Obj.write).F_Form_, THIS.hard_link.Obj);
                     THIS.F_Label_9.Obj.write.F_Alias = "LABEL_9";
                     THIS.F_Label_9.Obj.Do.CONSTRUCT();
                     THIS.F_Label_9.Obj.Do.M_Set_text(AL4_system.Localize_str[4+C_Settings_monitor.First_localize_item_C_Settings_monitor]);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Edit_file_masks, C_Edit.M_New_edit(THIS.hard_link, "EDIT_FILE_MASKS").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Edit_file_masks, C_Edit.M_New_edit(THIS.hard_link, "EDIT_FILE_MASKS").Obj);
                     THIS.F_Edit_file_masks.Ref_dec_hard();
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_3, C_Label.New().Obj);
-                    AL4_object.Object_assign_weak(ref THIS.F_Label_3.Obj.write.F_Form_, THIS.hard_link.Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Label_3, C_Label.New().Obj);
+                    AL4_object.Object_assign_weak(ref ((C_Label)THIS.F_Label_3.Obj.write).F_Form_, THIS.hard_link.Obj);
                     THIS.F_Label_3.Obj.write.F_Alias = "LABEL_3";
                     THIS.F_Label_3.Obj.Do.CONSTRUCT();
                     THIS.F_Label_3.Obj.Do.M_Set_text(AL4_system.Localize_str[5+C_Settings_monitor.First_localize_item_C_Settings_monitor]);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_P_Operations, C_Paintbox.M_New_paintbox(THIS.hard_link, "P_OPERATIONS", "").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_P_Operations, C_Paintbox.M_New_paintbox(THIS.hard_link, "P_OPERATIONS", "").Obj);
                     THIS.F_P_Operations.Ref_dec_hard();
                     THIS.F_P_Operations.Obj.Do.M_Set_height(20d);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_4, C_Label.New().Obj);
-                    AL4_object.Object_assign_weak(ref THIS.F_Label_4.Obj.write.F_Form_, THIS.hard_link.Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Label_4, C_Label.New().Obj);
+                    AL4_object.Object_assign_weak(ref ((C_Label)THIS.F_Label_4.Obj.write).F_Form_, THIS.hard_link.Obj);
                     THIS.F_Label_4.Obj.write.F_Alias = "LABEL_4";
                     THIS.F_Label_4.Obj.Do.CONSTRUCT();
                     THIS.F_Label_4.Obj.Do.M_Set_text(AL4_system.Localize_str[6+C_Settings_monitor.First_localize_item_C_Settings_monitor]);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Paintbox_1, C_Paintbox.M_New_paintbox(THIS.hard_link, "PAINTBOX_1", "").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Paintbox_1, C_Paintbox.M_New_paintbox(THIS.hard_link, "PAINTBOX_1", "").Obj);
                     THIS.F_Paintbox_1.Ref_dec_hard();
                     THIS.F_Paintbox_1.Obj.Do.M_Set_height(10d);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Select_sound, C_Paint_turtle.M_New_paint_turtle_button(THIS.hard_link, "SELECT_SOUND", "27R33(D 5LL5LL5LL5  B U20RR)3").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Select_sound, C_Paint_turtle.M_New_paint_turtle_button(THIS.hard_link, "SELECT_SOUND", "27R33(D 5LL5LL5LL5  B U20RR)3").Obj);
                     THIS.F_Select_sound.Ref_dec_hard();
                     THIS.F_Select_sound.Obj.Do.M_Set_width(18d);
                     THIS.F_Select_sound.Obj.Do.M_Set_height(18d);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Edit_sound, C_Edit.M_New_read_only_edit(THIS.hard_link, "EDIT_SOUND").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Edit_sound, C_Edit.M_New_read_only_edit(THIS.hard_link, "EDIT_SOUND").Obj);
                     THIS.F_Edit_sound.Ref_dec_hard();
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Dialog_sound, C_Dialog_file.M_New_dialog_open(THIS.hard_link, "DIALOG_SOUND").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Dialog_sound, C_Dialog_file.M_New_dialog_open(THIS.hard_link, "DIALOG_SOUND").Obj);
                     THIS.F_Dialog_sound.Ref_dec_hard();
                     // Chosen sound files are stored as paths in the rule and previewed in M_click.
                     THIS.F_Dialog_sound.Obj.write.F_Filter = "Sound files|*.wmv;*.mp3";
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_5, C_Label.New().Obj);
-                    AL4_object.Object_assign_weak(ref THIS.F_Label_5.Obj.write.F_Form_, THIS.hard_link.Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Label_5, C_Label.New().Obj);
+                    AL4_object.Object_assign_weak(ref ((C_Label)THIS.F_Label_5.Obj.write).F_Form_, THIS.hard_link.Obj);
                     THIS.F_Label_5.Obj.write.F_Alias = "LABEL_5";
                     THIS.F_Label_5.Obj.Do.CONSTRUCT();
                     THIS.F_Label_5.Obj.Do.M_Set_text(AL4_system.Localize_str[7+C_Settings_monitor.First_localize_item_C_Settings_monitor]);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Edit_count, C_Edit.M_New_text_edit(THIS.hard_link, "EDIT_COUNT", "").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Edit_count, C_Edit.M_New_text_edit(THIS.hard_link, "EDIT_COUNT", "").Obj);
                     THIS.F_Edit_count.Ref_dec_hard();
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Count_dec_inc, C_Paint_turtle.M_New_paint_turtle_button(THIS.hard_link, "COUNT_DEC_INC", "S 80BL20RRDF60BR30LL30GNUL100R20L20RRDF60BR30LL30").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Count_dec_inc, C_Paint_turtle.M_New_paint_turtle_button(THIS.hard_link, "COUNT_DEC_INC", "S 80BL20RRDF60BR30LL30GNUL100R20L20RRDF60BR30LL30").Obj);
                     THIS.F_Count_dec_inc.Ref_dec_hard();
                     THIS.F_Count_dec_inc.Obj.Do.M_Set_width(36d);
                     THIS.F_Count_dec_inc.Obj.Do.M_Set_height(16d);
                     THIS.F_Count_dec_inc.Obj.Do.M_Set_multi_button("Down,Up");
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_7, C_Label.New().Obj);
-                    AL4_object.Object_assign_weak(ref THIS.F_Label_7.Obj.write.F_Form_, THIS.hard_link.Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Label_7, C_Label.New().Obj);
+                    AL4_object.Object_assign_weak(ref ((C_Label)THIS.F_Label_7.Obj.write).F_Form_, THIS.hard_link.Obj);
                     THIS.F_Label_7.Obj.write.F_Alias = "LABEL_7";
                     THIS.F_Label_7.Obj.Do.CONSTRUCT();
                     THIS.F_Label_7.Obj.Do.M_Set_text(AL4_system.Localize_str[8+C_Settings_monitor.First_localize_item_C_Settings_monitor]);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Edit_wait, C_Edit.M_New_edit(THIS.hard_link, "EDIT_WAIT").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Edit_wait, C_Edit.M_New_edit(THIS.hard_link, "EDIT_WAIT").Obj);
                     THIS.F_Edit_wait.Ref_dec_hard();
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Wait_dec_inc, C_Paint_turtle.M_New_paint_turtle_button(THIS.hard_link, "WAIT_DEC_INC", "S 80BL20RRDF60BR30LL30GNUL100R20L20RRDF60BR30LL30").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Wait_dec_inc, C_Paint_turtle.M_New_paint_turtle_button(THIS.hard_link, "WAIT_DEC_INC", "S 80BL20RRDF60BR30LL30GNUL100R20L20RRDF60BR30LL30").Obj);
                     THIS.F_Wait_dec_inc.Ref_dec_hard();
                     THIS.F_Wait_dec_inc.Obj.Do.M_Set_width(36d);
                     THIS.F_Wait_dec_inc.Obj.Do.M_Set_height(16d);
                     THIS.F_Wait_dec_inc.Obj.Do.M_Set_multi_button("W_dec,W_inc");
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_8, C_Label.New().Obj);
-                    AL4_object.Object_assign_weak(ref THIS.F_Label_8.Obj.write.F_Form_, THIS.hard_link.Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Label_8, C_Label.New().Obj);
+                    AL4_object.Object_assign_weak(ref ((C_Label)THIS.F_Label_8.Obj.write).F_Form_, THIS.hard_link.Obj);
                     THIS.F_Label_8.Obj.write.F_Alias = "LABEL_8";
                     THIS.F_Label_8.Obj.Do.CONSTRUCT();
                     THIS.F_Label_8.Obj.Do.M_Set_text(AL4_system.Localize_str[9+C_Settings_monitor.First_localize_item_C_Settings_monitor]);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Paint_color, C_Paintbox.M_New_paintbox(THIS.hard_link, "PAINT_COLOR", "").Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Paint_color, C_Paintbox.M_New_paintbox(THIS.hard_link, "PAINT_COLOR", "").Obj);
                     THIS.F_Paint_color.Ref_dec_hard();
                     THIS.F_Paint_color.Obj.Do.M_Set_height(30d);
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Label_6, C_Label.New().Obj);
-                    AL4_object.Object_assign_weak(ref THIS.F_Label_6.Obj.write.F_Form_, THIS.hard_link.Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_Label_6, C_Label.New().Obj);
+                    AL4_object.Object_assign_weak(ref ((C_Label)THIS.F_Label_6.Obj.write).F_Form_, THIS.hard_link.Obj);
                     THIS.F_Label_6.Obj.write.F_Alias = "LABEL_6";
                     THIS.F_Label_6.Obj.Do.CONSTRUCT();
                     THIS.F_Label_6.Obj.Do.M_Set_text("COL⇧");
-                    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_On, C_Checkbox.M_New_checkbox(THIS.hard_link, "ON", AL4_system.Localize_str[10+C_Settings_monitor.First_localize_item_C_Settings_monitor]).Obj);
+                    AL4_object.Object_assign_hard(ref ((C_Settings_monitor)THIS.hard_link.Obj.write).F_On, C_Checkbox.M_New_checkbox(THIS.hard_link, "ON", AL4_system.Localize_str[10+C_Settings_monitor.First_localize_item_C_Settings_monitor]).Obj);
                     THIS.F_On.Ref_dec_hard();
                     // Sets the width to 600. Height is given as 0 here; M_Auto_height sets it
                     // last, after every control exists.
@@ -460,7 +460,7 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
                         try {
                             Cn.Obj.write.F_Foreground = Cn.Obj.F_Background;
                             AL4_object.Object_assign_hard(ref P0, C_Geometry.St_rect.New().Obj);
-                            AL4_object.Object_assign_hard(ref P0.Obj.write.f_Loc, Pc.Obj.f_Loc.Obj.Clone().Obj);
+                            AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)P0.Obj.write).f_Loc, Pc.Obj.f_Loc.Obj.Clone().Obj);
                             P0.Obj.f_Loc.Ref_dec_hard();
                             P0.Obj.write.f_Height = Pc.Obj.f_Height;
                             // Bar length is proportional to the channel value: 0 draws nothing,
@@ -482,7 +482,7 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
                         try {
                             Cn.Obj.write.F_Foreground = Cn.Obj.F_Background;
                             AL4_object.Object_assign_hard(ref Prc, C_Geometry.St_rect.New().Obj);
-                            AL4_object.Object_assign_hard(ref Prc.Obj.write.f_Loc, Pc.Obj.f_Loc.Obj.Clone().Obj);
+                            AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)Prc.Obj.write).f_Loc, Pc.Obj.f_Loc.Obj.Clone().Obj);
                             Prc.Obj.f_Loc.Ref_dec_hard();
                             Prc.Obj.write.f_Height = Pc.Obj.f_Height;
                             Prc.Obj.write.f_Width = (Pc.Obj.f_Width * I0) / 255;
@@ -499,7 +499,7 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
                         try {
                             Cn.Obj.write.F_Foreground = Cn.Obj.F_Background;
                             AL4_object.Object_assign_hard(ref rc, C_Geometry.St_rect.New().Obj);
-                            AL4_object.Object_assign_hard(ref rc.Obj.write.f_Loc, Pc.Obj.f_Loc.Obj.Clone().Obj);
+                            AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)rc.Obj.write).f_Loc, Pc.Obj.f_Loc.Obj.Clone().Obj);
                             rc.Obj.f_Loc.Ref_dec_hard();
                             rc.Obj.write.f_Height = Pc.Obj.f_Height;
                             rc.Obj.write.f_Width = (Pc.Obj.f_Width * I0) / 255;
@@ -510,7 +510,7 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
                     try {
                         Cn.Obj.write.F_Background = C;
                         AL4_object.Object_assign_hard(ref rc0, C_Geometry.St_rect.New().Obj);
-                        AL4_object.Object_assign_hard(ref rc0.Obj.write.f_Loc, C_Geometry.M_Pt(THIS.F_Paint_color.Obj.Do.M_Width() - THIS.F_Paint_color.Obj.Do.M_Height(), 0).Obj);
+                        AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)rc0.Obj.write).f_Loc, C_Geometry.M_Pt(THIS.F_Paint_color.Obj.Do.M_Width() - THIS.F_Paint_color.Obj.Do.M_Height(), 0).Obj);
                         rc0.Obj.f_Loc.Ref_dec_hard();
                         // The swatch is three bar heights square, so it spans all three bands at
                         // the right edge.
@@ -551,7 +551,7 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
             try {
                 AL4_object.Object_assign_hard(ref Cn, THIS.F_P_Operations.Obj.F_Canvas.Obj);
                 AL4_object.Object_assign_hard(ref Rc, C_Geometry.St_rect.New().Obj);
-                AL4_object.Object_assign_hard(ref Rc.Obj.write.f_Loc, C_Geometry.M_Pt(X_X, 1).Obj);
+                AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)Rc.Obj.write).f_Loc, C_Geometry.M_Pt(X_X, 1).Obj);
                 Rc.Obj.f_Loc.Ref_dec_hard();
                 Rc.Obj.write.f_Width = 20d;
                 Rc.Obj.write.f_Height = 18d;
@@ -586,7 +586,7 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
                         // it only when the operation is on.
                         Cn.Obj.write.F_Brush = 1;
                         AL4_object.Object_assign_hard(ref Rr, C_Geometry.St_rect.New().Obj);
-                        AL4_object.Object_assign_hard(ref Rr.Obj.write.f_Loc, C_Geometry.M_Pt(C_Geometry.M_Left(Rc), C_Geometry.M_Bottom(Rc) - 10).Obj);
+                        AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)Rr.Obj.write).f_Loc, C_Geometry.M_Pt(C_Geometry.M_Left(Rc), C_Geometry.M_Bottom(Rc) - 10).Obj);
                         Rr.Obj.f_Loc.Ref_dec_hard();
                         Rr.Obj.write.f_Width = 10;
                         Rr.Obj.write.f_Height = 10;

@@ -374,7 +374,7 @@ public class Methods_C_Target : Methods_C_Dialog
                // This opens the config section for writing. It is named after the operation, for
                // example COPY_TARGETS or MOVE_TARGETS, so copy presets and move presets are kept
                // apart.
-               AL4_object.Object_assign_hard(ref w1, C_Config.M_New_write_config(((C_Color_commander)((C_Target)THIS.hard_link.Obj).F_Main_.Obj).Do.M_App(),(long)0,((C_Target)THIS.hard_link.Obj).F_Operation + "_TARGETS").Obj);
+               AL4_object.Object_assign_hard(ref w1, C_Config.M_New_write_config(((C_Color_commander)((C_Target)THIS.hard_link.Obj).F_Main_.Obj).Do.M_App(),(byte)0,((C_Target)THIS.hard_link.Obj).F_Operation + "_TARGETS").Obj);
                w1.Ref_dec_hard();
                all_targets.Delete_range((long)0,(long)Int32.MaxValue);
                ((C_Config)w1.Obj).Do.M_List_values(all_targets);
@@ -398,7 +398,7 @@ public class Methods_C_Target : Methods_C_Dialog
          case 2:
             // Read-only access is enough here, because deletion happens later in M_menu_item,
             // which opens the config for writing.
-            AL4_object.Object_assign_hard(ref w1, C_Config.M_New_read_config(((C_Color_commander)((C_Target)THIS.hard_link.Obj).F_Main_.Obj).Do.M_App(),(long)0,((C_Target)THIS.hard_link.Obj).F_Operation + "_TARGETS").Obj);
+            AL4_object.Object_assign_hard(ref w1, C_Config.M_New_read_config(((C_Color_commander)((C_Target)THIS.hard_link.Obj).F_Main_.Obj).Do.M_App(),(byte)0,((C_Target)THIS.hard_link.Obj).F_Operation + "_TARGETS").Obj);
             w1.Ref_dec_hard();
             ((C_Config)w1.Obj).Do.M_List_values(all_targets);
             // The list is sorted before numbering, so the indices shown match those recomputed in
@@ -594,7 +594,7 @@ public class Methods_C_Target : Methods_C_Dialog
       string str_n = "";
       try
       {
-         AL4_object.Object_assign_hard(ref w1, C_Config.M_New_write_config(((C_Color_commander)((C_Target)THIS.hard_link.Obj).F_Main_.Obj).Do.M_App(),(long)0,((C_Target)THIS.hard_link.Obj).F_Operation + "_TARGETS").Obj);
+         AL4_object.Object_assign_hard(ref w1, C_Config.M_New_write_config(((C_Color_commander)((C_Target)THIS.hard_link.Obj).F_Main_.Obj).Do.M_App(),(byte)0,((C_Target)THIS.hard_link.Obj).F_Operation + "_TARGETS").Obj);
          w1.Ref_dec_hard();
          all_targets.Delete_range((long)0,(long)Int32.MaxValue);
          ((C_Config)w1.Obj).Do.M_List_values(all_targets);

@@ -31,7 +31,7 @@ string cur_dir = "";
 try
 {
 THIS.hard_link.Obj.F_Nodes.Clear();
-{AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_last_comm,C_Date_time.M_Now().Obj );}
+{AL4_object.Object_assign_hard(ref ((C_Tree_dir)THIS.hard_link.Obj.write).F_last_comm,C_Date_time.M_Now().Obj );}
 {THIS.hard_link.Obj.F_last_comm.Ref_dec_hard();}
 {AL4_object.Object_assign_hard(ref st_node,C_Tree_dir.St_node.New().Obj );}
 // A Path containing ";" lists several folders. Only the first item carries the drive.
@@ -84,7 +84,7 @@ THIS.hard_link.Obj.write.F_Nodes.Add(
 );
 THIS.Do.M_build_child_nodes(THIS.hard_link.Obj.F_Nodes.Count - 1,C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Path),THIS.hard_link.Obj.F_Max_level);
 }
-{AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Fin_time,C_Date_time.M_Now().Obj );}
+{AL4_object.Object_assign_hard(ref ((C_Tree_dir)THIS.hard_link.Obj.write).F_Fin_time,C_Date_time.M_Now().Obj );}
 {THIS.hard_link.Obj.F_Fin_time.Ref_dec_hard();}
 base.M_execute();}
 catch(OutOfMemoryException EXC)
@@ -227,7 +227,7 @@ time_2.Ref_dec_hard();
 // rewritten for every entry.
 if ( C_Date_time.M_Milliseconds_diff(time_2,THIS.hard_link.Obj.F_last_comm) > 200.0 )
 {
-{AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_last_comm,C_Date_time.M_Now().Obj );}
+{AL4_object.Object_assign_hard(ref ((C_Tree_dir)THIS.hard_link.Obj.write).F_last_comm,C_Date_time.M_Now().Obj );}
 {THIS.hard_link.Obj.F_last_comm.Ref_dec_hard();}
 C_Global_var.M_Set("Total_dirs" + AL4_system.Str(((double)THIS.hard_link.Obj.F_Index_t)),THIS.hard_link.Obj.F_Total_dirs);
 C_Global_var.M_Set("Total_files" + AL4_system.Str(((double)THIS.hard_link.Obj.F_Index_t)),THIS.hard_link.Obj.F_Total_files);
@@ -427,7 +427,7 @@ clone.Obj.write.F_Need_files = THIS.hard_link.Obj.F_Need_files;
 clone.Obj.write.F_Need_sort = THIS.hard_link.Obj.F_Need_sort;
 clone.Obj.write.F_Sort_by_size = THIS.hard_link.Obj.F_Sort_by_size;
 clone.Obj.write.F_Recursive = THIS.hard_link.Obj.F_Recursive;
-{AL4_object.Object_assign_hard(ref clone.Obj.write.F_Fin_time,((Structure_any)THIS.hard_link.Obj.F_Fin_time.Obj).Clone().Obj );}
+{AL4_object.Object_assign_hard(ref ((C_Tree_dir)clone.Obj.write).F_Fin_time,((Structure_any)THIS.hard_link.Obj.F_Fin_time.Obj).Clone().Obj );}
 {clone.Obj.F_Fin_time.Ref_dec_hard();}
 clone.Obj.write.F_Index_t = THIS.hard_link.Obj.F_Index_t;
 // The clone always gets F_Max_level 1000, whatever the source had.

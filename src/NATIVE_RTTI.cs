@@ -1,7 +1,6 @@
 using System.IO;
 using AL4;
 using global::EvviTor;
-using inc_AL4_CS;
 
 //  File Name   : "NATIVE_RTTI.cs"
 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using AL4;
 using global::EvviTor;
-using inc_AL4_CS;
 
 //  File Name   : "NATIVE_Scan_cat.cs"
 

@@ -1,5 +1,4 @@
 using AL4;
-using AL5;
 using System;
 using System.Windows.Forms;
 

@@ -50,7 +50,7 @@ namespace EvviTor {
                 THIS.Do.M_begin_dir_ls();
             }
             else {
-                Object_assign_hard(ref THIS.hard_link.Obj.write.F_Scanner,C_Scan_cat.New().Obj);
+                Object_assign_hard(ref ((C_Cached_dir)THIS.hard_link.Obj.write).F_Scanner,C_Scan_cat.New().Obj);
                 THIS.hard_link.Obj.F_Scanner.Obj.write.F_Path=v_path;
                 THIS.hard_link.Obj.F_Scanner.Obj.Do.CONSTRUCT();
             }
@@ -149,8 +149,8 @@ namespace EvviTor {
                 Object_assign_hard(ref v_f,C_Text_file.NoneObj_C_Text_file.hard_link.Obj);
                 v_tmp=C_String_functions.M_Trailing_slash(C_System_functions.M_Get_temp_dir());
                 if (Is_none(THIS.hard_link.Obj.F_randomizer)) {
-                    Object_assign_hard(ref THIS.hard_link.Obj.write.F_randomizer,C_Random_soft.New().Obj);
-                    Object_assign_hard(ref THIS.hard_link.Obj.F_randomizer.Obj.write.F_Seed,C_Random_soft.St_seed.New().Obj);
+                    Object_assign_hard(ref ((C_Cached_dir)THIS.hard_link.Obj.write).F_randomizer,C_Random_soft.New().Obj);
+                    Object_assign_hard(ref ((C_Random_soft)THIS.hard_link.Obj.F_randomizer.Obj.write).F_Seed,C_Random_soft.St_seed.New().Obj);
                     Object_assign_hard(ref v_t,C_Date_time.M_Now().Obj);
                     v_t.Ref_dec_hard();
                     THIS.hard_link.Obj.F_randomizer.Obj.F_Seed.Obj.write.f_Low=C_Date_time.M_Second(v_t)+(C_Date_time.M_Minute(v_t)*60);
@@ -347,8 +347,8 @@ namespace EvviTor {
                 Object_assign_hard(ref v_f,C_Text_file.NoneObj_C_Text_file.hard_link.Obj);
                 v_tmp=C_String_functions.M_Trailing_slash(C_System_functions.M_Get_temp_dir());
                 if (Is_none(THIS.hard_link.Obj.F_randomizer)) {
-                    Object_assign_hard(ref THIS.hard_link.Obj.write.F_randomizer,C_Random_soft.New().Obj);
-                    Object_assign_hard(ref THIS.hard_link.Obj.F_randomizer.Obj.write.F_Seed,C_Random_soft.St_seed.New().Obj);
+                    Object_assign_hard(ref ((C_Cached_dir)THIS.hard_link.Obj.write).F_randomizer,C_Random_soft.New().Obj);
+                    Object_assign_hard(ref ((C_Random_soft)THIS.hard_link.Obj.F_randomizer.Obj.write).F_Seed,C_Random_soft.St_seed.New().Obj);
                     Object_assign_hard(ref v_t,C_Date_time.M_Now().Obj);
                     v_t.Ref_dec_hard();
                     THIS.hard_link.Obj.F_randomizer.Obj.F_Seed.Obj.write.f_Low=C_Date_time.M_Second(v_t)+(C_Date_time.M_Minute(v_t)*60);

@@ -2,9 +2,8 @@ using System;
 
 namespace EvviTor
 {
-public class Methods_C_Color_commander: Methods_C_Form_common
+public partial class Methods_C_Color_commander: Methods_C_Form_common
 {
-public C_Color_commander THIS {get; }
 public virtual void M_load_session(/*xuc64*/String X_what)
 {
 AL4.Ref_obj/*yyysC_Config*/V_Config = C_Config.NoneObj_C_Config.hard_link;

@@ -3,8 +3,7 @@ using System.Windows.Forms;
 using AL4;
 
 namespace EvviTor {
-	public class Methods_C_Color_commander : Methods_C_Form_common {
-		public C_Color_commander THIS { get { return (C_Color_commander) base.THIS; } }
+	public partial class Methods_C_Color_commander : Methods_C_Form_common {
 /// <summary>Caching dirs for suppress duplicate requests</summary>
 /// <param name="X_Path">full directory path</param>
 /// <param name="X_Value_cat">needed to save catalog</param>

@@ -8,7 +8,7 @@ using System.Text;
 using System.IO;
 using System.Threading;
 using System.Runtime.InteropServices;
-using WELREVIK;
+using AL4; using WELREVIK = AL4;
 
 public class WELREVIK_thread
 {

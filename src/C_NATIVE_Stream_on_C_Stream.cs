@@ -1,0 +1,56 @@
+using System;
+using AL4;
+
+namespace EvviTor
+{
+/// <summary>
+/// Native half of the stream adapter; it holds no members of its own.
+/// </summary>
+public class C_NATIVE_Stream_on_C_Stream : AL4_object
+{
+  public static int First_localize_item_C_NATIVE_Stream_on_C_Stream = 0;
+  public static C_NATIVE_Stream_on_C_Stream NoneObj_C_NATIVE_Stream_on_C_Stream;
+  public static C_NATIVE_Stream_on_C_Stream DummyObj_C_NATIVE_Stream_on_C_Stream;
+
+  public static FixAStr DATA = new FixAStr(new string[] { "" });
+  public override int RTTI_object_type() { return 173; }
+  public override int RTTI_object_field_count() { return 1; }
+  public override string RTTI_object_field_name(int index) { switch (index) { case 0: return "DATA"; default: return ""; } }
+  public override int RTTI_object_info_field(int index, int What) { switch (index) { case 0: switch (What) { case 0: return 5; case 1: return 1; case 2: return 1; case 3: return 1; case 4: return DATA.Count; } break; } return 0; }
+  public override string RTTI_object_get_string(int index, int Index_in_array) { switch (index) {  default: return ""; } }
+  public override bool RTTI_object_set_bool(int index, bool Value, int Index_in_array) { switch (index) {  default: return false; } }
+  public override bool RTTI_object_set_int(int index, long Value, int Index_in_array) { switch (index) {  default: return false; } }
+  public override bool RTTI_object_set_real(int index, double Value, int Index_in_array) { switch (index) {  default: return false; } }
+  public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) { switch (index) {  default: return false; } }
+  public C_NATIVE_Stream_on_C_Stream Write { get { return (C_NATIVE_Stream_on_C_Stream)write; } set { write = value; } }
+  public static Ref_obj New() { C_NATIVE_Stream_on_C_Stream Result = new C_NATIVE_Stream_on_C_Stream(); Result.hard_link = new Ref_obj(Result, 0); Result.weak_link = new Ref_obj(Result, 1); Result.Write = Result; Result.Do.This_obj = Result.weak_link.Obj; Do_init_fields_simple(Result); Do_init_fields_not_simple(Result); return Result.hard_link; }
+  public static void Do_init_fields_simple(C_NATIVE_Stream_on_C_Stream Result) {  }
+  public static void Do_init_fields_not_simple(C_NATIVE_Stream_on_C_Stream Result) {  }
+  public static Ref_obj New_nofields() { C_NATIVE_Stream_on_C_Stream Result = new C_NATIVE_Stream_on_C_Stream(); Result.hard_link = new Ref_obj(Result, 2); Result.weak_link = new Ref_obj(Result, 1); Result.Write = Result; Result.Do.This_obj = Result.weak_link.Obj; return Result.hard_link; }
+  public static Ref_obj New_owned(Ref_obj owner) { Ref_obj Result = New(); Result.Obj.Owned_by(owner); return Result; }
+  /// <summary>
+  /// Makes the shared NONE object (count -1, writes go to the dummy) and the dummy; both get the
+  /// do-nothing method set.
+  /// </summary>
+  public static void init_class_C_NATIVE_Stream_on_C_Stream() { NoneObj_C_NATIVE_Stream_on_C_Stream = (C_NATIVE_Stream_on_C_Stream)New_nofields().Obj; NoneObj_C_NATIVE_Stream_on_C_Stream.hard_link.Count = -1; NoneObj_C_NATIVE_Stream_on_C_Stream.Is_NONE_object = true; DummyObj_C_NATIVE_Stream_on_C_Stream = (C_NATIVE_Stream_on_C_Stream)New_nofields().Obj; NoneObj_C_NATIVE_Stream_on_C_Stream.write = DummyObj_C_NATIVE_Stream_on_C_Stream; NoneObj_C_NATIVE_Stream_on_C_Stream.DO = new Noneclass_C_NATIVE_Stream_on_C_Stream(NoneObj_C_NATIVE_Stream_on_C_Stream); DummyObj_C_NATIVE_Stream_on_C_Stream.DO = new Noneclass_C_NATIVE_Stream_on_C_Stream(DummyObj_C_NATIVE_Stream_on_C_Stream); }
+  public override AL4_object NONE_base_obj() { return null; }
+  public override Ref_obj NONE_obj_instance() { return NoneObj_C_NATIVE_Stream_on_C_Stream.hard_link; }
+  public Methods_C_NATIVE_Stream_on_C_Stream Do { get { return (Methods_C_NATIVE_Stream_on_C_Stream)DO; } }
+  public C_NATIVE_Stream_on_C_Stream() { DO = new Methods_C_NATIVE_Stream_on_C_Stream(this); }
+}
+public class Methods_C_NATIVE_Stream_on_C_Stream : Methods_AL4_object
+{
+  public new C_NATIVE_Stream_on_C_Stream THIS { get { if (This_obj == null) return C_NATIVE_Stream_on_C_Stream.NoneObj_C_NATIVE_Stream_on_C_Stream; return (C_NATIVE_Stream_on_C_Stream)This_obj; } }
+  public Methods_C_NATIVE_Stream_on_C_Stream(C_NATIVE_Stream_on_C_Stream obj_this) { This_obj = obj_this; }
+  public Methods_C_NATIVE_Stream_on_C_Stream() { }
+}
+
+/// <summary>
+/// Method set of the NONE and dummy C_NATIVE_Stream_on_C_Stream objects: Erase does nothing.
+/// </summary>
+public class Noneclass_C_NATIVE_Stream_on_C_Stream : Methods_C_NATIVE_Stream_on_C_Stream
+{
+  public Noneclass_C_NATIVE_Stream_on_C_Stream(C_NATIVE_Stream_on_C_Stream obj_this) : base(obj_this) { }
+  public override void Erase() { }
+}
+}

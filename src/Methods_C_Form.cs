@@ -1,0 +1,870 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using AL4;
+using WF = System.Windows.Forms;
+
+namespace EvviTor
+{
+	/// <summary>
+	/// The behaviour of C_Form: column layout, show/hide/modal, bounds, menus, and the dispatch of Windows
+	/// Forms events to the M_* virtuals the forms override (the seam with the controls is described at the
+	/// top of C_Form.cs).
+	/// </summary>
+	public class Methods_C_Form : Methods_AL4_object
+	{
+		public C_Form THIS { get { if (This_obj == null) return C_Form.NoneObj_C_Form; else return (C_Form)This_obj; } }
+		public Methods_C_Form(C_Form obj_this) { This_obj = obj_this; }
+		public Methods_C_Form() { }
+
+		/// <summary>Makes the window (C_Form.Native); the default font (C_Form.M_Set_default_font) is given on first show.</summary>
+		public override void CONSTRUCT()
+		{
+			base.CONSTRUCT();
+			_ = THIS.Native;
+		}
+
+		bool font_given;
+		/// <summary>Before the window first shows: the default font set by then, if any.</summary>
+		public void Give_default_font()
+		{
+			if (font_given || THIS.native_ == null || C_Form.Default_font_face == "") return;
+			font_given = true;
+			THIS.native_.Font = new Font(C_Form.Default_font_face, (float)(C_Form.Default_font_size > 0 ? C_Form.Default_font_size : 10));
+		}
+
+		// ======================= events =======================
+		/// <summary>
+		/// Makes X_Sender the sender (NONE control for null) and calls the virtual of the event kind; returns its
+		/// result (bool as 0/1, byte, 0 for void). After a user event the form re-evaluates M_Any_change and the
+		/// disabled/hidden states of its controls.
+		/// </summary>
+		public virtual long Fire(Ref_obj X_Sender, C_Form.Ev X_Kind)
+		{
+			C_Form f = THIS;
+			if (f.Is_NONE_object) return 0;
+			C_Form w = f.Write;
+			Ref_obj save_sender = f.F_sender_;
+			byte save_kind = f.F_Current_event;
+			string save_alias = f.F_Alias_current_event;
+			AL4_object s = X_Sender == null ? C_Control.NoneObj_C_Control : (AL4_object)X_Sender.Obj;
+			AL4_object.Object_assign_weak(ref w.F_sender_, s);
+			w.F_Current_event = (byte)X_Kind;
+			w.F_Alias_current_event = s.Is_NONE_object || !(s is C_Control) ? "" : ((C_Control)s).F_Alias ?? "";
+			w.F_level_event = f.F_level_event + 1;
+			long r = 0;
+			try
+			{
+				switch (X_Kind)
+				{
+					case C_Form.Ev.click: THIS.Do.M_click(); break;
+					case C_Form.Ev.double_click: THIS.Do.M_mouse_double_click(); break;
+					case C_Form.Ev.mouse_down: THIS.Do.M_mouse_down(); break;
+					case C_Form.Ev.mouse_up: THIS.Do.M_mouse_up(); break;
+					case C_Form.Ev.mouse_move: THIS.Do.M_mouse_move(); break;
+					case C_Form.Ev.mouse_wheel: r = THIS.Do.M_mouse_wheel() ? 1 : 0; break;
+					case C_Form.Ev.key_down: r = THIS.Do.M_key_down(); break;
+					case C_Form.Ev.key_press: r = THIS.Do.M_key_press(); break;
+					case C_Form.Ev.key_up: r = THIS.Do.M_key_up(); break;
+					case C_Form.Ev.enter: THIS.Do.M_enter(); break;
+					case C_Form.Ev.leave: THIS.Do.M_leave(); break;
+					case C_Form.Ev.value_change: THIS.Do.M_value_change(); break;
+					case C_Form.Ev.selection_change: THIS.Do.M_selection_change(); break;
+					case C_Form.Ev.paint: THIS.Do.M_paint(); break;
+					case C_Form.Ev.paint_item: THIS.Do.M_paint_item(); break;
+					case C_Form.Ev.get_info: THIS.Do.M_Get_info(); break;
+					case C_Form.Ev.timer: THIS.Do.M_timer(); break;
+					case C_Form.Ev.resize: THIS.Do.M_resize(); break;
+					case C_Form.Ev.moved: THIS.Do.M_moved(); break;
+					case C_Form.Ev.scrolled: THIS.Do.M_scrolled(); break;
+					case C_Form.Ev.shown: THIS.Do.M_shown(); break;
+					case C_Form.Ev.activated: THIS.Do.M_activated(); break;
+					case C_Form.Ev.closing: r = THIS.Do.M_closing(); break;
+					case C_Form.Ev.closed: THIS.Do.M_closed(); break;
+					case C_Form.Ev.menu_item: THIS.Do.M_menu_item(); break;
+					case C_Form.Ev.disabled: r = THIS.Do.M_disabled() ? 1 : 0; break;
+					case C_Form.Ev.hidden_control: r = THIS.Do.M_hidden_control() ? 1 : 0; break;
+				}
+			}
+			catch (Exception e)
+			{
+				if (f.F_level_event > 1 || AL4_system.Recursion_counter > 0) throw;
+				AL4_system.Any_exception(e);
+			}
+			finally
+			{
+				if (save_sender == null || save_sender.Obj == null) AL4_object.Object_assign_weak(ref w.F_sender_, C_Control.NoneObj_C_Control);
+				else AL4_object.Object_assign_weak(ref w.F_sender_, save_sender.Obj);
+				w.F_Current_event = save_kind;
+				w.F_Alias_current_event = save_alias;
+				w.F_level_event = f.F_level_event - 1;
+			}
+			if (f.F_level_event == 0 && !f.F_any_change_handling && (X_Kind == C_Form.Ev.click || X_Kind == C_Form.Ev.value_change
+				|| X_Kind == C_Form.Ev.selection_change || X_Kind == C_Form.Ev.menu_item || X_Kind == C_Form.Ev.key_up))
+			{
+				w.F_any_change_handling = true;
+				try { THIS.Do.M_Any_change(); } finally { w.F_any_change_handling = false; }
+			}
+			return r;
+		}
+
+		/// <summary>Enables/disables the F_grayable controls by M_disabled and shows/hides the F_can_hide ones by M_hidden_control.</summary>
+		public virtual void Update_states()
+		{
+			C_Form f = THIS;
+			if (f.native_ == null) return;
+			bool changed = false;
+			for (int i = 0; i < f.F_grayable.Count; i++)
+			{
+				Ref_obj c = f.F_grayable.get_obj(i);
+				WF.Control n = ((C_Control)c.Obj).Native;
+				if (n != null) n.Enabled = !((C_Control)c.Obj).F_local_disabled && Fire(c, C_Form.Ev.disabled) == 0;
+			}
+			for (int i = 0; i < f.F_can_hide.Count; i++)
+			{
+				Ref_obj c = f.F_can_hide.get_obj(i);
+				WF.Control n = ((C_Control)c.Obj).Native;
+				if (n == null) continue;
+				bool hide = Fire(c, C_Form.Ev.hidden_control) != 0;
+				if (hide != Hidden.Contains(n)) changed = true;
+				if (hide) Hidden.Add(n); else Hidden.Remove(n);
+				n.Visible = !hide && !((C_Control)c.Obj).F_local_hidden;
+			}
+			if (changed) Relayout();
+		}
+		HashSet<WF.Control> Hidden = new HashSet<WF.Control>();
+
+		public void On_key(WF.KeyEventArgs e, WF.KeyPressEventArgs p, C_Form.Ev X_Kind)
+		{
+			C_Form f = THIS;
+			C_Form.St_key_info k = (C_Form.St_key_info)f.F_Key.Obj;
+			if (e != null)
+			{
+				k.f_Special = (long)e.KeyCode; k.f_Ctrl = e.Control; k.f_Shift = e.Shift; k.f_Alt = e.Alt; k.f_Char = "";
+			}
+			else k.f_Char = p.KeyChar.ToString();
+			long r = Fire(M_Get_active(), X_Kind);
+			if (r != 0)
+			{
+				if (e != null) { e.Handled = true; e.SuppressKeyPress = true; } else p.Handled = true;
+			}
+		}
+
+		public void On_closing(WF.FormClosingEventArgs e)
+		{
+			C_Form f = THIS;
+			f.Write.F_reason_closing = (byte)e.CloseReason;
+			if (e.CloseReason == WF.CloseReason.ApplicationExitCall || e.CloseReason == WF.CloseReason.WindowsShutDown) return;
+			if (Fire(null, C_Form.Ev.closing) != 0) { e.Cancel = true; return; }
+			C_Screen scr = f.F_Screen_ == null ? null : f.F_Screen_.Obj as C_Screen;
+			if (scr != null && !scr.Is_NONE_object && scr.F_Main_form_ != null && scr.F_Main_form_.Obj == (object)f) return;
+			// Other windows are kept for the next M_Show: they hide instead of being disposed.
+			e.Cancel = true;
+			f.native_.Hide();
+			f.Write.F_is_closed = true;
+			Fire(null, C_Form.Ev.closed);
+		}
+
+		// ======================= columns and layout =======================
+		C_Form.Column Current_col()
+		{
+			C_Form f = THIS;
+			C_Form.Column c = Find_col(f.F_Current_column);
+			if (c == null) { c = new C_Form.Column { Alias = f.F_Current_column }; f.Columns.Add(c); }
+			return c;
+		}
+
+		C_Form.Column Find_col(string X_Alias)
+		{
+			foreach (C_Form.Column c in THIS.Columns) if (c.Alias == X_Alias) return c;
+			return null;
+		}
+
+		/// <summary>Starts a new column (a band of the form) where the next controls go.</summary>
+		public virtual void M_new_column(string X_Alias, byte X_Halign, Ref_obj X_Sizes)
+		{
+			C_Form f = THIS;
+			C_Form.St_sizes_col s = (C_Form.St_sizes_col)X_Sizes.Obj;
+			C_Form.Column c = new C_Form.Column { Alias = X_Alias, Halign = X_Halign, Label = s.f_Label, Width = s.f_Width, Align_right = s.f_Align_right, Nested_in = s.f_Nested_in ?? "" };
+			f.Columns.Add(c);
+			f.F_aliases.Add(X_Alias);
+			f.F_aligns.Add(s.f_Align_right);
+			f.F_columns.Add((long)X_Halign);
+			f.Write.F_Current_column = X_Alias;
+		}
+
+		/// <summary>The controls of the current column get this font (face, size in points, style letters).</summary>
+		public virtual void M_Set_column_font(string X_Face, double X_Size, string X_Styles)
+		{
+			C_Form.Column c = Current_col();
+			c.Font_face = X_Face; c.Font_size = X_Size; c.Font_styles = X_Styles;
+			Relayout();
+		}
+
+		public virtual void M_Set_current_column(string X_Alias) { THIS.Write.F_Current_column = X_Alias; }
+		public virtual void M_Set_column_controls_layout(byte X_Layout) { Current_col().Layout = X_Layout; Relayout(); }
+		public virtual void M_Set_column_height(double X_H) { Current_col().Height = X_H; Relayout(); }
+		public virtual void M_Set_column_height_by_alias(string X_Alias, double X_H) { C_Form.Column c = Find_col(X_Alias); if (c != null) { c.Height = X_H; Relayout(); } }
+		public virtual void M_Set_column_margins(string X_Alias, bool X_On) { C_Form.Column c = Find_col(X_Alias); if (c != null) { c.Margins = X_On; Relayout(); } }
+		public virtual byte M_Column_layout(string X_Alias) { C_Form.Column c = Find_col(X_Alias); return c == null ? (byte)0 : c.Layout; }
+		public virtual double M_Column_width(string X_Alias) { Rectangle r; return Col_rects.TryGetValue(X_Alias, out r) ? C_Control.M_Units(r.Width) : 0; }
+		public virtual double M_Column_height(string X_Alias) { Rectangle r; return Col_rects.TryGetValue(X_Alias, out r) ? C_Control.M_Units(r.Height) : 0; }
+		public virtual void M_Suspend_layout() { THIS.Write.F_suspended_count = THIS.F_suspended_count + 1; }
+		public virtual void M_resume_layout() { if (THIS.F_suspended_count > 0) THIS.Write.F_suspended_count = THIS.F_suspended_count - 1; Relayout(); }
+
+		/// <summary>Sets the client height to what the columns need.</summary>
+		public virtual void M_Auto_height()
+		{
+			WF.Form nf = THIS.Native;
+			if (nf == null) return;
+			int h = 0;
+			foreach (C_Form.Column c in Top_columns()) h += Natural_height(c);
+			nf.ClientSize = new Size(nf.ClientSize.Width, Math.Max(h, 20));
+			Relayout();
+		}
+
+		/// <summary>Where the last layout put each column (pixels).</summary>
+		Dictionary<string, Rectangle> Col_rects = new Dictionary<string, Rectangle>();
+		/// <summary>Heights of the bottom-anchored controls before the layout grew them.</summary>
+		Dictionary<WF.Control, int> Base_h = new Dictionary<WF.Control, int>();
+		bool in_layout;
+		const int Gap = 4;
+
+		List<C_Form.Column> Top_columns()
+		{
+			List<C_Form.Column> l = new List<C_Form.Column>();
+			foreach (C_Form.Column c in THIS.Columns)
+				if (c.Nested_in == "" && !Col_hidden(c)) l.Add(c);
+			return l;
+		}
+
+		List<C_Form.Column> Nested(C_Form.Column p)
+		{
+			List<C_Form.Column> l = new List<C_Form.Column>();
+			foreach (C_Form.Column c in THIS.Columns) if (c != p && c.Nested_in != "" && c.Nested_in == p.Alias && !Col_hidden(c)) l.Add(c);
+			return l;
+		}
+
+		bool Col_hidden(C_Form.Column c) { return c.Alias != "" && THIS.Do.M_column_hidden(c.Alias); }
+
+		/// <summary>The shown native controls of the column, in creation order.</summary>
+		List<WF.Control> Visible_natives(C_Form.Column c)
+		{
+			C_Form f = THIS;
+			List<WF.Control> l = new List<WF.Control>();
+			for (int i = 0; i < f.F_Child.Count; i++)
+			{
+				C_Control k = f.F_Child.get_obj(i).Obj as C_Control;
+				if (k == null || k.Native == null || k.Native.Parent != f.native_ || k.F_local_hidden || Hidden.Contains(k.Native)) continue;
+				if ((k.F_Parent_column ?? "") == c.Alias) l.Add(k.Native);
+			}
+			return l;
+		}
+
+		static C_Control Ctl(WF.Control n) { return n.Tag as C_Control; }
+		static void Place(WF.Control n, int x, int y, int w, int h) { if (Ctl(n) != null) C_Control.M_Set_bounds_px(Ctl(n), x, y, w, h); else n.SetBounds(x, y, w, h); }
+		static bool Anchored(WF.Control n) { return Ctl(n) != null && Ctl(n).F_Anchor_bottom; }
+		static bool Stretch(WF.Control n) { return Ctl(n) == null || Ctl(n).F_last_set_w <= 0; }
+		int Height_of(WF.Control n)
+		{
+			if (!Anchored(n)) return n.Height;
+			int h;
+			if (!Base_h.TryGetValue(n, out h)) Base_h[n] = h = n.Height;
+			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h;
+		}
+
+		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the last one fills); the others stack them.</summary>
+		static bool Horizontal(C_Form.Column c) { return c.Layout == 2 || c.Layout == 4 || c.Layout == 5; }
+		/// <summary>With a label part (f_Label) a label and the control after it share a row.</summary>
+		static bool Pairs(C_Form.Column c, List<WF.Control> l, int i) { return c.Label > 0 && l[i] is WF.Label && i + 1 < l.Count && !(l[i + 1] is WF.Label); }
+
+		int Natural_height(C_Form.Column c)
+		{
+			if (c.Height > 0) return C_Control.M_Px(c.Height);
+			int m = c.Margins ? Gap : 0;
+			List<WF.Control> l = Visible_natives(c);
+			int h = 0;
+			if (Horizontal(c)) { foreach (WF.Control n in l) h = Math.Max(h, Height_of(n)); }
+			else
+				for (int i = 0; i < l.Count; i++)
+				{
+					int rh = Height_of(l[i]);
+					if (Pairs(c, l, i)) { rh = Math.Max(rh, Height_of(l[i + 1])); i++; }
+					h += rh + (h > 0 ? 2 : 0);
+				}
+			foreach (C_Form.Column n in Nested(c)) h = Math.Max(h, Natural_height(n) - 2 * m);
+			return h == 0 ? 0 : h + 2 * m;
+		}
+
+		/// <summary>Gives each control of a column with a font (M_Set_column_font) that font, once.</summary>
+		void Apply_column_fonts()
+		{
+			C_Form f = THIS;
+			for (int i = 0; i < f.F_Child.Count; i++)
+			{
+				C_Control k = f.F_Child.get_obj(i).Obj as C_Control;
+				if (k == null || k.Native == null || Fonted.Contains(k.Native)) continue;
+				C_Form.Column c = Find_col(k.F_Parent_column ?? "");
+				if (c == null || c.Font_face == "") continue;
+				Fonted.Add(k.Native);
+				if (k.F_local_font_face == "") k.Do.M_Set_font_face(c.Font_face);
+				if (k.F_local_font_size <= 0) k.Do.M_Set_font_size(c.Font_size);
+				if (k.F_local_font_styles == "") k.Do.M_Set_font_style(c.Font_styles);
+			}
+		}
+		HashSet<WF.Control> Fonted = new HashSet<WF.Control>();
+
+		/// <summary>Places the columns top to bottom and their controls inside them; the first column with a
+		/// bottom-anchored control (else with nested columns) takes the height left over.</summary>
+		public virtual void Relayout()
+		{
+			C_Form f = THIS;
+			WF.Form nf = f.native_;
+			if (nf == null || f.F_suspended_count > 0 || in_layout) return;
+			in_layout = true;
+			nf.SuspendLayout();
+			try
+			{
+				Apply_column_fonts();
+				Size cs = nf.ClientSize;
+				List<C_Form.Column> tops = Top_columns();
+				int[] h = new int[tops.Count];
+				int sum = 0, stretch = -1;
+				for (int i = 0; i < tops.Count; i++)
+				{
+					h[i] = Natural_height(tops[i]);
+					sum += h[i];
+					if (stretch < 0 && tops[i].Height <= 0 && Visible_natives(tops[i]).Exists(Anchored)) stretch = i;
+				}
+				if (stretch < 0) for (int i = 0; i < tops.Count; i++) if (tops[i].Height <= 0 && Nested(tops[i]).Count > 0) { stretch = i; break; }
+				if (stretch >= 0 && cs.Height > sum) h[stretch] += cs.Height - sum;
+				int y = 0;
+				Col_rects.Clear();
+				for (int i = 0; i < tops.Count; i++) { Place_column(tops[i], new Rectangle(0, y, cs.Width, h[i])); y += h[i]; }
+			}
+			finally { nf.ResumeLayout(); in_layout = false; }
+		}
+
+		void Place_column(C_Form.Column c, Rectangle r)
+		{
+			Col_rects[c.Alias] = r;
+			List<C_Form.Column> nested = Nested(c);
+			if (nested.Count == 0) { Place_controls(c, r); return; }
+			int own = Visible_natives(c).Count == 0 ? 0 : c.Width > 0 ? C_Control.M_Px(c.Width) : r.Width / (nested.Count + 1);
+			Place_controls(c, new Rectangle(r.X, r.Y, own, r.Height));
+			int x = r.X + own;
+			for (int i = 0; i < nested.Count; i++)
+			{
+				int w = i == nested.Count - 1 ? r.Right - x : nested[i].Width > 0 ? C_Control.M_Px(nested[i].Width) : (r.Right - x) / (nested.Count - i);
+				Place_column(nested[i], new Rectangle(x, r.Y, w, r.Height));
+				x += w;
+			}
+		}
+
+		void Place_controls(C_Form.Column c, Rectangle r)
+		{
+			int m = c.Margins ? Gap : 0;
+			r.Inflate(-m, -m);
+			List<WF.Control> l = Visible_natives(c);
+			if (l.Count == 0) return;
+			bool center = c.Halign == C_Form.Enum_form_col_halign.Center, right = c.Halign == C_Form.Enum_form_col_halign.Right || c.Align_right;
+			if (Horizontal(c))
+			{
+				int[] w = new int[l.Count];
+				int total = Gap * (l.Count - 1);
+				for (int i = 0; i < l.Count; i++) { w[i] = c.Layout == 2 ? Math.Max(1, (r.Width - Gap * (l.Count - 1)) / l.Count) : l[i].Width; total += w[i]; }
+				int x = center ? r.X + (r.Width - total) / 2 : right ? r.Right - total : r.X;
+				for (int i = 0; i < l.Count; i++)
+				{
+					if (c.Layout == 5 && i == l.Count - 1) w[i] = Math.Max(1, r.Right - x);
+					int hh = Anchored(l[i]) ? Math.Max(1, r.Height) : l[i].Height;
+					Place(l[i], x, r.Y + Math.Max(0, (r.Height - hh) / 2), w[i], hh);
+					x += w[i] + Gap;
+				}
+				return;
+			}
+			int extra = Math.Max(0, r.Height - (Natural_height(c) - 2 * m));
+			int y = r.Y;
+			for (int i = 0; i < l.Count; i++)
+			{
+				int x = r.X, w = r.Width, rh;
+				WF.Control n = l[i];
+				if (Pairs(c, l, i))
+				{
+					int lw = C_Control.M_Px(c.Label);
+					Place(n, x, y, lw, n.Height);
+					rh = n.Height;
+					n = l[++i];
+					x += lw; w -= lw;
+				}
+				else rh = 0;
+				int nh = Height_of(n);
+				if (Anchored(n) && extra > 0) { nh += extra; extra = 0; }
+				int nw = Stretch(n) ? Math.Max(1, w) : n.Width;
+				if (!Stretch(n) && center) x += (w - nw) / 2;
+				else if (!Stretch(n) && right) x += w - nw;
+				Place(n, x, y, nw, nh);
+				y += Math.Max(rh, nh) + 2;
+			}
+		}
+
+		// ======================= window =======================
+		public virtual void M_Show()
+		{
+			WF.Form nf = THIS.Native;
+			if (nf == null) return;
+			THIS.Write.F_is_closed = false;
+			if (nf.Visible) { Update_states(); THIS.Do.M_shown(); }
+			else nf.Show();
+			nf.BringToFront();
+		}
+
+		public virtual void M_Hide() { if (THIS.native_ != null) THIS.native_.Hide(); }
+		public virtual bool M_Visible() { return THIS.native_ != null && THIS.native_.Visible; }
+		public virtual void M_Close() { if (THIS.native_ != null) THIS.native_.Close(); }
+
+		/// <summary>Shows the form modal to X_Parent until M_ready or hiding; returns F_Answer.</summary>
+		public virtual string M_Show_modal(Ref_obj X_Parent)
+		{
+			C_Form f = THIS;
+			WF.Form nf = f.Native;
+			if (nf == null) return "";
+			C_Form p = X_Parent == null ? null : X_Parent.Obj as C_Form;
+			if (p != null && p.Is_NONE_object) p = null;
+			f.Write.F_Ready = false;
+			f.Write.F_Answer = "";
+			if (p != null)
+			{
+				AL4_object.Object_assign_weak(ref f.Write.F_parent_form_, p);
+				AL4_object.Object_assign_weak(ref p.Write.F_current_modal_dialog_, f);
+			}
+			WF.Form pn = p == null ? null : p.native_;
+			try
+			{
+				if (pn != null) pn.Enabled = false;
+				C_Dialog d = f as C_Dialog;
+				if (d != null && d.F_Center)
+				{
+					Rectangle a = pn != null && pn.Visible ? pn.Bounds : WF.Screen.PrimaryScreen.WorkingArea;
+					nf.Location = new Point(a.X + (a.Width - nf.Width) / 2, a.Y + (a.Height - nf.Height) / 2);
+				}
+				M_Show();
+				nf.Activate();
+				while (nf.Visible && !f.F_Ready && !nf.IsDisposed)
+				{
+					WF.Application.DoEvents();
+					System.Threading.Thread.Sleep(5);
+				}
+			}
+			finally
+			{
+				if (pn != null) { pn.Enabled = true; pn.Activate(); }
+				if (p != null) AL4_object.Object_assign_weak(ref p.Write.F_current_modal_dialog_, C_Form.NoneObj_C_Form);
+				if (!nf.IsDisposed) nf.Hide();
+			}
+			return f.F_Answer;
+		}
+
+		/// <summary>Ends the form with an answer: stores it, marks the form ready and hides it.</summary>
+		public virtual void M_ready(string X_Answer)
+		{
+			THIS.Write.F_Answer = X_Answer;
+			THIS.Write.F_Ready = true;
+			THIS.Do.M_Hide();
+		}
+
+		public virtual void M_Set_caption(string X_Caption)
+		{
+			THIS.Write.F_local_caption = X_Caption;
+			if (THIS.Native != null) M_Set_form_progress(THIS.Form_progress);
+		}
+		public virtual string M_Caption() { return THIS.F_local_caption; }
+
+		public virtual void M_Set_colors(long X_Fore, long X_Back)
+		{
+			C_Form w = THIS.Write;
+			w.F_Custom_colors = true; w.F_Custom_foreground = X_Fore; w.F_Custom_background = X_Back;
+			if (THIS.Native == null) return;
+			THIS.Native.ForeColor = C_Control.M_Color(X_Fore);
+			THIS.Native.BackColor = C_Control.M_Color(X_Back);
+		}
+
+		public virtual void M_Set_no_borders(bool X_No)
+		{
+			THIS.Write.F_No_borders = X_No;
+			if (THIS.Native != null) THIS.Native.FormBorderStyle = X_No ? WF.FormBorderStyle.None : WF.FormBorderStyle.Sizable;
+		}
+
+		public virtual void M_Show_application_button(bool X_Show) { if (THIS.Native != null) THIS.Native.ShowInTaskbar = X_Show; }
+
+		public virtual void M_Set_size(double X_W, double X_H, long X_Mode = 0)
+		{
+			WF.Form nf = THIS.Native;
+			THIS.Write.F_want_width = X_W; THIS.Write.F_want_height = X_H;
+			if (nf == null) return;
+			nf.Size = new Size(X_W > 0 ? C_Control.M_Px(X_W) : nf.Width, X_H > 0 ? C_Control.M_Px(X_H) : nf.Height);
+		}
+
+		/// <summary>The size the window asks for; 0 leaves that side to the layout (M_Auto_height) or as it is.</summary>
+		public virtual void M_Set_want_width_height(double X_W, double X_H)
+		{
+			THIS.Write.F_want_width = X_W; THIS.Write.F_want_height = X_H;
+			if ((X_W > 0 || X_H > 0) && THIS.Native != null) M_Set_size(X_W, X_H, 0);
+		}
+
+		/// <summary>Shows the progress (0..100) of the window's work after its caption; outside 0..100 only the caption.</summary>
+		public virtual void M_Set_form_progress(long X_Percent)
+		{
+			C_Form f = THIS;
+			f.Form_progress = X_Percent;
+			if (f.Native == null) return;
+			f.Native.Text = X_Percent >= 0 && X_Percent <= 100 ? f.F_local_caption + " (" + X_Percent + "%)" : f.F_local_caption;
+		}
+
+		public virtual void M_Set_client_size(double X_W, double X_H, long X_Mode)
+		{
+			WF.Form nf = THIS.Native;
+			if (nf == null) return;
+			nf.ClientSize = new Size(X_W > 0 ? C_Control.M_Px(X_W) : nf.ClientSize.Width, X_H > 0 ? C_Control.M_Px(X_H) : nf.ClientSize.Height);
+		}
+
+		public virtual void M_Set_size_min(double X_W, double X_H)
+		{
+			THIS.Write.F_min_w = X_W; THIS.Write.F_min_h = X_H;
+			if (THIS.Native != null) THIS.Native.MinimumSize = new Size(C_Control.M_Px(X_W), C_Control.M_Px(X_H));
+		}
+
+		public virtual void M_Set_position(double X_X, double X_Y, long X_Mode)
+		{
+			if (THIS.Native != null) THIS.Native.Location = new Point(C_Control.M_Px(X_X), C_Control.M_Px(X_Y));
+		}
+
+		public virtual double M_Left() { return THIS.native_ == null ? 0 : C_Control.M_Units(THIS.native_.Left); }
+		public virtual double M_Top() { return THIS.native_ == null ? 0 : C_Control.M_Units(THIS.native_.Top); }
+		public virtual double M_Width() { return THIS.native_ == null ? 0 : C_Control.M_Units(THIS.native_.Width); }
+		public virtual double M_Height() { return THIS.native_ == null ? 0 : C_Control.M_Units(THIS.native_.Height); }
+		public virtual double M_Client_width() { return THIS.native_ == null ? 0 : C_Control.M_Units(THIS.native_.ClientSize.Width); }
+
+		/// <summary>The window bounds in screen pixels.</summary>
+		public virtual Ref_obj M_Bounds()
+		{
+			Rectangle b = THIS.native_ == null ? Rectangle.Empty : THIS.native_.Bounds;
+			return C_Geometry.Rect(C_Control.M_Units(b.X), C_Control.M_Units(b.Y), C_Control.M_Units(b.Width), C_Control.M_Units(b.Height));
+		}
+
+		/// <summary>The screen position of the client area's top left corner.</summary>
+		public virtual Ref_obj M_Client_pos()
+		{
+			Point p = THIS.native_ == null ? Point.Empty : THIS.native_.PointToScreen(Point.Empty);
+			return C_Geometry.M_Pt(C_Control.M_Units(p.X), C_Control.M_Units(p.Y));
+		}
+
+		/// <summary>0 normal, 1 maximized, 2 minimized (C_Form_base.E_State).</summary>
+		public virtual byte M_State()
+		{
+			if (THIS.native_ == null) return 0;
+			return THIS.native_.WindowState == WF.FormWindowState.Maximized ? (byte)1 : THIS.native_.WindowState == WF.FormWindowState.Minimized ? (byte)2 : (byte)0;
+		}
+
+		public virtual long M_Window_handle() { return THIS.Native == null ? 0 : (long)THIS.Native.Handle; }
+
+		/// <summary>Lets the window follow the mouse while the left button is held (borderless windows).</summary>
+		public virtual void M_Start_move()
+		{
+			WF.Form nf = THIS.Native;
+			if (nf == null) return;
+			Point m0 = WF.Control.MousePosition, l0 = nf.Location;
+			while (WF.Control.MouseButtons == WF.MouseButtons.Left && !nf.IsDisposed)
+			{
+				Point m = WF.Control.MousePosition;
+				nf.Location = new Point(l0.X + m.X - m0.X, l0.Y + m.Y - m0.Y);
+				WF.Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+		}
+
+		/// <summary>Writes the window bounds under X_App\X_Path of the settings (X_Which "*": plain value names).</summary>
+		public virtual void M_Save_bounds(string X_App, string X_Path, string X_Which)
+		{
+			WF.Form nf = THIS.Native;
+			if (nf == null) return;
+			string p = X_Which == "*" || X_Which == "" ? "" : X_Which + "_";
+			Rectangle b = nf.WindowState == WF.FormWindowState.Normal ? nf.Bounds : nf.RestoreBounds;
+			Ref_obj cfg = C_Config.M_New_write_config(X_App, 0, X_Path);
+			try
+			{
+				C_Config c = (C_Config)cfg.Obj;
+				c.Do.M_Set_i(p + "Left", b.X);
+				c.Do.M_Set_i(p + "Top", b.Y);
+				c.Do.M_Set_i(p + "Width", b.Width);
+				c.Do.M_Set_i(p + "Height", b.Height);
+				c.Do.M_Set_i(p + "State", M_State() == 1 ? 1 : 0);
+			}
+			finally { cfg.Ref_dec_hard(); }
+		}
+
+		/// <summary>Reads bounds saved by M_Save_bounds; a window that would be off every screen keeps its place.</summary>
+		public virtual void M_Restore_bounds(string X_App, string X_Path, string X_Which)
+		{
+			WF.Form nf = THIS.Native;
+			if (nf == null) return;
+			string p = X_Which == "*" || X_Which == "" ? "" : X_Which + "_";
+			Ref_obj cfg = C_Config.M_New_read_config(X_App, 0, X_Path);
+			try
+			{
+				C_Config c = (C_Config)cfg.Obj;
+				if (!c.Do.M_Present(p + "Width")) return;
+				Rectangle b = new Rectangle((int)c.Do.M_Int(p + "Left"), (int)c.Do.M_Int(p + "Top"), (int)c.Do.M_Int(p + "Width"), (int)c.Do.M_Int(p + "Height"));
+				if (b.Width <= 0 || b.Height <= 0) return;
+				bool on_screen = false;
+				foreach (WF.Screen s in WF.Screen.AllScreens) if (s.Bounds.IntersectsWith(b)) on_screen = true;
+				if (on_screen) nf.Location = b.Location;
+				nf.Size = b.Size;
+				if (c.Do.M_Int(p + "State") == 1) nf.WindowState = WF.FormWindowState.Maximized;
+				THIS.Write.F_loaded_bounds = true;
+			}
+			finally { cfg.Ref_dec_hard(); }
+		}
+
+		/// <summary>Shows X_Text in a modal message dialog with an OK button.</summary>
+		public virtual void M_message(string X_Text) { Ask_dialog(X_Text, false); }
+
+		/// <summary>Asks a yes/no question in a modal dialog; true for Yes.</summary>
+		public virtual bool M_ask(string X_Text) { return Ask_dialog(X_Text, true) == "YES"; }
+
+		/// <summary>
+		/// The dialog of M_ask and M_message: the text over a row of buttons, titled F_Ask_caption (else the
+		/// form's caption), F_Ask_size wide and high when set; the form decorates it (M_decorate_ask_message_dialog)
+		/// before it shows modal. Returns the alias of the button pressed ("" when closed).
+		/// </summary>
+		string Ask_dialog(string X_Text, bool X_Yes_no)
+		{
+			C_Form f = THIS;
+			if (f.Is_NONE_object) return "";
+			Ref_obj d = C_Dialog_common.NoneObj_C_Dialog_common.hard_link, text = C_Label.NoneObj_C_Label.hard_link;
+			Ref_obj yes = C_Button.NoneObj_C_Button.hard_link, no = C_Button.NoneObj_C_Button.hard_link;
+			Ref_obj sizes = C_Form.M_DEFAULT_SIZES(), buttons = C_Form.M_DEFAULT_SIZES();
+			try
+			{
+				AL4_object.Object_assign_hard(ref d, C_Dialog_common.New().Obj);
+				C_Dialog_common dlg = (C_Dialog_common)d.Obj;
+				AL4_object.Object_assign_weak(ref dlg.Write.F_Screen_, f.F_Screen_.Obj);
+				dlg.Write.F_Center = true;
+				dlg.Do.CONSTRUCT();
+				dlg.Do.M_new_column("", 0, sizes);
+				AL4_object.Object_assign_hard(ref text, C_Label.M_New_label(d, X_Text).Obj);
+				text.Ref_dec_hard();
+				((C_Label)text.Obj).Do.M_Set_height(20 * X_Text.Split('\n').Length + 8);
+				dlg.Do.M_new_column("COL_BUTTONS", C_Form.Enum_form_col_halign.Center, buttons);
+				dlg.Do.M_Set_column_controls_layout(4);
+				AL4_object.Object_assign_hard(ref yes, C_Button.M_New_button(d, X_Yes_no ? "YES" : "OK", X_Yes_no ? "Yes" : "OK").Obj);
+				yes.Ref_dec_hard();
+				((C_Button)yes.Obj).Do.M_Make_default();
+				if (X_Yes_no)
+				{
+					AL4_object.Object_assign_hard(ref no, C_Button.M_New_button(d, "NO", "No").Obj);
+					no.Ref_dec_hard();
+					((C_Button)no.Obj).Do.M_Make_cancel();
+				}
+				else ((C_Button)yes.Obj).Do.M_Make_cancel();
+				dlg.Do.M_Set_caption(f.F_Ask_caption != "" ? f.F_Ask_caption : f.F_local_caption);
+				C_Geometry.St_point size = (C_Geometry.St_point)f.F_Ask_size.Obj;
+				dlg.Do.M_Set_size(size.f_X > 0 ? size.f_X : 400, size.f_Y, 0);
+				if (size.f_Y <= 0) dlg.Do.M_Auto_height();
+				THIS.Do.M_decorate_ask_message_dialog(d);
+				return dlg.Do.M_Show_modal(f.hard_link);
+			}
+			finally
+			{
+				sizes.Discard_struct();
+				buttons.Discard_struct();
+				text.Ref_dec_hard();
+				yes.Ref_dec_hard();
+				no.Ref_dec_hard();
+				d.Ref_dec_hard();
+			}
+		}
+
+		// ======================= menus =======================
+		/// <summary>
+		/// Builds a popup menu from the menu text: lines "ALIAS[,checked|,disabled]:caption[\tshortcut]", "-" a
+		/// separator, a caption line followed by "(" opens a submenu, ")" closes it.
+		/// </summary>
+		public static WF.ContextMenuStrip Build_menu(string X_Menu, Action<string> X_Chosen)
+		{
+			WF.ContextMenuStrip menu = new WF.ContextMenuStrip();
+			Stack<WF.ToolStripItemCollection> levels = new Stack<WF.ToolStripItemCollection>();
+			WF.ToolStripItemCollection items = menu.Items;
+			WF.ToolStripMenuItem last = null;
+			foreach (string raw in X_Menu.Split('\n'))
+			{
+				string line = raw.TrimEnd('\r');
+				if (line.Trim() == "") continue;
+				if (line.Trim() == "-") { items.Add(new WF.ToolStripSeparator()); continue; }
+				if (line.Trim() == "(") { if (last != null) { levels.Push(items); items = last.DropDownItems; } continue; }
+				if (line.Trim() == ")") { if (levels.Count > 0) items = levels.Pop(); continue; }
+				int colon = line.IndexOf(':');
+				string head = colon < 0 ? "" : line.Substring(0, colon);
+				string caption = colon < 0 ? line : line.Substring(colon + 1);
+				string[] parts = head.Split(',');
+				string alias = parts[0];
+				WF.ToolStripMenuItem it = new WF.ToolStripMenuItem();
+				int tab = caption.IndexOf('\t');
+				if (tab >= 0) { it.ShortcutKeyDisplayString = caption.Substring(tab + 1); caption = caption.Substring(0, tab); }
+				it.Text = caption;
+				it.Name = alias;
+				for (int i = 1; i < parts.Length; i++)
+				{
+					if (parts[i].Trim() == "checked") it.Checked = true;
+					if (parts[i].Trim() == "disabled") it.Enabled = false;
+				}
+				if (alias != "")
+					it.Click += (s, e) => { X_Chosen(alias); menu.Close(); };
+				items.Add(it);
+				last = it;
+			}
+			return menu;
+		}
+
+		/// <summary>Shows a popup menu at the mouse and waits for it; a chosen item goes to M_menu_item through F_menu_alias.</summary>
+		public virtual void M_popup_menu(string X_Menu)
+		{
+			C_Form f = THIS;
+			if (f.Native == null) return;
+			string chosen = null;
+			bool closed = false;
+			WF.ContextMenuStrip menu = Build_menu(X_Menu, a => chosen = a);
+			if (f.F_tracking_menu_sel)
+				foreach (WF.ToolStripItem it in All_items(menu.Items))
+					it.MouseEnter += (s, e) => f.Write.F_menu_alias = ((WF.ToolStripItem)s).Name;
+			menu.Closed += (s, e) => closed = true;
+			f.Popup = menu;
+			try
+			{
+				menu.Show(WF.Control.MousePosition);
+				while (!closed && menu.Visible)
+				{
+					WF.Application.DoEvents();
+					System.Threading.Thread.Sleep(5);
+				}
+			}
+			finally { f.Popup = null; menu.Dispose(); }
+			if (chosen == null) return;
+			f.Write.F_menu_alias = chosen;
+			Fire(null, C_Form.Ev.menu_item);
+		}
+
+		static IEnumerable<WF.ToolStripItem> All_items(WF.ToolStripItemCollection items)
+		{
+			foreach (WF.ToolStripItem it in items)
+			{
+				yield return it;
+				WF.ToolStripMenuItem mi = it as WF.ToolStripMenuItem;
+				if (mi != null) foreach (WF.ToolStripItem sub in All_items(mi.DropDownItems)) yield return sub;
+			}
+		}
+
+		/// <summary>While on, pointing at a popup item already stores its alias in F_menu_alias.</summary>
+		public virtual void M_Track_submenu_items_select(bool X_On) { THIS.Write.F_tracking_menu_sel = X_On; }
+
+		// ======================= event data =======================
+		public virtual Ref_obj M_sender() { return THIS.F_sender_ ?? C_Control.NoneObj_C_Control.hard_link; }
+		public virtual string M_sender_alias()
+		{
+			C_Control s = THIS.F_sender_ == null ? null : THIS.F_sender_.Obj as C_Control;
+			return s == null || s.Is_NONE_object ? "" : s.F_Alias ?? "";
+		}
+		/// <summary>The mouse position in form client units.</summary>
+		public virtual Ref_obj M_mouse()
+		{
+			System.Drawing.Point p = WF.Control.MousePosition;
+			if (THIS.native_ != null && THIS.native_.IsHandleCreated) p = THIS.native_.PointToClient(p);
+			return C_Geometry.M_Pt(C_Control.M_Units(p.X), C_Control.M_Units(p.Y));
+		}
+		/// <summary>1 left, 2 right, 3 middle, 0 none (the button of the last mouse event).</summary>
+		public virtual byte M_mouse_button() { return (byte)C_Control.Mouse_button; }
+		public virtual double M_vertical_wheel() { return THIS.F_r_vertical_wheel; }
+
+		/// <summary>The control that has the focus (NONE control when none of the form's has it).</summary>
+		public virtual Ref_obj M_Get_active()
+		{
+			WF.Control a = THIS.native_ == null ? null : THIS.native_.ActiveControl;
+			for (; a != null; a = a.Parent)
+				if (Ctl(a) != null) return Ctl(a).hard_link;
+			return C_Control.NoneObj_C_Control.hard_link;
+		}
+
+		public virtual void M_Set_active(Ref_obj X_Control)
+		{
+			C_Control c = X_Control == null ? null : X_Control.Obj as C_Control;
+			if (c == null || c.Native == null || THIS.native_ == null) return;
+			if (c.Native.CanFocus) c.Native.Focus(); else THIS.native_.ActiveControl = c.Native;
+		}
+
+		/// <summary>Lets the message loop run (progress display inside long work).</summary>
+		public virtual void M_Process()
+		{
+			THIS.Write.F_in_process_count = THIS.F_in_process_count + 1;
+			try { WF.Application.DoEvents(); } finally { THIS.Write.F_in_process_count = THIS.F_in_process_count - 1; }
+		}
+
+		/// <summary>The progress window of this form's long operation (made on first use).</summary>
+		public virtual Ref_obj M_Long_operation()
+		{
+			C_Form f = THIS;
+			Ref_obj r = C_Long_operation.M_do_long_operation_synchronously(f.hard_link, f.Long_op ?? C_Long_operation.NoneObj_C_Long_operation.hard_link);
+			if (f.Long_op == null || AL4_system.Is_none(f.Long_op)) f.Long_op = r;
+			return r;
+		}
+
+		// ======================= virtuals the forms override =======================
+		public virtual void M_activated() { }
+		/// <summary>Something changed: the disabled/hidden states of the controls are asked again.</summary>
+		public virtual void M_Any_change() { Update_states(); }
+		/// <summary>The default and cancel buttons end the form with their alias as answer.</summary>
+		public virtual void M_click()
+		{
+			C_Form f = THIS;
+			object s = f.F_sender_ == null ? null : (object)f.F_sender_.Obj;
+			if (s == null || ((AL4_object)s).Is_NONE_object) return;
+			if (s == (object)f.F_Default_button.Obj || s == (object)f.F_Cancel_button.Obj) THIS.Do.M_ready(M_sender_alias());
+		}
+		public virtual void M_closed() { }
+		public virtual byte M_closing() { return 0; }
+		public virtual bool M_column_hidden(string X_Alias) { return false; }
+		public virtual void M_decorate_ask_message_dialog(Ref_obj X_d) { }
+		public virtual bool M_disabled() { return false; }
+		public virtual void M_enter() { }
+		public virtual void M_Get_info() { }
+		public virtual bool M_hidden_control() { return false; }
+		public virtual byte M_key_down() { return 0; }
+		public virtual byte M_key_press() { return 0; }
+		public virtual byte M_key_up() { return 0; }
+		public virtual void M_leave() { }
+		public virtual void M_menu_item() { }
+		public virtual void M_mouse_double_click() { }
+		public virtual void M_mouse_down() { }
+		public virtual void M_mouse_move() { }
+		public virtual void M_mouse_up() { }
+		public virtual bool M_mouse_wheel() { return false; }
+		public virtual void M_moved() { }
+		public virtual void M_paint() { }
+		public virtual void M_paint_item() { }
+		public virtual void M_resize() { }
+		public virtual void M_scrolled() { }
+		public virtual void M_selection_change() { }
+		public virtual void M_shown() { }
+		public virtual void M_timer() { }
+		public virtual void M_value_change() { }
+
+		public override void DESTRUCT()
+		{
+			try
+			{
+				if (THIS.F_Handle != 0) C_Control.M_Release_native(THIS.F_Handle);
+				if (THIS.native_ != null && !THIS.native_.IsDisposed) THIS.native_.Dispose();
+			}
+			finally { base.DESTRUCT(); }
+		}
+	}
+}
