@@ -14,7 +14,8 @@
 //  3. Events: the control side calls C_Control.M_Fire(control, kind), which sets the form's F_sender_
 //     (weak) to the control, calls the form's virtual (M_click, M_value_change, M_selection_change,
 //     M_paint, M_paint_item, M_Get_info, M_mouse_down/up/move/double_click, M_mouse_wheel after setting
-//     F_r_vertical_wheel, M_enter, M_leave, M_scrolled) and restores F_sender_ afterwards; so
+//     F_r_vertical_wheel, M_enter, M_leave, M_scrolled) through the form's Fire, which restores F_sender_
+//     afterwards and re-runs M_Any_change after a click, value or selection change; so
 //     M_sender()/M_sender_alias() give the control during the call. Keys are not fired by controls: the
 //     form takes them with KeyPreview, the sender being the ActiveControl's Tag. C_Control.Mouse_button
 //     (1 left, 2 right, 3 middle) holds the button of the last mouse event (C_Control.M_Wire_mouse).
@@ -264,30 +265,27 @@ public static bool M_Fire(C_Control c, string kind) {
     if (c == null || c.Is_NONE_object || c.F_stop_handling) return result;
     C_Form form = c.F_Form_.Obj as C_Form;
     if (form == null || form.Is_NONE_object) return result;
-    Ref_obj saved = form.F_sender_;
-    AL4_object.Object_assign_weak(ref ((C_Form)form.write).F_sender_, c);
-    try {
-        switch (kind) {
-        case "click": form.Do.M_click(); break;
-        case "value_change": form.Do.M_value_change(); break;
-        case "selection_change": form.Do.M_selection_change(); break;
-        case "paint": form.Do.M_paint(); break;
-        case "paint_item": form.Do.M_paint_item(); break;
-        case "get_info": form.Do.M_Get_info(); break;
-        case "mouse_down": form.Do.M_mouse_down(); break;
-        case "mouse_up": form.Do.M_mouse_up(); break;
-        case "mouse_move": form.Do.M_mouse_move(); break;
-        case "mouse_double_click": form.Do.M_mouse_double_click(); break;
-        case "mouse_wheel": result = form.Do.M_mouse_wheel(); break;
-        case "enter": form.Do.M_enter(); break;
-        case "leave": form.Do.M_leave(); break;
-        case "scrolled": form.Do.M_scrolled(); break;
-        }
-    } catch (Exception e) { AL4_system.Any_exception(e); }   // a failing handler is reported; the native event loop goes on
-    finally {
-        if (saved == null || saved.Obj == null) AL4_object.Object_assign_weak(ref ((C_Form)form.write).F_sender_, C_Control.NoneObj_C_Control);
-        else AL4_object.Object_assign_weak(ref ((C_Form)form.write).F_sender_, saved.Obj);
+    C_Form.Ev ev;
+    switch (kind) {
+    case "click": ev = C_Form.Ev.click; break;
+    case "value_change": ev = C_Form.Ev.value_change; break;
+    case "selection_change": ev = C_Form.Ev.selection_change; break;
+    case "paint": ev = C_Form.Ev.paint; break;
+    case "paint_item": ev = C_Form.Ev.paint_item; break;
+    case "get_info": ev = C_Form.Ev.get_info; break;
+    case "mouse_down": ev = C_Form.Ev.mouse_down; break;
+    case "mouse_up": ev = C_Form.Ev.mouse_up; break;
+    case "mouse_move": ev = C_Form.Ev.mouse_move; break;
+    case "mouse_double_click": ev = C_Form.Ev.double_click; break;
+    case "mouse_wheel": ev = C_Form.Ev.mouse_wheel; break;
+    case "enter": ev = C_Form.Ev.enter; break;
+    case "leave": ev = C_Form.Ev.leave; break;
+    case "scrolled": ev = C_Form.Ev.scrolled; break;
+    default: return result;
     }
+    // through the form's Fire, which sets and restores the sender and re-runs M_Any_change after user events
+    try { result = form.Do.Fire(c.weak_link ?? new Ref_obj(c, 1), ev) != 0; }
+    catch (Exception e) { AL4_system.Any_exception(e); }   // a failing handler is reported; the native event loop goes on
     return result;
 }
 /// <summary>Whether the form took the last wheel turn itself.</summary>

@@ -336,7 +336,9 @@ try{
                     const long C2 = 10;
                     for (; (I <= C2); I++) //FOR: bottom-to-up positive
                     {
-                        C_System_functions.M_Sleep(1);
+                        // One Windows timer tick (~16 ms) a round: a 1 ms sleep, as on Linux, ends
+                        // the wait before the checking thread has started.
+                        C_System_functions.M_Sleep(16);
                         if (((C_Path_is_dir)P.Obj).F_Ready)
                         {
                             Result = ((C_Path_is_dir)P.Obj).F_Is_directory;
@@ -390,7 +392,9 @@ try{
                     const long C2 = 10;
                     for (; (I <= C2); I++) //FOR: bottom-to-up positive
                     {
-                        C_System_functions.M_Sleep(1);
+                        // One Windows timer tick (~16 ms) a round: a 1 ms sleep, as on Linux, ends
+                        // the wait before the checking thread has started.
+                        C_System_functions.M_Sleep(16);
                         if (((C_Path_is_dir)P.Obj).F_Ready)
                         {
                             Result = ((C_Path_is_dir)P.Obj).F_Is_directory;

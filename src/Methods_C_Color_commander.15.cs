@@ -21,13 +21,13 @@ namespace EvviTor
             try
             {
                 // Ctrl+Tab jumps to the last active tab, unless that tab is already current.
-                if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Special == 9) && THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+                if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Special == 9) && THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
                 {
                     if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Last_active.Obj != THIS.Do.M_Current_proto().Obj)
                         THIS.Do.M_activate_tab_by_obj(THIS.hard_link.Obj.Ref_C_Color_commander().F_Last_active);
                 }
                 else
-	            if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Special == 9) && (THIS.Do.M_Get_active().Obj == THIS.hard_link.Obj.Ref_C_Color_commander().F_Editor.Obj))
+	            if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Special == 9) && (THIS.Do.M_Get_active().Obj == THIS.hard_link.Obj.Ref_C_Color_commander().F_Editor.Obj))
                 {
                     if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Address2.Obj.Ref_C_Edit().Do.M_Visible())
                         THIS.Do.M_Set_active(THIS.hard_link.Obj.Ref_C_Color_commander().F_Address2);
@@ -40,7 +40,7 @@ namespace EvviTor
 	            // Enter and the Up/Down arrows, sent from the form itself (empty alias) while
 	            // focus is elsewhere, first return focus to the file list and let the current view
 	            // handle the key.
-	            if ((AL4_system.ArrayContains(new long[]{13,40,38}, THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Special)) && ("".Equals(THIS.Do.M_sender_alias())) && (THIS.Do.M_Get_active().Obj != THIS.hard_link.Obj.Ref_C_Color_commander().F_Editor.Obj))
+	            if ((AL4_system.ArrayContains(new long[]{13,40,38}, THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Special)) && ("".Equals(THIS.Do.M_sender_alias())) && (THIS.Do.M_Get_active().Obj != THIS.hard_link.Obj.Ref_C_Color_commander().F_Editor.Obj))
 		        {
 			        THIS.Do.M_Set_active(THIS.hard_link.Obj.Ref_C_Color_commander().F_Editor);
 			        THIS.Do.M_Current_proto().Obj.Ref_C_Prototype().Do.M_Keyboard();
@@ -69,14 +69,14 @@ namespace EvviTor
 		            return Result;
                 }
 
-	            switch (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Special)
+	            switch ((long)THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Special)
 	            {
 		            case 8:
 			            // Backspace inside the address box edits text, so history navigation needs
 			            // Ctrl there. Shift+Backspace goes forward and Backspace goes back.
-			            if ((!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl) && (THIS.Do.M_Get_active().Obj == THIS.hard_link.Obj.Ref_C_Color_commander().F_Address.Obj))
+			            if ((!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl) && (THIS.Do.M_Get_active().Obj == THIS.hard_link.Obj.Ref_C_Color_commander().F_Address.Obj))
 		                    return Result;
-			            if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Shift)
+			            if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Shift)
 				            THIS.Do.M_history_forward();
 			            else
 				            THIS.Do.M_history_back();
@@ -84,7 +84,7 @@ namespace EvviTor
 		            case 9:
 			            // Ctrl+Tab here targets F_Prev_active, not F_Last_active as in the first
 			            // branch.
-			            if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl) && (THIS.hard_link.Obj.Ref_C_Color_commander().F_Prev_active.Obj != THIS.Do.M_Current_proto().Obj))
+			            if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl) && (THIS.hard_link.Obj.Ref_C_Color_commander().F_Prev_active.Obj != THIS.Do.M_Current_proto().Obj))
 				        THIS.Do.M_activate_tab_by_obj(THIS.hard_link.Obj.Ref_C_Color_commander().F_Prev_active);
 			        break;
 		            case 13:
@@ -119,34 +119,34 @@ namespace EvviTor
 		            // Ctrl+Alt+A opens autostart. A or Alt+A alone falls through to the
 		            // drive-letter handling below.
 		            case 65:
-			            if (!(THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl && THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Alt))
+			            if (!(THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl && THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Alt))
 				            break;
 			            THIS.Do.M_Open_autostart();
 		                return Result;
 		            case 66:
-			            if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+			            if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
 				            break;
 			            THIS.Do.M_Open_Recycle_Bin();
 			        break;
 		            case 68:
-			            if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+			            if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
 				            break;
 				        THIS.Do.M_Open_My_Documents();
 			        break;
 		            case 70:
-			            if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+			            if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
 				            break;
 				        THIS.Do.M_Find_files();
 			        break;
 		            // Ctrl+Alt+H opens the home folder. Ctrl+H alone toggles hidden files.
 		            case 72:
-			            if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl) && (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Alt))
+			            if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl) && (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Alt))
 			            {
 			                THIS.Do.M_Open_Home();
 			                break;
 			            }
                         else
-                        if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+                        if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
 				            break;
 				        // After the toggle, both the current pane and its split pane refilter and
 				        // adjust, so the two stay consistent, and the setting is persisted.
@@ -162,9 +162,9 @@ namespace EvviTor
 			            // L and R with Ctrl+Alt close the tabs left or right of the current one.
 			            // Without both modifiers the key is swallowed and skips the drive-letter
 			            // handling.
-			            if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl) && (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Alt))
+			            if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl) && (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Alt))
 			            {
-			                switch (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Special)
+			                switch ((long)THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Special)
 			                {
 			                    case 76:
 			    	                THIS.Do.M_close_left_tabs();
@@ -176,7 +176,7 @@ namespace EvviTor
 			            }
 		                return Result;
 		            case 83:
-			            if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+			            if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
 				            break;
 			            // Ctrl+S toggles system files, refreshing both panes and saving the
 			            // session, the same as hidden files above.
@@ -191,14 +191,14 @@ namespace EvviTor
 			            THIS.Do.M_Find_files();
 			        break;
 		            case 115:
-			            if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+			            if (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
 				            break;
 				        THIS.Do.M_close_tab();
 			        break;
 
 		            case 187: // +
                     case 189:
-			            if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+			            if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
 			            {
 			                // While F_scale_applied is false, a zoom step is still pending, so
 			                // further Ctrl+plus/minus presses are ignored until it is set again
@@ -208,7 +208,7 @@ namespace EvviTor
 		                        return Result;
 			                }
 
-			                if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Special == 187)
+			                if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Special == 187)
 				                scale = THIS.hard_link.Obj.Ref_C_Color_commander().F_Scale * 1.1;
 			                else
                                 scale = AL4_system.Safe_div(THIS.hard_link.Obj.Ref_C_Color_commander().F_Scale, 1.1);
@@ -229,7 +229,7 @@ namespace EvviTor
 
 	            // -1 means no bracket shortcut. Only an exact "[" (0) or "]" (1) changes it.
 	            char_case = -1;
-	            char_text = THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Char;
+	            char_text = THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Char;
                 // Appending a NUL char makes index 0 valid even when F_Char is empty, so an empty
                 // key text switches on '\0' and matches neither bracket case.
                 switch ((char_text + (char)0)[0])
@@ -254,7 +254,7 @@ namespace EvviTor
 	                    {
                             return Result;
 	                    }
-	                    if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+	                    if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
 	                    {
 			                THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.Do.M_Move_tab(THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.Do.M_Current(), THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.Do.M_Current() - 1);
 			                THIS.Do.M_Select_tab(THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.Do.M_Current() - 1);
@@ -266,7 +266,7 @@ namespace EvviTor
 	                    {
                             return Result;
 	                    }
-	                    if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+	                    if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
 	                    {
 			                THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.Do.M_Move_tab(THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.Do.M_Current(), THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.Do.M_Current() + 1);
 			                THIS.Do.M_Select_tab(THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.Do.M_Current() + 1);
@@ -276,11 +276,11 @@ namespace EvviTor
 	            // Alt+letter (key codes 65..90, not with Ctrl) opens the drive root in a new tab,
 	            // e.g. Alt+C gives "C:" plus a trailing separator. This is skipped on Linux.
 	            if (!THIS.Do.M_Is_linux())
-	            if ((65 <= THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Special) && (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Special <= 90))
+	            if ((65 <= THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Special) && (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Special <= 90))
 	            {
-	                if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Alt) && (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl))
+	                if ((THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Alt) && (!THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl))
 	                {
-	                    drive_address = C_String_functions.M_Char(THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Special) + C_String_functions.M_Trailing_slash(":");
+	                    drive_address = C_String_functions.M_Char(THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Special) + C_String_functions.M_Trailing_slash(":");
 	                    // Unlike the folder shortcuts, this does not look for an existing tab
 	                    // first, so each press adds a new tab.
 	                    Object_assign_hard(ref tmp_directory, C_Directory.M_New_dir(THIS.hard_link, drive_address).Obj);
@@ -511,7 +511,7 @@ namespace EvviTor
 
 				    // A tab showing a direct subfolder of X_Path is reused by going up one level.
 				    for (i = 0; i <= THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.F_Data_.Count - 1; i++)
-		                    if (X_Path.Equals(C_File_path.M_Extract_path(THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.F_Data_.get_obj((int)i).As_obj<C_Directory>().Obj.F_Path.Ref_C_String().M_Remove_ending(THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.F_Data_.get_obj((int)i).As_obj<C_Directory>().Obj.F_Path.Ref_C_String().M_Path_sep()))))
+		                    if (X_Path.Equals(C_File_path.M_Extract_path(C_String_functions.M_Remove_ending(THIS.hard_link.Obj.Ref_C_Color_commander().F_Tabs.Obj.F_Data_.get_obj((int)i).As_obj<C_Directory>().Obj.F_Path, C_String_functions.M_Path_sep()))))
 		                    {
 						        THIS.Do.M_Select_tab(i);
 						        THIS.Do.M_Do_level_up();
@@ -550,8 +550,8 @@ namespace EvviTor
             try
             {
                 // Ctrl+Alt key presses are consumed here with result 1 and reach neither pane.
-                if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Alt)
-                    if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.F_Ctrl)
+                if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Alt)
+                    if (THIS.hard_link.Obj.Ref_C_Color_commander().F_Key.Obj.f_Ctrl)
                     {
 				        Result = 1;
                         return Result;

@@ -1074,7 +1074,7 @@ if (cur < 0 || cur >= THIS.hard_link.Obj.F_Disk.Count) {
 return result;
 }
 s_path = THIS.hard_link.Obj.F_Disk.get_obj((int)cur).Obj.f_Path+" ";
-switch (THIS.hard_link.Obj.F_Disk.get_obj((int)THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Current()).Obj.f_Type) {
+switch ((long)THIS.hard_link.Obj.F_Disk.get_obj((int)THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Current()).Obj.f_Type) {
 case 5:
 s_path += AL4_system.Localize_str[20+C_Computer.First_localize_item_C_Computer];
 break;

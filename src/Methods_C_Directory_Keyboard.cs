@@ -54,7 +54,7 @@ namespace EvviTor {
                 }
                 // Opening and running only act when this panel's table is the active control. The
                 // Is_linux check makes them always act on Linux.
-                Loc_direct = THIS.hard_link.Obj.F_Edit_.Obj == THIS.hard_link.Obj.F_Main_.Obj.Do.M_Get_active().Obj || THIS.hard_link.Obj.F_Main_.Obj.Do.M_Is_linux();
+                Loc_direct = (object)THIS.hard_link.Obj.F_Edit_.Obj == (object)THIS.hard_link.Obj.F_Main_.Obj.Do.M_Get_active().Obj || THIS.hard_link.Obj.F_Main_.Obj.Do.M_Is_linux();
 
                 // Special codes 49..57 are the digits 1..9, so Ctrl+digit N runs open command N-1.
                 // For example, Ctrl+3 gives code 51 and index 2, which only runs if at least three
@@ -131,7 +131,7 @@ namespace EvviTor {
                 // Lines per compact column. Safe_rest(x, Loc_in) folds an item index into a row
                 // inside its column, for the table's current-line and visibility calls.
                 Loc_in = THIS.Do.M_Lines_p();
-                switch (THIS.hard_link.Obj.F_Main_.Obj.F_Key.Obj.f_Special) {
+                switch ((long)THIS.hard_link.Obj.F_Main_.Obj.F_Key.Obj.f_Special) {
                     case 13:
                         // Enter is only handled when the line points into the filtered list.
                         // Otherwise it falls through to the Result = false below.
@@ -543,7 +543,7 @@ namespace EvviTor {
 
                     case 46:
                         // Delete
-                        if (THIS.hard_link.Obj.F_Main_.Obj.Do.M_Get_active().Obj != THIS.hard_link.Obj.F_Main_.Obj.F_Address.Obj) {
+                        if ((object)THIS.hard_link.Obj.F_Main_.Obj.Do.M_Get_active().Obj != (object)THIS.hard_link.Obj.F_Main_.Obj.F_Address.Obj) {
                             if (THIS.hard_link.Obj.F_Main_.Obj.F_Key.Obj.f_Ctrl) {
                                 THIS.Do.M_delete_selected("WIPE");
                             }
@@ -618,7 +618,7 @@ namespace EvviTor {
                     return Result;
                 }
 
-                switch (THIS.hard_link.Obj.F_Main_.Obj.F_Key.Obj.f_Special) {
+                switch ((long)THIS.hard_link.Obj.F_Main_.Obj.F_Key.Obj.f_Special) {
                     case 32:
                         // Ctrl+Space -> context menu
                         Loc_in2 = -1;

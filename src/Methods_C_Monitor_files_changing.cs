@@ -301,6 +301,31 @@ for( ; drive_index < drive_end; drive_index++)
     }
    }
 }
+   // Linux has no drive letters, so the existing root folders of the areas above are watched
+   // instead; a root inside another root is left to the outer one's watcher.
+   if( "".Equals( drives ) && THIS.Do.M_is_linux() )
+     { DynAStr linux_roots = new DynAStr();
+      for( int a = 0; a < ((C_Monitor_files_changing) THIS.hard_link.Obj).F_All_areas.Count; a++ )
+        for( int r = 0; r < ((C_Monitor_files_changing.St_area_monitor) ((C_Monitor_files_changing) THIS.hard_link.Obj).F_All_areas.get_obj(a).Obj).f_Root_dir.Count; r++ )
+          { string root_dir = ((C_Monitor_files_changing.St_area_monitor) ((C_Monitor_files_changing) THIS.hard_link.Obj).F_All_areas.get_obj(a).Obj).f_Root_dir.get_str(r);
+           if( C_File_path.M_Directory_exists( root_dir ) )
+             linux_roots.Add( C_String_functions.M_Trailing_slash( root_dir ) );
+          }
+      for( int r = 0; r < linux_roots.Count; r++ )
+        { bool inner = false;
+         for( int o = 0; o < linux_roots.Count; o++ )
+           if( o != r && C_String_functions.M_Starting( linux_roots.get_str(r), linux_roots.get_str(o) ) 
+             && ( linux_roots.get_str(r).Length > linux_roots.get_str(o).Length || o < r ) )
+             inner = true;
+         if( inner ) continue;
+         AL4_object.Object_assign_hard( ref watcher, C_Watch_dir.New().Obj );
+         AL4_object.Object_assign_weak( ref ((C_Watch_dir) watcher.Obj.write).F_Monitor_, THIS.hard_link.Obj );
+         ((C_Watch_dir) watcher.Obj.write).F_Path_top = linux_roots.get_str(r);
+         ((C_Watch_files_change) watcher.Obj).Do.CONSTRUCT();
+         if( ((C_Watch_dir) watcher.Obj).F_Watch_handle >= 0 )
+           ((C_Monitor_files_changing) THIS.hard_link.Obj.write).F_Watchers.Add( watcher );
+        }
+     }
    // The alerts area has no root directory, so M_Handle_change never matches it, and only
    // M_fire_alert fills it.
    AL4_object.Object_assign_hard( ref area_alerts, C_Monitor_files_changing.St_area_monitor.New().Obj );
@@ -352,6 +377,8 @@ try
    AL4_object.Object_assign_hard( ref change, C_Monitor_files_changing.St_watch_change.New().Obj );
    ((C_Monitor_files_changing.St_watch_change) change.Obj.write).f_Op = X_Op;
    ((C_Monitor_files_changing.St_watch_change) change.Obj.write).f_Path = X_Path;
+   // The watcher calls this on its own thread, while TIMER_UPDATE drains the queue on the form's.
+   lock( ((C_Monitor_files_changing) THIS.hard_link.Obj).F_watch_queue )
    ((C_Monitor_files_changing) THIS.hard_link.Obj.write).F_watch_queue.Add(((Structure_any) change.Obj).Clone()
    );
 }
@@ -399,7 +426,8 @@ for( ; area_index < area_end; area_index++)
           root = C_String_functions.M_Lower( root );
         // The first area whose root is a prefix of the directory wins, so the area order set up in
         // M_after_CONSTRUCT decides which graph counts a change.
-        if( C_String_functions.M_Starting( dir, root ) ) 
+        // A special folder the system does not have gives an empty root, which holds nothing.
+        if( !"".Equals( root ) && C_String_functions.M_Starting( dir, root ) ) 
            { area_found = area_index;
             break;
           }
@@ -546,6 +574,7 @@ try
      }
    switch(  alias_index )
      { case 0: // TIMER_UPDATE
+    lock( ((C_Monitor_files_changing) THIS.hard_link.Obj).F_watch_queue ) {
     queue_index = 0;
     long queue_end = ((C_Monitor_files_changing) THIS.hard_link.Obj).F_watch_queue.Count - 1;
     queue_end++;
@@ -555,6 +584,7 @@ for( ; queue_index < queue_end; queue_index++)
         THIS.Do.M_Handle_change( ((C_Monitor_files_changing.St_watch_change) ((C_Monitor_files_changing) THIS.hard_link.Obj).F_watch_queue.get_obj((int)queue_index).Obj).f_Op, ((C_Monitor_files_changing.St_watch_change) ((C_Monitor_files_changing) THIS.hard_link.Obj).F_watch_queue.get_obj((int)queue_index).Obj).f_Path 
       );
     ((C_Monitor_files_changing) THIS.hard_link.Obj).F_watch_queue.Clear(  );
+    }
     // Flashes and pending sounds are driven from this 300 ms timer and only while alerts are on.
     if( ((C_Monitor_files_changing) THIS.hard_link.Obj).F_Alerts_on ) 
       THIS.Do.M_do_flashes(  );

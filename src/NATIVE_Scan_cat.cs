@@ -301,10 +301,13 @@ return Result; }
 
 
 /// <summary>
-/// The slot is zeroed so a later scan can reuse it.
+/// The slot is zeroed so a later scan can reuse it. A handle below 1 (-1: no scan open, 0: the
+/// reserved slot) has nothing to release.
 /// </summary>
 public static void M_Release_scan_handle (long X_Handle) 
   {
+  if (X_Handle < 1L)
+    return;
   IntPtr scan_handle = NATIVE_Scan_cat.All_scans[(int)X_Handle];
 NATIVE_Scan_cat.FindClose (scan_handle);
 NATIVE_Scan_cat.All_scans[(int)X_Handle] = IntPtr.Zero;

@@ -104,6 +104,16 @@ public class RuntimeTests
     }
 
     [Fact]
+    public void Objects_of_unrelated_classes_compare_by_identity_through_dynamic()
+    {
+        dynamic key = C_Keyboard.New().Obj, list = C_Sorted_files.New().Obj, same = key;
+        Assert.False(key == list);
+        Assert.True(key != list);
+        Assert.True(key == same);
+        Assert.False(list == C_Keyboard.NoneObj_C_Keyboard);
+    }
+
+    [Fact]
     public void New_nofields_starts_with_one_hard_holder()
     {
         Ref_obj r = C_Keyboard.New_nofields();

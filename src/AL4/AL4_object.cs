@@ -7,7 +7,8 @@ namespace AL4
 {
     /// <summary>
     /// Root of every AL4 object. Its DynamicObject base serves the generator's Ref_C_X() / Ref_Structure_any()
-    /// calls made on dynamic receivers (they return the object itself); real members keep priority.
+    /// calls made on dynamic receivers (they return the object itself) and == / != between objects of
+    /// unrelated classes; real members and operators keep priority.
     /// Also the target of the `(C_X)(A_obj)x` casts.
     /// </summary>
     public class A_obj : DynamicObject
@@ -20,6 +21,17 @@ namespace AL4
                 return true;
             }
             return base.TryInvokeMember(binder, args, out result);
+        }
+
+        /// <summary>
+        /// `a.Obj == b.Obj` on objects of two unrelated classes: C# binds == by the run-time classes and
+        /// finds no operator, so the comparison is served here as reference identity.
+        /// </summary>
+        public override bool TryBinaryOperation(BinaryOperationBinder binder, object arg, out object result)
+        {
+            if (binder.Operation == System.Linq.Expressions.ExpressionType.Equal) { result = ReferenceEquals(this, arg); return true; }
+            if (binder.Operation == System.Linq.Expressions.ExpressionType.NotEqual) { result = !ReferenceEquals(this, arg); return true; }
+            return base.TryBinaryOperation(binder, arg, out result);
         }
     }
 
@@ -79,6 +91,10 @@ namespace AL4
         {
             write = this;
         }
+
+        /// <summary>Identity, also for two unrelated classes compared through dynamic (`a.Obj == b.Obj`).</summary>
+        public static bool operator ==(AL4_object a, AL4_object b) { return ReferenceEquals(a, b); }
+        public static bool operator !=(AL4_object a, AL4_object b) { return !ReferenceEquals(a, b); }
 
         public static AL4.Ref_obj New()
         {

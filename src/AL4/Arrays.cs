@@ -345,12 +345,6 @@ namespace AL4
             temps.Add(r);
             return r;
         }
-        /// <summary>A slice shares its source's holds: ending it releases nothing.</summary>
-        public override void Clear()
-        {
-            if (Len >= 0) { Dispose(); return; }
-            base.Clear();
-        }
     }
 
     /// <summary>An array of weak links: it keeps no counts.</summary>

@@ -1,0 +1,235 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using AL4;
+using EvviTor;
+using Xunit;
+using WF = System.Windows.Forms;
+
+// The file operations from the main window (issue 13, jobs.md §2 B 11, 12, 14-16): F5 copy and F6 move
+// to the other tab through the target chooser (a clash asked with C_Ask_overwrite), Del to the trash and
+// Shift+Del for good, F2 rename and F7 make a folder, each by the main form's own key handler on tabs
+// that show folders the test makes, the dialogs answered as a person would.
+public class FileJobsTests : IDisposable
+{
+    static readonly char S = Path.DirectorySeparatorChar;
+    readonly string root, from, to;
+    readonly string old_data, old_config;
+
+    public FileJobsTests()
+    {
+        Program_start.Init_classes();
+        root = Path.Combine(Path.GetTempPath(), "file_jobs_" + Guid.NewGuid().ToString("N")) + S;
+        from = root + "from" + S;
+        to = root + "to" + S;
+        Directory.CreateDirectory(from);
+        Directory.CreateDirectory(to);
+        // The settings folder and the trash go to the temp folder.
+        old_data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+        old_config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", root + "data");
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", root + "config");
+    }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", old_data);
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old_config);
+        try { Directory.Delete(root, true); } catch (Exception) { }
+    }
+
+    static void Run_ui(Action X_Body)
+    {
+        Exception error = null;
+        Thread t = new Thread(() => { try { X_Body(); } catch (Exception e) { error = e; } });
+        t.SetApartmentState(ApartmentState.STA);
+        t.Start();
+        t.Join();
+        if (error != null) throw new Exception("UI thread failed", error);
+    }
+
+    static bool Pump(Func<bool> X_Done)
+    {
+        Stopwatch w = Stopwatch.StartNew();
+        while (!X_Done())
+        {
+            if (w.ElapsedMilliseconds > 20000) return false;
+            WF.Application.DoEvents();
+            Thread.Sleep(10);
+        }
+        return true;
+    }
+
+    /// <summary>The main window as C_Color_commander.M_Main makes it (not shown: with the window shown,
+    /// a selected line keeps the list repainting inside nested loops), with a tab on each of X_Paths
+    /// opened through the OPENDISK menu item (the last one current) and its scan done.</summary>
+    static C_Color_commander Main_window(params string[] X_Paths)
+    {
+        Ref_obj screen = C_Screen.NoneObj_C_Screen.hard_link, main = C_Color_commander.NoneObj_C_Color_commander.hard_link;
+        AL4_object.Object_assign_hard(ref screen, C_Screen.New().Obj);
+        ((C_Screen)screen.Obj).Do.CONSTRUCT();
+        AL4_object.Object_assign_hard(ref main, C_Color_commander.New().Obj);
+        AL4_object.Object_assign_weak(ref ((C_Color_commander)main.Obj.write).F_Screen_, screen.Obj);
+        C_Color_commander m = (C_Color_commander)main.Obj;
+        m.Do.CONSTRUCT();
+        foreach (string p in X_Paths)
+        {
+            m.Write.F_menu_alias = "OPENDISK " + p;
+            m.Do.M_do_menu_item();
+        }
+        C_Directory d = Current(m);
+        Assert.Equal(X_Paths[X_Paths.Length - 1], d.F_Path);
+        Assert.True(Pump(() => { d.Do.M_Refresh(); return d.F_finished_1; }));
+        return m;
+    }
+
+    static C_Directory Current(C_Color_commander X_M) { return (C_Directory)X_M.Do.M_Current_proto().Obj; }
+
+    /// <summary>A key as the form hands it on: F_Key set, then M_do_key_down.</summary>
+    static void Key(C_Color_commander X_M, WF.Keys X_Code, bool X_Shift = false)
+    {
+        C_Form.St_key_info k = (C_Form.St_key_info)X_M.F_Key.Obj;
+        k.f_Special = (long)X_Code; k.f_Ctrl = false; k.f_Shift = X_Shift; k.f_Alt = false; k.f_Char = "";
+        X_M.Do.M_do_key_down();
+    }
+
+    static void Select(C_Directory X_D, string X_Name)
+    {
+        X_D.Do.M_Want_select(X_Name);
+        X_D.Do.M_apply_wanted();
+        Assert.Equal(1, X_D.F_Selected.Count);
+    }
+
+    static void Click(Ref_obj X_Button) { ((WF.Button)((C_Button)X_Button.Obj).Native).PerformClick(); }
+
+    /// <summary>Presses X_Key while a timer answers the modal dialog in X_Dialog once it shows, as a
+    /// person would (X_Answer), and cancels it should it stay open 10 s, so the test ends.</summary>
+    static void Key_with_dialog(C_Color_commander X_M, WF.Keys X_Key, Func<Ref_obj> X_Dialog, Action<C_Form> X_Answer, Func<C_Form, Ref_obj> X_Cancel)
+    {
+        WF.Timer t = new WF.Timer { Interval = 50 };
+        Stopwatch shown = null;
+        t.Tick += (s, e) =>
+        {
+            Ref_obj r = X_Dialog();
+            if (AL4_system.Is_none(r) || !((C_Form)r.Obj).Do.M_Visible()) return;
+            if (shown == null) { shown = Stopwatch.StartNew(); X_Answer((C_Form)r.Obj); }
+            else if (shown.ElapsedMilliseconds > 10000) Click(X_Cancel((C_Form)r.Obj));
+        };
+        t.Start();
+        try { Key(X_M, X_Key); } finally { t.Stop(); }
+        Assert.NotNull(shown);
+    }
+
+    /// <summary>Picks the other tab's folder X_Path in the first target line and presses OK.</summary>
+    static void Choose_target(C_Form X_Target, string X_Path)
+    {
+        C_Target t = (C_Target)X_Target;
+        WF.ComboBox combo = (WF.ComboBox)((C_Combo)t.F_Target_1.Obj).Native;
+        combo.SelectedIndex = combo.Items.IndexOf(X_Path);
+        Click(t.F_Button_OK);
+    }
+
+    [Fact]
+    public void F5_copies_to_the_other_tab_and_overwrites_a_clash_when_told()
+    {
+        File.WriteAllText(from + "f.txt", "new");
+        File.WriteAllText(to + "f.txt", "old");
+        File.WriteAllText(from + "g.txt", "other");
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(to, from);
+            C_Directory d = Current(m);
+            Select(d, "g.txt");
+            Key_with_dialog(m, WF.Keys.F5, () => m.F_Select_target, f => Choose_target(f, to), f => ((C_Target)f).F_Button_cancel);
+            Assert.True(Pump(() => File.Exists(to + "g.txt")));
+            Assert.Equal("other", File.ReadAllText(to + "g.txt"));
+            Assert.True(File.Exists(from + "g.txt"));
+
+            Select(d, "f.txt");
+            Key_with_dialog(m, WF.Keys.F5, () => m.F_Select_target, f => Choose_target(f, to), f => ((C_Target)f).F_Button_cancel);
+            Assert.True(Pump(() => !AL4_system.Is_none(m.F_Ask_overwrite) && ((C_Ask_overwrite)m.F_Ask_overwrite.Obj).Do.M_Visible()));
+            Assert.Equal("old", File.ReadAllText(to + "f.txt"));
+            C_Ask_overwrite ask = (C_Ask_overwrite)m.F_Ask_overwrite.Obj;
+            C_Button overwrite = Enumerable.Range(0, ask.F_Child.Count).Select(i => ask.F_Child.get_obj(i).Obj as C_Button)
+                .First(b => b != null && b.F_Alias == "OVERWRITE");
+            ((WF.Button)overwrite.Native).PerformClick();
+            Assert.True(Pump(() => File.ReadAllText(to + "f.txt") == "new"));
+        });
+    }
+
+    [Fact]
+    public void F6_moves_a_folder_to_the_other_tab()
+    {
+        Directory.CreateDirectory(from + "sub");
+        File.WriteAllText(from + "sub" + S + "g.txt", "inner");
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(to, from);
+            Select(Current(m), "sub" + S);
+            Key_with_dialog(m, WF.Keys.F6, () => m.F_Select_target, f => Choose_target(f, to), f => ((C_Target)f).F_Button_cancel);
+            Assert.True(Pump(() => File.Exists(to + "sub" + S + "g.txt") && !Directory.Exists(from + "sub")));
+            Assert.Equal("inner", File.ReadAllText(to + "sub" + S + "g.txt"));
+        });
+    }
+
+    [Fact]
+    public void Del_puts_a_file_in_the_trash_and_shift_del_deletes_for_good()
+    {
+        File.WriteAllText(from + "r.txt", "recycled");
+        File.WriteAllText(from + "p.txt", "permanent");
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            C_Directory d = Current(m);
+            Select(d, "r.txt");
+            Key(m, WF.Keys.Delete);
+            Assert.True(Pump(() => !File.Exists(from + "r.txt")));
+            Assert.Equal("recycled", File.ReadAllText(root + "data/Trash/files/r.txt"));
+            Assert.Contains("Path=" + from + "r.txt", File.ReadAllText(root + "data/Trash/info/r.txt.trashinfo"));
+
+            Assert.True(Pump(() => { d.Do.M_Refresh(); return d.F_finished_1 && d.F_Cat.IndexOf("r.txt") < 0; }));
+            Select(d, "p.txt");
+            Key(m, WF.Keys.Delete, true);
+            Assert.True(Pump(() => !File.Exists(from + "p.txt")));
+            Assert.False(File.Exists(root + "data/Trash/files/p.txt"));
+        });
+    }
+
+    [Fact]
+    public void F2_renames_the_selected_file()
+    {
+        File.WriteAllText(from + "a.txt", "text");
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            Select(Current(m), "a.txt");
+            Key_with_dialog(m, WF.Keys.F2, () => m.F_Rename, f =>
+            {
+                C_Rename r = (C_Rename)f;
+                ((C_Memo)r.F_Memo.Obj).Native.Text = "b.txt";
+                Click(r.F_Button_ok);
+            }, f => ((C_Rename)f).F_Button_cancel);
+            Assert.True(File.Exists(from + "b.txt"));
+            Assert.False(File.Exists(from + "a.txt"));
+            Assert.Equal("text", File.ReadAllText(from + "b.txt"));
+        });
+    }
+
+    [Fact]
+    public void F7_makes_the_folder_typed_in()
+    {
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            Key_with_dialog(m, WF.Keys.F7, () => m.F_Make_dir, f =>
+            {
+                C_Make_dir md = (C_Make_dir)f;
+                ((C_Edit)md.F_Edit_name.Obj).Native.Text = "made";
+                Click(md.F_Button_OK);
+            }, f => ((C_Make_dir)f).F_Button_cancel);
+            Assert.True(Directory.Exists(from + "made"));
+        });
+    }
+}
