@@ -45,7 +45,7 @@ public class PreviewJobsTests : IDisposable
         try { Directory.Delete(Path.GetDirectoryName(dir.TrimEnd(S)), true); } catch (Exception) { }
     }
 
-    /// <summary>Runs the body on one STA thread with the main window on X_Path, as the program's
+    /// <summary>Runs the body on one STA thread with the main window on the test folder, as the program's
     /// message loop does, closes the window after it, and rethrows its failure.</summary>
     void Run_main(Action<C_Color_commander> X_Body)
     {
@@ -142,7 +142,6 @@ public class PreviewJobsTests : IDisposable
             Assert.False(AL4_system.Is_none(p.F_Image));
             Assert.Equal(40.0, ((C_Bitmap)p.F_Image.Obj).F_Width);
             Assert.Equal(30.0, ((C_Bitmap)p.F_Image.Obj).F_Height);
-            for (int i = 0; i < 800; i++) { ((C_Control)m.F_Editor.Obj).Native.Refresh(); Thread.Sleep(10); }
         });
     }
 
@@ -154,7 +153,6 @@ public class PreviewJobsTests : IDisposable
             C_Preview_zip p = Preview_of<C_Preview_zip>(m, "c.zip");
             Assert.True(Pump(m, () => p.F_Cat.Count > 0));
             Assert.Contains("inner.txt", Enumerable.Range(0, p.F_Cat.Count).Select(i => p.F_Cat.get_str(i)));
-            for (int i = 0; i < 800; i++) { ((C_Control)m.F_Editor.Obj).Native.Refresh(); Thread.Sleep(10); }
         });
     }
 
@@ -177,7 +175,6 @@ public class PreviewJobsTests : IDisposable
             Stopwatch w = Stopwatch.StartNew();
             while (!listed() && w.ElapsedMilliseconds < 20000) { WF.Application.DoEvents(); Thread.Sleep(10); }
             Assert.True(listed());
-            for (int i = 0; i < 800; i++) { WF.Application.DoEvents(); Thread.Sleep(10); }
         });
     }
 }
