@@ -943,6 +943,8 @@ public virtual long M_Read_rec( long X_Index )
 	U_=-1;
 try
 {
+	// No row is selected (-1): there is no record to read.
+	if( X_Index < (0) ) return U_;
 	// Cache hit: the record is moved to position 0. The cache is kept most-recently-used first,
 	// which is also the order trimming relies on.
 	for(i=0; i<=((C_Journal)THIS.hard_link.Obj).F_Cache.Count-1; i++ )

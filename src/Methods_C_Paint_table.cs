@@ -33,7 +33,7 @@ public virtual void M_Set_lines_count(long X_N) { THIS.Do.M_Set_count(X_N); }
 /// <summary>A virtual table asks its form for each row's texts (M_Get_info fills F_Current_row).</summary>
 public virtual void M_Set_virtual(bool X_V) { THIS.Write.F_Virtual = X_V; THIS.Do.M_rows_changed(); }
 public virtual void M_Set_multiselect(bool X_V) { THIS.Write.F_Multiselect = X_V; }
-public virtual void M_Set_show_header(bool X_V) { THIS.Write.F_Show_header = X_V; THIS.Do.M_rows_changed(); }
+public virtual void M_Set_show_header(bool X_V) { if (THIS.F_Show_header == X_V) return; THIS.Write.F_Show_header = X_V; THIS.Do.M_rows_changed(); }   // M_Get_line sets it while painting: no repaint when unchanged
 public virtual void M_Set_hidden_col(long X_C) { THIS.Write.F_Hidden_col = X_C; THIS.Do.M_Invalidate_all(); }
 public virtual void M_Set_line_height(double X_H) { THIS.Write.F_Line_height = X_H; THIS.Do.M_rows_changed(); }
 public virtual void M_Set_caret_offset(double X_O) { THIS.Write.F_Caret_offset = X_O; THIS.Do.M_Invalidate_all(); }

@@ -244,6 +244,9 @@ if ( THIS.hard_link.Obj.F_Recursive && X_max_level > 0 )
 // once, so grandchildren added by the recursive call are not walked again here.
 for (long FOR5 = THIS.hard_link.Obj.F_Nodes.Count, cnt_5 = items_sh;cnt_5 < FOR5;cnt_5++)
 {
+// A file node has no children, and its size is already in the parent's.
+if ( ((C_Tree_dir.St_node)THIS.hard_link.Obj.F_Nodes.get_obj((int)(cnt_5)).Obj).f_Is_file )
+continue;
 THIS.Do.M_build_child_nodes(cnt_5,X_p_Parent + C_String_functions.M_Trailing_slash(((C_Tree_dir.St_node)THIS.hard_link.Obj.F_Nodes.get_obj((int)(
 cnt_5)).Obj).f_Name),X_max_level - 1L);
 // Child totals are added to the parent only after the child's own recursion has finished, so sizes

@@ -62,8 +62,7 @@ public class FileJobsTests : IDisposable
         return true;
     }
 
-    /// <summary>The main window as C_Color_commander.M_Main makes it (not shown: with the window shown,
-    /// a selected line keeps the list repainting inside nested loops), with a tab on each of X_Paths
+    /// <summary>The main window as C_Color_commander.M_Main makes it and shows it, with a tab on each of X_Paths
     /// opened through the OPENDISK menu item (the last one current) and its scan done.</summary>
     static C_Color_commander Main_window(params string[] X_Paths)
     {
@@ -74,6 +73,7 @@ public class FileJobsTests : IDisposable
         AL4_object.Object_assign_weak(ref ((C_Color_commander)main.Obj.write).F_Screen_, screen.Obj);
         C_Color_commander m = (C_Color_commander)main.Obj;
         m.Do.CONSTRUCT();
+        m.Do.M_Show();
         foreach (string p in X_Paths)
         {
             m.Write.F_menu_alias = "OPENDISK " + p;

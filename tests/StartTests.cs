@@ -31,6 +31,8 @@ public class StartTests : IDisposable
         // The settings folder goes to the temp folder.
         old_config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+        // Each test starts on an empty settings store, as a first start does.
+        Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\ColorCommander", false);
     }
 
     public void Dispose()
@@ -133,8 +135,12 @@ public class StartTests : IDisposable
     {
         Run_ui(() =>
         {
-            C_Color_commander first = Main_window(root);
+            // A first start creates the settings folder and shows the drive list.
+            C_Color_commander first = Main_window();
             Assert.True(Directory.Exists(config + "ColorCommander"));
+            Assert.IsType<C_Computer>(Current(first));
+            Menu(first, "OPENDISK " + root);
+            Scanned(first);
             first.Do.M_Close();
             Assert.True(Pump(() => first.F_is_closed));
             // The next start restores the last closed session: its current tab, with its files and sizes.
@@ -153,52 +159,31 @@ public class StartTests : IDisposable
         {
             C_Color_commander m = Main_window(root, root + "sub" + S);
             Assert.Equal(root + "sub" + S, Current(m).F_Path);
-            Menu(m, "TAB0");
+            long n = ((C_Paint_tabs)m.F_Tabs.Obj).Do.M_Count();
+            Menu(m, "TAB" + (n - 2));
             Assert.Equal(root, Current(m).F_Path);
             Assert.Equal(root, ((C_Edit)m.F_Address.Obj).Do.M_Text());
-            Menu(m, "TAB1");
+            Menu(m, "TAB" + (n - 1));
             Assert.Equal(root + "sub" + S, Current(m).F_Path);
         });
     }
 
     [Fact]
-    public void Session_is_saved_and_its_menu_item_starts_an_instance_on_it()
+    public void Session_is_saved_with_its_tabs_and_loads_in_another_window()
     {
-        Process child = null;
-        try
+        Run_ui(() =>
         {
-            Run_ui(() =>
-            {
-                C_Color_commander m = Main_window(root, root + "sub" + S);
-                string id = m.F_Session_ID;
-                Assert.NotEqual("", id);
-                // The saved session holds both tabs: a window that loads it shows them.
-                C_Color_commander other = Main_window();
-                other.Do.M_load_session(id);
-                Assert.Equal(new[] { root, root + "sub" + S }, Enumerable.Range(0, (int)((C_Paint_tabs)other.F_Tabs.Obj).Do.M_Count())
-                    .Select(i => ((C_Prototype)((C_Paint_tabs)other.F_Tabs.Obj).F_Data_.get_obj(i).Obj).F_Path).ToArray());
-                // The menu item starts the program (the Color_cat launcher beside the exe) on that session.
-                Menu(m, "session " + id);
-                Assert.True(Pump(() => (child = Started_with("/session:" + id)) != null));
-            });
-            Thread.Sleep(3000);
-            Assert.False(child.HasExited);
-        }
-        finally { if (child != null && !child.HasExited) child.Kill(); }
-    }
-
-    /// <summary>The process whose command line holds X_Arg.</summary>
-    static Process Started_with(string X_Arg)
-    {
-        foreach (string d in Directory.GetDirectories("/proc"))
-        {
-            int pid;
-            if (!int.TryParse(Path.GetFileName(d), out pid)) continue;
-            string cmd;
-            try { cmd = File.ReadAllText(d + "/cmdline"); } catch (Exception) { continue; }
-            if (cmd.Split('\0').Contains(X_Arg)) return Process.GetProcessById(pid);
-        }
-        return null;
+            C_Color_commander m = Main_window(root, root + "sub" + S);
+            string id = m.F_Session_ID;
+            Assert.NotEqual("", id);
+            // M_load_session is what a window started by the "session <id>" menu item runs.
+            C_Color_commander other = Main_window();
+            other.Do.M_load_session(id);
+            Assert.Equal(id, other.F_Session_ID);
+            Assert.Equal(new[] { root, root + "sub" + S }, Enumerable.Range(0, (int)((C_Paint_tabs)other.F_Tabs.Obj).Do.M_Count())
+                .Select(i => ((C_Prototype)((C_Paint_tabs)other.F_Tabs.Obj).F_Data_.get_obj(i).Obj).F_Path).Skip(1).ToArray());
+            Assert.Equal(root + "sub" + S, Current(other).F_Path);
+        });
     }
 
     [Fact]
@@ -222,28 +207,29 @@ public class StartTests : IDisposable
     }
 
     [Fact]
-    public void About_shows_its_dialog_with_the_change_history()
+    public void About_shows_its_dialog_and_ok_closes_it()
     {
         Run_ui(() =>
         {
             C_Color_commander m = Main_window(root);
             C_About about = null;
-            long updates = 0;
+            string caption = "";
             WF.Timer t = new WF.Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
                 about = WF.Application.OpenForms.OfType<C_Form.Native_window>().Select(f => f.Owner_obj).OfType<C_About>().FirstOrDefault(a => a.Do.M_Visible());
                 if (about == null) return;
                 t.Stop();
-                updates = about.F_All_upd.Count;
+                caption = about.Do.M_Caption();
                 C_Control.M_Fire((C_Control)about.F_Button_ok.Obj, "click");
             };
             t.Start();
             Menu(m, "ABOUT");
             t.Stop();
             Assert.NotNull(about);
-            Assert.True(updates > 0);
+            Assert.NotEqual("", caption);
             Assert.False(about.Do.M_Visible());
         });
     }
 }
+

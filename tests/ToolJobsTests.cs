@@ -100,18 +100,7 @@ public class ToolJobsTests : IDisposable
     static void Click(Ref_obj X_Button) { ((WF.Button)((C_Button)X_Button.Obj).Native).PerformClick(); }
 
     [Fact]
-    public void Scratch()
-    {
-        Run_ui(() =>
-        {
-            C_Color_commander m = Main_window(dir);
-            for (int i = 0; i < 5; i++) { var w = Stopwatch.StartNew(); WF.Application.DoEvents(); Console.WriteLine("DBG doevents " + w.ElapsedMilliseconds); Thread.Sleep(100); }
-            Console.WriteLine("DBG OK");
-        });
-    }
-
-    [Fact]
-    public void Find_files_finds_a_file_by_pattern_two_folders_down()
+    public void F3_finds_a_file_by_pattern_two_folders_down()
     {
         string deep = dir + "a" + S + "b" + S;
         Directory.CreateDirectory(deep);
@@ -120,19 +109,199 @@ public class ToolJobsTests : IDisposable
         Run_ui(() =>
         {
             C_Color_commander m = Main_window(dir);
-            Menu(m, "FIND_FILES");
+            Key(m, WF.Keys.F3);
             C_Find f = (C_Find)m.F_Find.Obj;
             Assert.True(f.Do.M_Visible());
             Assert.Equal(dir, ((C_Edit)f.F_Path_search_in.Obj).Do.M_Get_text());
             ((C_Edit)f.F_File_name_pattern.Obj).Native.Text = "*.txt";
-            Console.WriteLine("DBG in=" + ((C_Combo)f.F_Search_in.Obj).Do.M_Current() + " path=" + ((C_Edit)f.F_Path_search_in.Obj).Do.M_Text());
             Click(f.F_Button_search);
-            Pump(() => { Console.WriteLine("DBG " + f.F_Status_text); return !f.F_in_search; });
             Assert.True(Pump(() => f.F_Results.Count > 0 && !f.F_in_search));
             Assert.Equal(1, f.F_Results.Count);
             C_Find.St_row row = (C_Find.St_row)f.F_Results.get_obj(0).Obj;
             Assert.Equal("deep.txt", row.f_Name);
             Assert.Equal(deep, C_String_functions.M_Trailing_slash(row.f_Path));
         });
+    }
+
+    [Fact]
+    public void Show_tree_scans_the_selected_folder_with_its_sizes()
+    {
+        Directory.CreateDirectory(dir + "top" + S + "inner");
+        File.WriteAllBytes(dir + "top" + S + "one.bin", new byte[1000]);
+        File.WriteAllBytes(dir + "top" + S + "inner" + S + "two.bin", new byte[500]);
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(dir);
+            Select(Current(m), "top" + S);
+            Menu(m, "SHOW_TREE");
+            C_Show_tree t = (C_Show_tree)m.F_Show_tree.Obj;
+            Assert.True(t.Do.M_Visible());
+            Assert.True(Pump(() => !t.Do.M_Is_scanning() && ((C_Tree_dir)t.F_All_trees.get_obj((int)t.F_Current_tree).Obj).F_Nodes.Count > 0));
+            C_Tree_dir tree = (C_Tree_dir)t.F_All_trees.get_obj((int)t.F_Current_tree).Obj;
+            Assert.Equal(dir + "top" + S, C_String_functions.M_Trailing_slash(tree.F_Path));
+            var nodes = Enumerable.Range(0, tree.F_Nodes.Count).Select(i => (C_Tree_dir.St_node)tree.F_Nodes.get_obj(i).Obj).ToList();
+            Assert.Equal(500.0, nodes.Single(n => n.f_Name == "inner").f_Size);
+            Assert.Equal(1000.0, nodes.Single(n => n.f_Name == "one.bin").f_Size);
+            Assert.Equal(1500.0, nodes[0].f_Size);
+        });
+    }
+
+    /// <summary>Answers the next file dialog (Mono's own save/open window) with X_File, as a person types it and presses Save.</summary>
+    static WF.Timer Answer_file_dialog(string X_File)
+    {
+        WF.Timer t = new WF.Timer { Interval = 100 };
+        t.Tick += (o, e) =>
+        {
+            foreach (WF.Form f in WF.Application.OpenForms.Cast<WF.Form>().ToList())
+            {
+                if (!f.Visible || f.AcceptButton == null) continue;
+                WF.Control name = All_controls(f).FirstOrDefault(c => c is WF.ComboBox b && b.DropDownStyle != WF.ComboBoxStyle.DropDownList && b.Visible);
+                if (name == null) continue;
+                t.Stop();
+                name.Text = X_File;
+                ((WF.Button)f.AcceptButton).PerformClick();
+                return;
+            }
+        };
+        t.Start();
+        return t;
+    }
+
+    static System.Collections.Generic.IEnumerable<WF.Control> All_controls(WF.Control X_C)
+    {
+        foreach (WF.Control c in X_C.Controls)
+        {
+            yield return c;
+            foreach (WF.Control d in All_controls(c)) yield return d;
+        }
+    }
+
+    [Fact]
+    public void Catalog_to_text_writes_the_folder_listing_to_a_file()
+    {
+        Directory.CreateDirectory(dir + "top" + S + "sub");
+        File.WriteAllText(dir + "top" + S + "a.txt", "a");
+        File.WriteAllText(dir + "top" + S + "sub" + S + "b.txt", "b");
+        string list = Path.GetDirectoryName(dir.TrimEnd(S)) + S + "list.txt";
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(dir);
+            Select(Current(m), "top" + S);
+            Menu(m, "LISTCAT");
+            C_Catalog_to_text c = (C_Catalog_to_text)m.F_catalog_to_text.Obj;
+            Assert.True(c.Do.M_Visible());
+            WF.Timer answer = Answer_file_dialog(list);
+            Click(c.F_To_file);
+            Assert.True(Pump(() => File.Exists(list)));
+            answer.Stop();
+            string text = File.ReadAllText(list);
+            Assert.Contains("a.txt", text);
+            Assert.Contains("sub", text);
+            Assert.Contains("b.txt", text);
+        });
+    }
+
+    /// <summary>The permission bits of X_Path, as `stat` prints them (e.g. "644").</summary>
+    static string Mode(string X_Path)
+    {
+        Process p = Process.Start(new ProcessStartInfo("stat", "-c %a \"" + X_Path + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+        string m = p.StandardOutput.ReadToEnd().Trim();
+        p.WaitForExit();
+        return m;
+    }
+
+    [Fact]
+    public void Show_attributes_shows_the_selected_file_size_and_hidden_flag()
+    {
+        File.WriteAllBytes(dir + ".hid.txt", new byte[1234567]);
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(dir);
+            Select(Current(m), ".hid.txt");
+            Menu(m, "SHOW_ATTR");
+            C_Attributes a = (C_Attributes)m.F_Attributes.Obj;
+            Assert.True(a.Do.M_Visible());
+            Assert.Equal(dir + ".hid.txt", ((C_Memo)a.F_Name.Obj).Do.M_Text());
+            Assert.Equal("1234567", new string(((C_Edit)a.F_Size.Obj).Do.M_Text().Where(char.IsDigit).ToArray()));
+            Assert.True(((C_Checkbox)a.F_Hidden.Obj).Do.M_Checked());
+        });
+    }
+
+    [Fact]
+    public void Change_attributes_sets_a_file_read_only()
+    {
+        File.WriteAllText(dir + "w.txt", "writable");
+        Assert.Equal('6', Mode(dir + "w.txt")[0]);
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(dir);
+            Select(Current(m), "w.txt");
+            // The window is modal: a timer presses "set read-only", then closes it.
+            C_Change_attributes w = null;
+            WF.Timer t = new WF.Timer { Interval = 100 };
+            t.Tick += (o, e) =>
+            {
+                w = WF.Application.OpenForms.Cast<WF.Form>().Where(f => f.Visible).OfType<C_Form.Native_window>().Select(f => f.Owner_obj).OfType<C_Change_attributes>().FirstOrDefault();
+                if (w == null) return;
+                t.Stop();
+                Click(w.F_Set_ronly);
+                Click(w.F_Button_10);
+            };
+            t.Start();
+            Menu(m, "CHG_ATTR");
+            t.Stop();
+            Assert.NotNull(w);
+        });
+        // Read-only on Linux: no write bit left for anyone.
+        Assert.DoesNotContain(Mode(dir + "w.txt"), c => ((c - '0') & 2) != 0);
+    }
+
+    /// <summary>A timer that waits for the modal window of type T and acts on it once, as a person would.</summary>
+    static WF.Timer On_modal<T>(Action<T> X_Act) where T : C_Form
+    {
+        WF.Timer t = new WF.Timer { Interval = 100 };
+        t.Tick += (o, e) =>
+        {
+            T w = WF.Application.OpenForms.Cast<WF.Form>().Where(f => f.Visible).OfType<C_Form.Native_window>().Select(f => f.Owner_obj).OfType<T>().FirstOrDefault();
+            if (w == null) return;
+            t.Stop();
+            X_Act(w);
+        };
+        t.Start();
+        return t;
+    }
+
+    [Fact]
+    public void F9_colour_setup_saves_the_selected_extension_to_Colors_ccc()
+    {
+        File.WriteAllText(dir + "x.zzz", "");
+        string ccc = home + ".config" + S + "ColorCommander" + S + "Colors.ccc";
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(dir);
+            Select(Current(m), "x.zzz");
+            bool shown = false;
+            WF.Timer t = On_modal<C_Setup_colors>(w => { shown = true; Click(w.F_Button_ok); });
+            Key(m, WF.Keys.F9);
+            t.Stop();
+            Assert.True(shown);
+        });
+        Assert.Contains(File.ReadAllLines(ccc), l => l.Split(' ').Last().Split(',').Contains("zzz"));
+    }
+
+    [Fact]
+    public void Folder_colour_is_saved_under_DirColors()
+    {
+        Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(dir);
+            WF.Timer t = On_modal<C_Set_dir_color>(w => { ((C_Combo)w.F_Select_color.Obj).Do.M_Select(5); Click(w.F_Button_ok); });
+            Menu(m, "SET_DIR_COLOR");
+            t.Stop();
+            Assert.Equal(5, m.Do.M_Special_dir_color(dir));
+        });
+        C_Config c = (C_Config)C_Config.M_New_read_config("ColorCommander", 0, "DirColors").Obj;
+        Assert.Equal(dir, c.Do.M_Str("Dir0"));
+        Assert.Equal(5, c.Do.M_Int("Color0"));
     }
 }

@@ -581,9 +581,9 @@ public static String Do_Get_environment_var(String Name)
     //===================================================================
     public static String Start_dir()
     {    String dirname=System.IO.Path.GetDirectoryName(Environment.GetCommandLineArgs()[0]);
-         // Appends a backslash so names can be concatenated directly, e.g. "C:\\app" becomes
-         // "C:\\app\\". An empty directory stays "".
-         if(dirname!="" && dirname[dirname.Length-1]!='\\') dirname+="\\";
+         // Appends the path separator so names can be concatenated directly, e.g. "C:\\app" becomes
+         // "C:\\app\\" ("/app/" on Linux). An empty directory stays "".
+         if(dirname!="" && dirname[dirname.Length-1]!=System.IO.Path.DirectorySeparatorChar) dirname+=System.IO.Path.DirectorySeparatorChar;
          return dirname;
     }
     //-------------------------------------------------------------------
