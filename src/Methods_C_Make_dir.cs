@@ -330,7 +330,7 @@ namespace EvviTor {
 			AL4.AL4_system.Recursion_counter++;
 			byte Result = 0;
 			try {
-				switch (THIS.hard_link.Obj.F_Key.Obj.f_Special)
+				switch ((long)THIS.hard_link.Obj.F_Key.Obj.f_Special)
 				{
 					case 13: {
 						// Enter only acts when the sender alias is empty, and still goes through

@@ -154,7 +154,7 @@ public class ToolJobsTests : IDisposable
         {
             foreach (WF.Form f in WF.Application.OpenForms.Cast<WF.Form>().ToList())
             {
-                if (!f.Visible || f.AcceptButton == null) continue;
+                if (!f.Visible || f.AcceptButton == null || f is C_Form.Native_window) continue;
                 WF.Control name = All_controls(f).FirstOrDefault(c => c is WF.ComboBox b && b.DropDownStyle != WF.ComboBoxStyle.DropDownList && b.Visible);
                 if (name == null) continue;
                 t.Stop();
@@ -237,20 +237,11 @@ public class ToolJobsTests : IDisposable
             C_Color_commander m = Main_window(dir);
             Select(Current(m), "w.txt");
             // The window is modal: a timer presses "set read-only", then closes it.
-            C_Change_attributes w = null;
-            WF.Timer t = new WF.Timer { Interval = 100 };
-            t.Tick += (o, e) =>
-            {
-                w = WF.Application.OpenForms.Cast<WF.Form>().Where(f => f.Visible).OfType<C_Form.Native_window>().Select(f => f.Owner_obj).OfType<C_Change_attributes>().FirstOrDefault();
-                if (w == null) return;
-                t.Stop();
-                Click(w.F_Set_ronly);
-                Click(w.F_Button_10);
-            };
-            t.Start();
+            bool shown = false;
+            WF.Timer t = On_modal<C_Change_attributes>(w => { shown = true; Click(w.F_Set_ronly); Click(w.F_Button_10); });
             Menu(m, "CHG_ATTR");
             t.Stop();
-            Assert.NotNull(w);
+            Assert.True(shown);
         });
         // Read-only on Linux: no write bit left for anyone.
         Assert.DoesNotContain(Mode(dir + "w.txt"), c => ((c - '0') & 2) != 0);
