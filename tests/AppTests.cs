@@ -28,17 +28,6 @@ public class AppTests : IDisposable
         try { Directory.Delete(dir, true); } catch (Exception) { }
     }
 
-    /// <summary>Runs the body on one STA thread, as the program's message loop does, and rethrows its failure.</summary>
-    static void Run_ui(Action X_Body)
-    {
-        Exception error = null;
-        Thread t = new Thread(() => { try { X_Body(); } catch (Exception e) { error = e; } });
-        t.SetApartmentState(ApartmentState.STA);
-        t.Start();
-        t.Join();
-        if (error != null) throw new Exception("UI thread failed", error);
-    }
-
     /// <summary>Lets the windows' timers run until X_Done holds, for at most 20 s.</summary>
     static bool Pump(Func<bool> X_Done)
     {
@@ -97,7 +86,7 @@ public class AppTests : IDisposable
         File.SetLastWriteTime(dir + "a.txt", new DateTime(2001, 5, 1, 12, 0, 0));
         File.SetLastWriteTime(dir + "b.txt", new DateTime(2010, 5, 1, 12, 0, 0));
         File.SetLastWriteTime(dir + "c.txt", new DateTime(2020, 5, 1, 12, 0, 0));
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Directory d = Panel(Main_window(), dir);
             Assert.Equal(100.0, Detail(d, "a.txt").f_Size);
@@ -120,7 +109,7 @@ public class AppTests : IDisposable
         Directory.CreateDirectory(to);
         File.WriteAllText(from + "f.txt", "first");
         File.WriteAllText(from + "sub" + Path.DirectorySeparatorChar + "g.txt", "inner");
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window();
             C_Directory d = Panel(m, from);
@@ -164,7 +153,7 @@ public class AppTests : IDisposable
         File.WriteAllText(files + "p.txt", "permanent");
         try
         {
-            Run_ui(() =>
+            Program_start.Run_ui(() =>
             {
                 C_Directory d = Panel(Main_window(), files);
                 Select(d, "r.txt");

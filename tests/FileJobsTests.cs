@@ -40,16 +40,6 @@ public class FileJobsTests : IDisposable
         try { Directory.Delete(root, true); } catch (Exception) { }
     }
 
-    static void Run_ui(Action X_Body)
-    {
-        Exception error = null;
-        Thread t = new Thread(() => { try { X_Body(); } catch (Exception e) { error = e; } });
-        t.SetApartmentState(ApartmentState.STA);
-        t.Start();
-        t.Join();
-        if (error != null) throw new Exception("UI thread failed", error);
-    }
-
     static bool Pump(Func<bool> X_Done)
     {
         Stopwatch w = Stopwatch.StartNew();
@@ -137,7 +127,7 @@ public class FileJobsTests : IDisposable
         File.WriteAllText(from + "f.txt", "new");
         File.WriteAllText(to + "f.txt", "old");
         File.WriteAllText(from + "g.txt", "other");
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(to, from);
             C_Directory d = Current(m);
@@ -164,7 +154,7 @@ public class FileJobsTests : IDisposable
     {
         Directory.CreateDirectory(from + "sub");
         File.WriteAllText(from + "sub" + S + "g.txt", "inner");
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(to, from);
             Select(Current(m), "sub" + S);
@@ -179,7 +169,7 @@ public class FileJobsTests : IDisposable
     {
         File.WriteAllText(from + "r.txt", "recycled");
         File.WriteAllText(from + "p.txt", "permanent");
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(from);
             C_Directory d = Current(m);
@@ -201,7 +191,7 @@ public class FileJobsTests : IDisposable
     public void F2_renames_the_selected_file()
     {
         File.WriteAllText(from + "a.txt", "text");
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(from);
             Select(Current(m), "a.txt");
@@ -220,7 +210,7 @@ public class FileJobsTests : IDisposable
     [Fact]
     public void F7_makes_the_folder_typed_in()
     {
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(from);
             Key_with_dialog(m, WF.Keys.F7, () => m.F_Make_dir, f =>

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Threading;
 using AL4;
 using EvviTor;
 using Xunit;
@@ -38,5 +39,18 @@ static class Program_start
                 }
             }
         }
+    }
+
+    /// <summary>Runs X_Body on a UI (STA) thread of its own, as the program's window runs, and
+    /// passes on what it throws.</summary>
+    public static void Run_ui(Action X_Body)
+    {
+        Init_classes();
+        Exception error = null;
+        Thread t = new Thread(() => { try { X_Body(); } catch (Exception e) { error = e; } });
+        t.SetApartmentState(ApartmentState.STA);
+        t.Start();
+        t.Join();
+        if (error != null) throw new Exception("UI thread failed", error);
     }
 }

@@ -28,17 +28,6 @@ public class SlipsTests : IDisposable
         try { Directory.Delete(dir, true); } catch (Exception) { }
     }
 
-    /// <summary>Runs the body on one STA thread, as the program's message loop does, and rethrows its failure.</summary>
-    static void Run_ui(Action X_Body)
-    {
-        Exception error = null;
-        Thread t = new Thread(() => { try { X_Body(); } catch (Exception e) { error = e; } });
-        t.SetApartmentState(ApartmentState.STA);
-        t.Start();
-        t.Join();
-        if (error != null) throw new Exception("UI thread failed", error);
-    }
-
     /// <summary>Lets the windows' timers run until X_Done holds, for at most 20 s.</summary>
     static bool Pump(Func<bool> X_Done)
     {
@@ -66,7 +55,7 @@ public class SlipsTests : IDisposable
     [Fact]
     public void Make_folder_dialog_creates_the_folder_typed_in_it()
     {
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window();
             C_Directory d = (C_Directory)C_Directory.M_New_dir(m.hard_link, dir).Obj;
@@ -100,7 +89,7 @@ public class SlipsTests : IDisposable
         string deep = dir + "a" + Path.DirectorySeparatorChar + "b" + Path.DirectorySeparatorChar;
         Directory.CreateDirectory(deep);
         File.WriteAllText(deep + "deep.txt", "found");
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window();
             // The find window as C_Color_commander.M_Find_files makes it.
@@ -126,7 +115,7 @@ public class SlipsTests : IDisposable
     {
         string session = "slips_" + Guid.NewGuid().ToString("N");
         Rectangle saved = new Rectangle(30, 40, 320, 210);
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             // The delete window as C_Directory.M_delete_selected makes it, on a main window of a session.
             C_Delete Delete_window()

@@ -41,16 +41,6 @@ public class StartTests : IDisposable
         try { Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(root)), true); } catch (Exception) { }
     }
 
-    static void Run_ui(Action X_Body)
-    {
-        Exception error = null;
-        Thread t = new Thread(() => { try { X_Body(); } catch (Exception e) { error = e; } });
-        t.SetApartmentState(ApartmentState.STA);
-        t.Start();
-        t.Join();
-        if (error != null) throw new Exception("UI thread failed", error);
-    }
-
     static bool Pump(Func<bool> X_Done)
     {
         Stopwatch w = Stopwatch.StartNew();
@@ -112,7 +102,7 @@ public class StartTests : IDisposable
     [Fact]
     public void Enter_opens_a_folder_and_backspace_and_level_up_go_back()
     {
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(root);
             Select((C_Directory)Current(m), "sub" + S);
@@ -133,7 +123,7 @@ public class StartTests : IDisposable
     [Fact]
     public void Closing_saves_the_session_and_the_next_start_opens_its_folder()
     {
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             // A first start creates the settings folder and shows the drive list.
             C_Color_commander first = Main_window();
@@ -155,7 +145,7 @@ public class StartTests : IDisposable
     [Fact]
     public void Tab_menu_items_switch_tabs()
     {
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(root, root + "sub" + S);
             Assert.Equal(root + "sub" + S, Current(m).F_Path);
@@ -171,7 +161,7 @@ public class StartTests : IDisposable
     [Fact]
     public void Session_is_saved_with_its_tabs_and_loads_in_another_window()
     {
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(root, root + "sub" + S);
             string id = m.F_Session_ID;
@@ -189,7 +179,7 @@ public class StartTests : IDisposable
     [Fact]
     public void Journal_tab_lists_a_copy_from_the_operations_log()
     {
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(root);
             C_Directory d = (C_Directory)Current(m);
@@ -209,7 +199,7 @@ public class StartTests : IDisposable
     [Fact]
     public void About_shows_its_dialog_and_ok_closes_it()
     {
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(root);
             C_About about = null;

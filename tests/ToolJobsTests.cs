@@ -33,16 +33,6 @@ public class ToolJobsTests : IDisposable
         try { Directory.Delete(Path.GetDirectoryName(dir.TrimEnd(S)), true); } catch (Exception) { }
     }
 
-    static void Run_ui(Action X_Body)
-    {
-        Exception error = null;
-        Thread t = new Thread(() => { try { X_Body(); } catch (Exception e) { error = e; } });
-        t.SetApartmentState(ApartmentState.STA);
-        t.Start();
-        t.Join();
-        if (error != null) throw new Exception("UI thread failed", error);
-    }
-
     static bool Pump(Func<bool> X_Done)
     {
         Stopwatch w = Stopwatch.StartNew();
@@ -106,7 +96,7 @@ public class ToolJobsTests : IDisposable
         Directory.CreateDirectory(deep);
         File.WriteAllText(deep + "deep.txt", "found");
         File.WriteAllText(dir + "other.doc", "not this");
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(dir);
             Key(m, WF.Keys.F3);
@@ -129,7 +119,7 @@ public class ToolJobsTests : IDisposable
         Directory.CreateDirectory(dir + "top" + S + "inner");
         File.WriteAllBytes(dir + "top" + S + "one.bin", new byte[1000]);
         File.WriteAllBytes(dir + "top" + S + "inner" + S + "two.bin", new byte[500]);
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(dir);
             Select(Current(m), "top" + S);
@@ -183,7 +173,7 @@ public class ToolJobsTests : IDisposable
         File.WriteAllText(dir + "top" + S + "a.txt", "a");
         File.WriteAllText(dir + "top" + S + "sub" + S + "b.txt", "b");
         string list = Path.GetDirectoryName(dir.TrimEnd(S)) + S + "list.txt";
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(dir);
             Select(Current(m), "top" + S);
@@ -214,7 +204,7 @@ public class ToolJobsTests : IDisposable
     public void Show_attributes_shows_the_selected_file_size_and_hidden_flag()
     {
         File.WriteAllBytes(dir + ".hid.txt", new byte[1234567]);
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(dir);
             Select(Current(m), ".hid.txt");
@@ -232,7 +222,7 @@ public class ToolJobsTests : IDisposable
     {
         File.WriteAllText(dir + "w.txt", "writable");
         Assert.Equal('6', Mode(dir + "w.txt")[0]);
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(dir);
             Select(Current(m), "w.txt");
@@ -267,7 +257,7 @@ public class ToolJobsTests : IDisposable
     {
         File.WriteAllText(dir + "x.zzz", "");
         string ccc = home + ".config" + S + "ColorCommander" + S + "Colors.ccc";
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(dir);
             Select(Current(m), "x.zzz");
@@ -283,7 +273,7 @@ public class ToolJobsTests : IDisposable
     [Fact]
     public void Folder_colour_is_saved_under_DirColors()
     {
-        Run_ui(() =>
+        Program_start.Run_ui(() =>
         {
             C_Color_commander m = Main_window(dir);
             WF.Timer t = On_modal<C_Set_dir_color>(w => { ((C_Combo)w.F_Select_color.Obj).Do.M_Select(5); Click(w.F_Button_ok); });

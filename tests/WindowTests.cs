@@ -12,18 +12,6 @@ using WF = System.Windows.Forms;
 public class WindowTests
 {
 
-	/// <summary>Runs the body on one STA thread, as the program's message loop does, and rethrows its failure.</summary>
-	static void Run_ui(Action X_Body)
-	{
-		Program_start.Init_classes();
-		Exception error = null;
-		Thread t = new Thread(() => { try { X_Body(); } catch (Exception e) { error = e; } });
-		t.SetApartmentState(ApartmentState.STA);
-		t.Start();
-		t.Join();
-		if (error != null) throw new Exception("UI thread failed", error);
-	}
-
 	static string[] Shown_buttons(C_Form f)
 	{
 		return Enumerable.Range(0, f.F_Child.Count).Select(i => f.F_Child.get_obj(i).Obj as C_Button)
@@ -33,7 +21,7 @@ public class WindowTests
 	[Fact]
 	public void Ask_error_shows_its_buttons_and_a_click_gives_the_answer()
 	{
-		Run_ui(() =>
+		Program_start.Run_ui(() =>
 		{
 			Ref_obj screen = C_Screen.NoneObj_C_Screen.hard_link, dialog = C_Ask_error.NoneObj_C_Ask_error.hard_link;
 			AL4_object.Object_assign_hard(ref screen, C_Screen.New().Obj);
@@ -59,7 +47,7 @@ public class WindowTests
 	[Fact]
 	public void Popup_menu_reports_the_chosen_alias_to_M_menu_item()
 	{
-		Run_ui(() =>
+		Program_start.Run_ui(() =>
 		{
 			Ref_obj main = C_Color_commander.NoneObj_C_Color_commander.hard_link;
 			AL4_object.Object_assign_hard(ref main, C_Color_commander.New().Obj);
@@ -89,7 +77,7 @@ public class WindowTests
 	[Fact]
 	public void Bounds_saved_in_the_settings_come_back_on_restore()
 	{
-		Run_ui(() =>
+		Program_start.Run_ui(() =>
 		{
 			string app = "Color_cat_test_" + Guid.NewGuid().ToString("N");
 			Ref_obj a = C_Ask_error.NoneObj_C_Ask_error.hard_link, b = C_Ask_error.NoneObj_C_Ask_error.hard_link;
