@@ -67,8 +67,9 @@ public class Methods_C_Stream : Methods_AL4_object
   public virtual bool M_Ended() { return M_ended_wo_line_buf(); }
   public virtual void M_Close() { if (S != null) { S.Dispose(); THIS.Net_stream = null; } }
   public virtual bool M_Closed() { return S == null; }
-  /// <summary>Reads exactly X_Count bytes into X_Dest; false when fewer were left.</summary>
-  public virtual bool M_Load_bytes(ArrayByte X_Dest, long X_Count) { long n = Math.Min(X_Count, X_Dest.Count); byte[] b = new byte[n]; int got = 0; while (S != null && got < n) { int r = S.Read(b, got, (int)n - got); if (r <= 0) break; got += r; } for (int i = 0; i < got; i++) X_Dest.set_byte(i, b[i]); return got == n; }
+  /// <summary>Reads exactly X_Count bytes into X_Dest, a dynamic one then holding just the bytes read (a fixed one
+  /// takes at most its size); false when fewer were left.</summary>
+  public virtual bool M_Load_bytes(ArrayByte X_Dest, long X_Count) { bool dyn = X_Dest is DynAByte; long n = dyn ? Math.Max(0, X_Count) : Math.Min(X_Count, X_Dest.Count); byte[] b = new byte[n]; int got = 0; while (S != null && got < n) { int r = S.Read(b, got, (int)n - got); if (r <= 0) break; got += r; } if (dyn) X_Dest.Delete_range(0, X_Dest.Count); for (int i = 0; i < got; i++) if (dyn) X_Dest.Add(b[i]); else X_Dest.set_byte(i, b[i]); return got == n; }
   /// <summary>Fills X_Dest with as many bytes as are left; returns how many were read.</summary>
   public virtual long M_Read_bytes(ArrayByte X_Dest) { byte[] b = new byte[X_Dest.Count]; int got = 0; while (S != null && got < b.Length) { int r = S.Read(b, got, b.Length - got); if (r <= 0) break; got += r; } for (int i = 0; i < got; i++) X_Dest.set_byte(i, b[i]); return got; }
   /// <summary>The next byte, 0 at the end.</summary>

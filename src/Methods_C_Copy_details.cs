@@ -171,7 +171,7 @@ public override void M_click() {
   AL4_system.Recursion_counter++;  try {
   // Dispatch on the alias of the control that raised the click.
   switch(THIS.Do.M_sender_alias()) {
-    case "HIDE_B":
+    case "OK":
   THIS.Do.M_Hide();
   break;
     // Remember whether the copy was already paused, then pause it while the menu is open.

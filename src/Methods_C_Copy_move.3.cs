@@ -36,10 +36,12 @@ namespace EvviTor {
 					if(((C_Copy_move)(THIS.hard_link.Obj)).F_Cancelled || ((C_Copy_move)(THIS.hard_link.Obj)).F_Stopping) {
 						return Result_;
 					}
-					// A source ending with the path separator is treated as a folder. It is never
-					// queued itself: either it is skipped or its listing is turned into nested
-					// child entries.
-					if(C_String_functions.M_Path_sep().Equals(AL4.AL4_system.Single_symbol(((C_Copy_move.St_copy_move_op)(X_q.get_obj((int)Q).Obj)).f_Source, ((C_Copy_move.St_copy_move_op)(X_q.get_obj((int)Q).Obj)).f_Source.Length - 1))) {
+					// A source ending with the path separator is treated as a folder: either it is
+					// skipped or its listing is turned into nested child entries. Only a folder that
+					// already exists at the target is queued itself, so M_copy_dir settles the clash
+					// by its f_Answer or F_Merge, or asks C_Ask_merge.
+					if(C_String_functions.M_Path_sep().Equals(AL4.AL4_system.Single_symbol(((C_Copy_move.St_copy_move_op)(X_q.get_obj((int)Q).Obj)).f_Source, ((C_Copy_move.St_copy_move_op)(X_q.get_obj((int)Q).Obj)).f_Source.Length - 1))
+						&& !C_File_path.M_Directory_exists(C_String_functions.M_Trailing_slash(((C_Copy_move.St_copy_move_op)(X_q.get_obj((int)Q).Obj)).f_Dest) + C_File_path.M_Extract_file_name(C_String_functions.M_Remove_trailing(((C_Copy_move.St_copy_move_op)(X_q.get_obj((int)Q).Obj)).f_Source, C_String_functions.M_Path_sep())))) {
 						// Sources beginning with a backslash bypass the existence check, so they
 						// are never counted as skipped here.
 						if(!"\\".Equals(AL4.AL4_system.Single_symbol(((C_Copy_move.St_copy_move_op)(X_q.get_obj((int)Q).Obj)).f_Source, 0)) && !C_File_path.M_Directory_exists(((C_Copy_move.St_copy_move_op)(X_q.get_obj((int)Q).Obj)).f_Source)) {

@@ -243,7 +243,7 @@ public class Methods_C_Delete:Methods_C_Form_common
 					// An empty directory listing means the "?" directory can be removed at once,
 					// so it never reaches the work list.
 					if(loc_tmp_dirs.Count==0L) {
-						C_Delete.M_delete_file_forced(Link_obj.F_Queue.get_str((int)(loc_i)));
+						C_Delete.M_delete_file_forced(AL4_system.Substring(Link_obj.F_Queue.get_str((int)(loc_i)), 1, Link_obj.F_Queue.get_str((int)(loc_i)).Length - 1));
 						Link_write.F_Queue.set_str((int)(loc_i), "");
 						continue;
 					}
