@@ -222,4 +222,63 @@ public class FileJobsTests : IDisposable
             Assert.True(Directory.Exists(from + "made"));
         });
     }
+
+    /// <summary>A timer that presses the default button (Yes, OK) of each question or message M_ask and
+    /// M_message show, as a person answers them.</summary>
+    static WF.Timer Answer_questions()
+    {
+        WF.Timer t = new WF.Timer { Interval = 50 };
+        t.Tick += (o, e) =>
+        {
+            foreach (C_Form.Native_window f in WF.Application.OpenForms.OfType<C_Form.Native_window>().ToList())
+                if (f.Visible && f.Owner_obj is C_Dialog_common && f.AcceptButton != null) ((WF.Button)f.AcceptButton).PerformClick();
+        };
+        t.Start();
+        return t;
+    }
+
+    [Fact]
+    public void Delete_empty_subdirectories_removes_the_empty_one_and_keeps_the_full_one()
+    {
+        Directory.CreateDirectory(from + "empty");
+        Directory.CreateDirectory(from + "full");
+        File.WriteAllText(from + "full" + S + "x.txt", "x");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            C_Directory d = Current(m);
+            d.Do.M_Want_select("empty" + S + "\"" + "full" + S);
+            d.Do.M_apply_wanted();
+            Assert.Equal(2, d.F_Selected.Count);
+            WF.Timer t = Answer_questions();
+            try { d.Do.M_Menu_item("DEL_EMPTY_SUBIRS"); Assert.True(Pump(() => !Directory.Exists(from + "empty"))); }
+            finally { t.Stop(); }
+            Assert.True(File.Exists(from + "full" + S + "x.txt"));
+        });
+    }
+
+    [Fact]
+    public void Search_duplicates_by_size_and_content_lists_the_identical_pair()
+    {
+        byte[] data = new byte[3000];
+        new Random(1).NextBytes(data);
+        File.WriteAllBytes(from + "one.bin", data);
+        File.WriteAllBytes(from + "two.bin", data);
+        data[0] ^= 1;
+        File.WriteAllBytes(from + "three.bin", data);
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            m.Write.F_menu_alias = "SEARCH_DUPES";
+            m.Do.M_do_menu_item();
+            C_Search_dupes s = (C_Search_dupes)m.F_Search_dupes_dlg.Obj;
+            WF.Timer t = Answer_questions();
+            try { Click(s.F_B_Start); Assert.True(Pump(() => s.F_finished)); }
+            finally { t.Stop(); }
+            var found = Enumerable.Range(0, s.F_found.Count).Select(i => ((C_Sorted_files.St_file)s.F_found.get_obj(i).Obj).f_Path).ToList();
+            Assert.Contains(from + "one.bin", found);
+            Assert.Contains(from + "two.bin", found);
+            Assert.DoesNotContain(from + "three.bin", found);
+        });
+    }
 }
