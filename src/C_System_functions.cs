@@ -108,10 +108,13 @@ public class C_System_functions : AL4.AL4_object
   public const long CSIDL_APPDATA=26;
   //----'System_functions' Get_special_dir: the folder of a CSIDL number (the numbers of
   // Environment.SpecialFolder); "" for a number this platform does not know or has no folder for.
+  // On Linux the startup folder (7) is the desktop's autostart folder, ~/.config/autostart.
   public static string M_Get_special_dir(long X_Csidl)
   {
     try
     {
+      if (X_Csidl==7 && RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
+        return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),"autostart");
       return Environment.GetFolderPath((Environment.SpecialFolder)(int)X_Csidl);
     }
     catch (ArgumentException)
@@ -199,6 +202,24 @@ public class C_System_functions : AL4.AL4_object
   public static long M_Program_run_as(string X_App,string X_Param)
   {
     return Start(X_App,X_Param,true,true);
+  }
+  [DllImport("libc")]
+  static extern int access(string path,int mode);
+  //----On Linux, what System_functions.Start_program starts for a file: a .cmd or .bat script runs
+  // through the shell (/bin/sh "script" params), another file that is not executable (a document)
+  // goes to the desktop's opener (xdg-open "file"); a program starts as it is
+  public static string M_Host_program(string X_App,ref string X_Param)
+  {
+    if (!RuntimeInformation.IsOSPlatform(OSPlatform.Linux) || !System.IO.File.Exists(X_App)) return X_App;
+    string Ext=System.IO.Path.GetExtension(X_App).ToLowerInvariant();
+    if (Ext==".cmd" || Ext==".bat")
+    {
+      X_Param="\""+X_App+"\" "+X_Param;
+      return "/bin/sh";
+    }
+    if (access(X_App,1)==0) return X_App;
+    X_Param="\""+X_App+"\"";
+    return "xdg-open";
   }
   static long Start(string X_App,string X_Param,bool X_Visible,bool X_Run_as)
   {

@@ -426,7 +426,7 @@ namespace EvviTor
 		    if(THIS.Do.M_Is_windows()) 
 		    	C_System_functions.M_Start_program("explorer.exe", "shell:RecycleBinFolder");
 		    else
-                THIS.Do.M_Explore_dir("~/.local/share/Trash", "");
+                THIS.Do.M_Explore_dir(Environment.GetEnvironmentVariable("HOME") + "/.local/share/Trash", "");
         }
         public virtual void M_Open_autostart()
         {

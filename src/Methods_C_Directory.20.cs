@@ -49,7 +49,7 @@ namespace EvviTor
             else
             {
                 THIS.hard_link.Obj.F_Main_.Obj.Do.M_Explore_dir(
-                    "~/.local/share/Trash",
+                    Environment.GetEnvironmentVariable("HOME") + "/.local/share/Trash",
                     ""
                 );
             }

@@ -625,6 +625,7 @@ public static String Do_Get_environment_var(String Name)
       if(Proc_ID<=32) return 0; // error is returned by error indicator
       return Proc_ID;
     } // end if Run_as
+    App=C_System_functions.M_Host_program(App,ref Param);
     System.Diagnostics.ProcessStartInfo P1=new System.Diagnostics.ProcessStartInfo(App,Param);
     if(!Visible) P1.WindowStyle=System.Diagnostics.ProcessWindowStyle.Hidden;
     if(Set_env)
