@@ -157,6 +157,20 @@ public class PreviewJobsTests : IDisposable
     }
 
     [Fact]
+    public void Selected_video_shows_its_frames()
+    {
+        Process.Start("ffmpeg", "-loglevel error -f lavfi -i testsrc=duration=3:size=160x120:rate=10 -pix_fmt yuv420p " + dir + "d.mp4").WaitForExit();
+        Run_main(m =>
+        {
+            // The ffmpeg location as SETUP_FFMPEG stores it.
+            ((C_Config)C_Config.M_New_write_config(m.Do.M_App(), 0, "FFMPEG").Obj).Do.M_Set_s("FFMpeg", "/usr/bin/ffmpeg");
+            C_Preview_video p = Preview_of<C_Preview_video>(m, "d.mp4");
+            Assert.True(Pump(m, () => !AL4_system.Is_none(p.F_Image) && !p.F_waiting));
+            Assert.Equal(192.0, ((C_Bitmap)p.F_Image.Obj).F_Height);
+        });
+    }
+
+    [Fact]
     public void Disk_monitor_lists_a_file_made_in_a_watched_folder()
     {
         Run_main(m =>

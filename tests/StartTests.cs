@@ -120,6 +120,47 @@ public class StartTests : IDisposable
         });
     }
 
+    /// <summary>A fake xdg-open first on PATH, as the ui-runs use, that adds its arguments to the
+    /// log file it answers.</summary>
+    string Fake_xdg_open()
+    {
+        string bin = config + "fakebin" + S;
+        Directory.CreateDirectory(bin);
+        File.WriteAllText(bin + "xdg-open", "#!/bin/sh\necho \"$*\" >> " + config + "xdg-open.log\n");
+        C_File_path.M_Set_file_attr(bin + "xdg-open", "RWX|RX|RX");
+        Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+        return config + "xdg-open.log";
+    }
+
+    [Fact]
+    public void Enter_on_a_document_hands_it_to_xdg_open()
+    {
+        string log = Fake_xdg_open();
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(root);
+            Select((C_Directory)Current(m), "a.txt");
+            Key(m, WF.Keys.Return);
+            Assert.True(Pump(() => File.Exists(log)));
+            Assert.Equal(root + "a.txt\n", File.ReadAllText(log));
+        });
+    }
+
+    [Fact]
+    public void Recycle_bin_goes_to_xdg_open_and_autostart_opens_a_tab_on_its_folder()
+    {
+        string log = Fake_xdg_open();
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(root);
+            Key(m, WF.Keys.B, true);
+            Assert.True(Pump(() => File.Exists(log)));
+            Assert.Equal(Environment.GetEnvironmentVariable("HOME") + "/.local/share/Trash\n", File.ReadAllText(log));
+            Menu(m, "A_START");
+            Assert.Equal(config + "autostart", Current(m).F_Path);
+        });
+    }
+
     [Fact]
     public void Closing_saves_the_session_and_the_next_start_opens_its_folder()
     {
