@@ -68,7 +68,14 @@ public class C_String_functions : AL4_object
   public static string M_Repeat(string X_S, long X_Count) { var sb = new System.Text.StringBuilder(); for (long i = 0; i < X_Count; i++) sb.Append(X_S); return sb.ToString(); }
   /// <summary>Replaces the first occurrence of X_Old only.</summary>
   public static string M_Replace(string X_S, string X_Old, string X_New) { int i = X_Old.Length == 0 ? -1 : X_S.IndexOf(X_Old, StringComparison.Ordinal); return i < 0 ? X_S : X_S.Substring(0, i) + X_New + X_S.Substring(i + X_Old.Length); }
-  public static string M_Replace_all(string X_S, string X_Old, string X_New) { return X_Old.Length == 0 ? X_S : X_S.Replace(X_Old, X_New); }
+  /// <summary>Replaces X_Old until none is left (two spaces by one: no two spaces stay); in one pass when X_New holds X_Old.</summary>
+  public static string M_Replace_all(string X_S, string X_Old, string X_New)
+  {
+    if (X_Old.Length == 0) return X_S;
+    string s = X_S.Replace(X_Old, X_New);
+    while (X_New.IndexOf(X_Old, StringComparison.Ordinal) < 0 && s.IndexOf(X_Old, StringComparison.Ordinal) >= 0) s = s.Replace(X_Old, X_New);
+    return s;
+  }
   /// <summary>The number written in decimal, padded with zeros on the left to X_Width digits.</summary>
   public static string M_S0(long X_Value, long X_Width) { string s = Math.Abs(X_Value).ToString(); s = s.PadLeft((int)X_Width, '0'); return X_Value < 0 ? "-" + s : s; }
   /// <summary>Upper-case hexadecimal, padded with zeros to at least X_Digits digits.</summary>

@@ -768,7 +768,9 @@ namespace EvviTor
 		public virtual void M_Track_submenu_items_select(bool X_On) { THIS.Write.F_tracking_menu_sel = X_On; }
 
 		// ======================= event data =======================
-		public virtual Ref_obj M_sender() { return THIS.F_sender_ ?? C_Control.NoneObj_C_Control.hard_link; }
+		/// <summary>The control of the event as a function result (Ref_obj.As_result): the key handlers hold it in
+		/// F_on_wh by `Object_assign_hard(ref F_on_wh, M_sender().Obj); F_on_wh.Ref_dec_hard();`.</summary>
+		public virtual Ref_obj M_sender() { return (THIS.F_sender_ == null ? C_Control.NoneObj_C_Control : (AL4_object)THIS.F_sender_.Obj).hard_link.As_result(); }
 		public virtual string M_sender_alias()
 		{
 			C_Control s = THIS.F_sender_ == null ? null : THIS.F_sender_.Obj as C_Control;

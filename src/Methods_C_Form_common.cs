@@ -157,8 +157,8 @@ namespace EvviTor
 			byte Result = 0;
 			try{
 							// Records which control received the key press so M_key_up can compare
-							// against it. The extra decrement leaves F_on_wh as a marker that does
-							// not hold its target alive.
+							// against it. The decrement releases the count M_sender's result carries:
+							// F_on_wh holds the control once, until DESTRUCT.
 							AL4_object.Object_assign_hard(ref ((C_Form_common)THIS.write).F_on_wh, THIS.Do.M_sender().Obj);
 							THIS.F_on_wh.Ref_dec_hard();
 			// pokud ne

@@ -31,9 +31,30 @@ namespace AL4
         /// </summary>
         public virtual void Ref_dec_hard()
         {
+            if (results != null && results.Count != 0) results.Remove(this);
             if (Count < 0) return;
             Count -= 2;
             if (Count <= 0) Release_object();
+        }
+
+        /// <summary>Links handed out by As_result whose count no release has taken back yet (per thread).</summary>
+        [ThreadStatic] static List<Ref_obj> results;
+
+        /// <summary>
+        /// Hands the link out as a generated function hands its result: with one hard count for the caller, who
+        /// releases it after a hard assignment. A result the caller only reads is never released: its count is
+        /// taken back at the next hand-out, so it holds nothing for long.
+        /// </summary>
+        public Ref_obj As_result()
+        {
+            if (results == null) results = new List<Ref_obj>();
+            Ref_obj[] unreleased = results.ToArray();
+            results.Clear();
+            foreach (Ref_obj r in unreleased) r.Ref_dec_hard();
+            if (Count < 0) return this;
+            Count += 2;
+            results.Add(this);
+            return this;
         }
 
         /// <summary>Releases a temporary structure local; a NONE link releases nothing.</summary>
