@@ -320,8 +320,8 @@ namespace EvviTor
                 }
 
 
-                // Plain up/down (38, 40) are handled only when the main editor sent them.
-                if (!AL4_system.ArrayContains(new long[] { 38, 40 }, ((C_Form.St_key_info)((C_Color_commander)THIS.hard_link.Obj).F_Key.Obj).f_Special) || THIS.Do.M_sender().Obj.Equals(((C_Color_commander)THIS.hard_link.Obj).F_Editor.Obj))
+                // Plain up/down (38, 40) are handled only when one of the two editors sent them.
+                if (!AL4_system.ArrayContains(new long[] { 38, 40 }, ((C_Form.St_key_info)((C_Color_commander)THIS.hard_link.Obj).F_Key.Obj).f_Special) || THIS.Do.M_sender().Obj.Equals(((C_Color_commander)THIS.hard_link.Obj).F_Editor.Obj) || THIS.Do.M_sender().Obj.Equals(((C_Color_commander)THIS.hard_link.Obj).F_Editor_2.Obj))
                 {
                     Ref_obj U_table = C_Paint_table.NoneObj_C_Paint_table.hard_link;
                     AL4.AL4_object.Object_assign_hard(ref U_table, ((C_Color_commander)THIS.hard_link.Obj).F_Editor.Obj);

@@ -261,7 +261,7 @@ try{
 try{
 { Object_assign_hard( ref ((C_Color_commander)THIS.hard_link.Obj.write).F_Time_mouse_up,  C_Date_time.M_Now ().Obj ); }
 THIS.hard_link.Obj . F_Time_mouse_up .Ref_dec_hard();
-// When the press began in a panel, the release goes to the current panel and returns early, so the
+// When the press began in a panel, the release goes to a panel and returns early, so the
 // child, filter, tab and menu checks below never run for that release.
 if ( THIS.hard_link.Obj.F_Mouse_down_in_editor.get_bool( THIS.Do.M_mouse_button() ) )
 {
@@ -275,6 +275,10 @@ X2 .Ref_dec_hard();
 THIS.Do.M_copy_columns_w ( C_Geometry.M_Contains ( X1 ,  X2 ) );
 { Object_assign_hard( ref X3,  THIS.Do.M_mouse ().Obj ); }
 X3 .Ref_dec_hard();
+// A release inside the second panel goes to the split partner, as the press did in M_mouse_down.
+if ( (!Is_none( ((C_Directory)As_obj( THIS.Do.M_Current_proto(),  C_Directory.NoneObj_C_Directory.hard_link ).Obj).F_Splitted_ )) && (C_Geometry.M_Contains ( X1 ,  X2 )) )
+( (C_Directory)((C_Directory)As_obj ( THIS.Do.M_Current_proto(),  C_Directory.NoneObj_C_Directory.hard_link ).Obj).F_Splitted_.Obj ). Do.M_Mouse_up ( X3 , THIS.Do.M_mouse_button() );
+else
 ( (C_Prototype)THIS.Do.M_Current_proto().Obj ). Do.M_Mouse_up ( X3 , THIS.Do.M_mouse_button() );
 return;
 

@@ -426,10 +426,8 @@ Ref_obj o_p = C_Process.NoneObj_C_Process.hard_link;
      // The placeholders %p, %s, %f, %e, %d and %t are filled in before param1 is inserted at %1. A
      // file name that contains such a sequence is therefore never expanded.
      if ("%p".Length > 0 && parameters.IndexOf("%p") >= 0)
-     { if ((" ".Length > 0) && (((C_Directory)THIS.hard_link.Obj).F_Path.IndexOf(" ") >= 0))
-       {if (((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Is_windows())
+     { if ((" ".Length > 0) && (((C_Directory)THIS.hard_link.Obj).F_Path.IndexOf(" ") >= 0) && ((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Is_windows())
           { parameters = C_String_functions.M_Replace_all (parameters, "%p", '"'.ToString()[0] + ((C_Directory)THIS.hard_link.Obj).F_Path + '"'.ToString()[0]); }
-        }
         else
         { parameters = C_String_functions.M_Replace_all (parameters, "%p", ((C_Directory)THIS.hard_link.Obj).F_Path);  }
       } // if.

@@ -1104,9 +1104,10 @@ public class C_Process : AL4_object
 
     try
     {
-      // GetProcessById throws when no process has that id, and the catch turns that into true.
+      // GetProcessById throws when no process has that id, and the catch turns that into true;
+      // under Mono it still finds a child that has exited, which HasExited then tells.
       Process proc = Process.GetProcessById((int) ((C_Process) X_P.Obj).F_pid);
-      return false;
+      return proc.HasExited;
     }
     catch (Exception) { return true; }
   }
