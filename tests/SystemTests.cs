@@ -159,4 +159,15 @@ public class SystemTests : IDisposable
         Assert.True(File.Exists(dir + "new name.txt"));
         Assert.False(File.Exists(dir + "old name.txt"));
     }
+
+    [Fact]
+    public void A_launched_process_reads_as_ended_once_terminated()
+    {
+        // As LAUNCH_PROCESS starts it, PROCESS_TERMINATE ends it and the refresh tick asks M_Ended.
+        Ref_obj p = C_Process.M_Create("/bin/sleep", "30", true);
+        Assert.False(C_Process.M_Ended(p));
+        C_Process.M_Terminate(p);
+        for (int i = 0; i < 50 && !C_Process.M_Ended(p); i++) Thread.Sleep(100);
+        Assert.True(C_Process.M_Ended(p));
+    }
 }
