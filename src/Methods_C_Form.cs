@@ -134,20 +134,41 @@ namespace EvviTor
 		}
 		HashSet<WF.Control> Hidden = new HashSet<WF.Control>();
 
+		/// <summary>
+		/// A key of the form (KeyPreview) to its key virtuals: F_Key holds the key, the modifiers and the character
+		/// the key types (KeyDown too: Ctrl+[ reads "["); the sender is the focused control, but Enter in a form shown
+		/// modal is the dialog's own key (no sender). A handled key is kept from the control, bar a text box's caret keys.
+		/// </summary>
 		public void On_key(WF.KeyEventArgs e, WF.KeyPressEventArgs p, C_Form.Ev X_Kind)
 		{
 			C_Form f = THIS;
 			C_Form.St_key_info k = (C_Form.St_key_info)f.F_Key.Obj;
 			if (e != null)
 			{
-				k.f_Special = (long)e.KeyCode; k.f_Ctrl = e.Control; k.f_Shift = e.Shift; k.f_Alt = e.Alt; k.f_Char = "";
+				k.f_Special = (long)e.KeyCode; k.f_Ctrl = e.Control; k.f_Shift = e.Shift; k.f_Alt = e.Alt; k.f_Char = Key_char(e);
 			}
 			else k.f_Char = p.KeyChar.ToString();
-			long r = Fire(M_Get_active(), X_Kind);
-			if (r != 0)
+			Ref_obj s = M_Get_active();
+			C_Form parent = f.F_parent_form_ == null ? null : f.F_parent_form_.Obj as C_Form;
+			if (e != null && e.KeyCode == WF.Keys.Enter && parent != null && parent.F_current_modal_dialog_ != null && parent.F_current_modal_dialog_.Obj == (object)f) s = null;
+			long r = Fire(s, X_Kind);
+			if (r != 0 && !(e != null && s != null && ((C_Control)s.Obj).Native is WF.TextBoxBase && Array.IndexOf(Caret_keys, e.KeyCode) >= 0))
 			{
 				if (e != null) { e.Handled = true; e.SuppressKeyPress = true; } else p.Handled = true;
 			}
+		}
+
+		static readonly WF.Keys[] Caret_keys = { WF.Keys.Home, WF.Keys.End, WF.Keys.Left, WF.Keys.Right, WF.Keys.Back, WF.Keys.Delete };
+
+		/// <summary>The character a key types on a US keyboard, whatever Ctrl or Alt ("" for none).</summary>
+		static string Key_char(WF.KeyEventArgs e)
+		{
+			int c = (int)e.KeyCode;
+			if (c >= 65 && c <= 90) return ((char)(e.Shift ? c : c + 32)).ToString();
+			if (c >= 48 && c <= 57) return (e.Shift ? ")!@#$%^&*(" : "0123456789")[c - 48].ToString();
+			if (c >= 186 && c <= 192) return (e.Shift ? ":+<_>?~" : ";=,-./`")[c - 186].ToString();
+			if (c >= 219 && c <= 222) return (e.Shift ? "{|}\"" : "[\\]'")[c - 219].ToString();
+			return c == 32 ? " " : c == 107 ? "+" : c == 109 ? "-" : "";
 		}
 
 		public void On_closing(WF.FormClosingEventArgs e)
@@ -486,7 +507,7 @@ namespace EvviTor
 			w.F_Custom_colors = true; w.F_Custom_foreground = X_Fore; w.F_Custom_background = X_Back;
 			if (THIS.Native == null) return;
 			THIS.Native.ForeColor = C_Control.M_Color(X_Fore);
-			THIS.Native.BackColor = C_Control.M_Color(X_Back);
+			THIS.Native.BackColor = Color.FromArgb(255, C_Control.M_Color(X_Back)); // nothing lies behind a window
 		}
 
 		public virtual void M_Set_no_borders(bool X_No)
