@@ -120,7 +120,9 @@ public class C_Clipboard : AL4.AL4_object
   //----'Clipboard' Clipboard_has_files
   public static bool M_Clipboard_has_files()
   {
-    return System.Windows.Forms.Clipboard.ContainsFileDropList();
+    // Mono's X11 clipboard tells of a file list it doesn't give when another program put text there.
+    System.Collections.Specialized.StringCollection Paths=System.Windows.Forms.Clipboard.GetFileDropList();
+    return Paths!=null && Paths.Count>0;
   }
   //----'Clipboard' Files_to_clipboard: puts the full paths on the clipboard as a file list, to be
   // copied (X_Mode 0) or moved (X_Mode 1) by the paste
@@ -138,7 +140,7 @@ public class C_Clipboard : AL4.AL4_object
   // were cut (to be moved), 0 when copied
   public static byte M_Files_from_clipboard(AL4.ArrayStr X_Files)
   {
-    if (!System.Windows.Forms.Clipboard.ContainsFileDropList()) return 0;
+    if (!M_Clipboard_has_files()) return 0;
     foreach (string P in System.Windows.Forms.Clipboard.GetFileDropList()) X_Files.Add(P);
     System.IO.Stream Effect=System.Windows.Forms.Clipboard.GetData(Drop_effect_format) as System.IO.Stream;
     if (Effect==null) return 0;

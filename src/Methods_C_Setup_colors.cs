@@ -476,7 +476,9 @@ namespace EvviTor {
                         break;
                     case 1 :
                         // OK closes the dialog only when M_apply succeeded. M_apply returns false
-                        // when the user declines to keep duplicate extensions.
+                        // when the user declines to keep duplicate extensions. The slot being
+                        // edited is left first, so its color goes with the others.
+                        THIS.Do.M_leave_slot(((C_Setup_colors)THIS.hard_link.Obj).F_Cur);
                         if (THIS.Do.M_apply()) {
                             THIS.Do.M_ready("OK");
                         }
