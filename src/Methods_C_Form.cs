@@ -719,14 +719,17 @@ namespace EvviTor
 					if (parts[i].Trim() == "disabled") it.Enabled = false;
 				}
 				if (alias != "")
-					it.Click += (s, e) => { X_Chosen(alias); menu.Close(); };
+					it.Click += (s, e) => { if (it.HasDropDownItems) return; X_Chosen(alias); menu.Close(); };
 				items.Add(it);
 				last = it;
 			}
 			return menu;
 		}
 
-		/// <summary>Shows a popup menu at the mouse and waits for it; a chosen item goes to M_menu_item through F_menu_alias.</summary>
+		/// <summary>
+		/// Shows a popup menu at the mouse and waits for it; a chosen item goes to M_menu_item through F_menu_alias.
+		/// The control of the mouse event that opens it lets go of the mouse, so the menu gets its clicks.
+		/// </summary>
 		public virtual void M_popup_menu(string X_Menu)
 		{
 			C_Form f = THIS;
@@ -739,19 +742,59 @@ namespace EvviTor
 					it.MouseEnter += (s, e) => f.Write.F_menu_alias = ((WF.ToolStripItem)s).Name;
 			menu.Closed += (s, e) => closed = true;
 			f.Popup = menu;
+			C_Control snd = f.F_sender_ == null ? null : f.F_sender_.Obj as C_Control;
+			(snd != null && snd.Native != null ? snd.Native : f.native_).Capture = false;
+			Menu_loop keys = new Menu_loop { Menu = menu };
+			WF.Application.AddMessageFilter(keys);
 			try
 			{
 				menu.Show(WF.Control.MousePosition);
-				while (!closed && menu.Visible)
+				while (!closed && menu.Visible && !f.native_.IsDisposed)
 				{
 					WF.Application.DoEvents();
 					System.Threading.Thread.Sleep(5);
 				}
 			}
-			finally { f.Popup = null; menu.Dispose(); }
+			finally
+			{
+				WF.Application.RemoveMessageFilter(keys);
+				// A menu closed by Close() (not by Mono's Dismiss) would stay the target of the keys in Mono's loop.
+				System.Reflection.PropertyInfo capture = typeof(WF.Application).GetProperty("KeyboardCapture", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+				if (capture != null) capture.SetValue(null, null, null);
+				f.Popup = null;
+				menu.Dispose();
+			}
 			if (chosen == null) return;
 			f.Write.F_menu_alias = chosen;
 			Fire(null, C_Form.Ev.menu_item);
+		}
+
+		/// <summary>
+		/// What Mono's Application.Run loop does for an open menu and Application.DoEvents does not: the keys go to
+		/// the innermost open level of the menu (and no further), a press outside the menu closes it.
+		/// </summary>
+		class Menu_loop : WF.IMessageFilter
+		{
+			public WF.ContextMenuStrip Menu;
+			public bool PreFilterMessage(ref WF.Message m)
+			{
+				WF.ToolStripDropDown d = Menu;
+				for (WF.ToolStripDropDown sub = d; sub != null; )
+				{
+					d = sub; sub = null;
+					foreach (WF.ToolStripItem it in d.Items)
+						if (it is WF.ToolStripMenuItem && ((WF.ToolStripMenuItem)it).HasDropDownItems && ((WF.ToolStripMenuItem)it).DropDown.Visible)
+							sub = ((WF.ToolStripMenuItem)it).DropDown;
+				}
+				if (m.Msg >= 0x100 && m.Msg <= 0x106)	// WM_KEYDOWN .. WM_SYSCHAR
+				{
+					WF.Message k = WF.Message.Create(d.Handle, m.Msg, m.WParam, m.LParam);
+					d.PreProcessMessage(ref k);
+					return true;
+				}
+				if ((m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207) && !(WF.Control.FromHandle(m.HWnd) is WF.ToolStripDropDown)) Menu.Close();
+				return false;
+			}
 		}
 
 		static IEnumerable<WF.ToolStripItem> All_items(WF.ToolStripItemCollection items)
