@@ -778,6 +778,8 @@ namespace EvviTor
 			public WF.ContextMenuStrip Menu;
 			public bool PreFilterMessage(ref WF.Message m)
 			{
+				if ((m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207) && !(WF.Control.FromHandle(m.HWnd) is WF.ToolStripDropDown)) Menu.Close();
+				if (m.Msg < 0x100 || m.Msg > 0x106) return false;	// WM_KEYDOWN .. WM_SYSCHAR go to the menu
 				WF.ToolStripDropDown d = Menu;
 				for (WF.ToolStripDropDown sub = d; sub != null; )
 				{
@@ -786,14 +788,9 @@ namespace EvviTor
 						if (it is WF.ToolStripMenuItem && ((WF.ToolStripMenuItem)it).HasDropDownItems && ((WF.ToolStripMenuItem)it).DropDown.Visible)
 							sub = ((WF.ToolStripMenuItem)it).DropDown;
 				}
-				if (m.Msg >= 0x100 && m.Msg <= 0x106)	// WM_KEYDOWN .. WM_SYSCHAR
-				{
-					WF.Message k = WF.Message.Create(d.Handle, m.Msg, m.WParam, m.LParam);
-					d.PreProcessMessage(ref k);
-					return true;
-				}
-				if ((m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207) && !(WF.Control.FromHandle(m.HWnd) is WF.ToolStripDropDown)) Menu.Close();
-				return false;
+				WF.Message k = WF.Message.Create(d.Handle, m.Msg, m.WParam, m.LParam);
+				d.PreProcessMessage(ref k);
+				return true;
 			}
 		}
 
