@@ -749,7 +749,7 @@ namespace EvviTor
 			try
 			{
 				menu.Show(WF.Control.MousePosition);
-				while (!closed && menu.Visible && !f.native_.IsDisposed)
+				while (!closed && menu.Visible)
 				{
 					WF.Application.DoEvents();
 					System.Threading.Thread.Sleep(5);
@@ -764,6 +764,7 @@ namespace EvviTor
 				f.Popup = null;
 				menu.Dispose();
 			}
+			if (keys.Closing != null) { keys.Closing.Close(); return; }
 			if (chosen == null) return;
 			f.Write.F_menu_alias = chosen;
 			Fire(null, C_Form.Ev.menu_item);
@@ -771,13 +772,16 @@ namespace EvviTor
 
 		/// <summary>
 		/// What Mono's Application.Run loop does for an open menu and Application.DoEvents does not: the keys go to
-		/// the innermost open level of the menu (and no further), a press outside the menu closes it.
+		/// the innermost open level of the menu (and no further), a press outside the menu or a window's close closes it.
 		/// </summary>
 		class Menu_loop : WF.IMessageFilter
 		{
 			public WF.ContextMenuStrip Menu;
+			/// <summary>A window asked to close (WM_CLOSE) closes after the menu, once DoEvents no longer runs: it would take the WM_QUIT that ends the program.</summary>
+			public WF.Form Closing;
 			public bool PreFilterMessage(ref WF.Message m)
 			{
+				if (m.Msg == 0x10 && WF.Control.FromHandle(m.HWnd) is WF.Form) { Closing = (WF.Form)WF.Control.FromHandle(m.HWnd); Menu.Close(); return true; }
 				if ((m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207) && !(WF.Control.FromHandle(m.HWnd) is WF.ToolStripDropDown)) Menu.Close();
 				if (m.Msg < 0x100 || m.Msg > 0x106) return false;	// WM_KEYDOWN .. WM_SYSCHAR go to the menu
 				WF.ToolStripDropDown d = Menu;
