@@ -740,14 +740,17 @@ namespace EvviTor
 					if (parts[i].Trim() == "disabled") it.Enabled = false;
 				}
 				if (alias != "")
-					it.Click += (s, e) => { X_Chosen(alias); menu.Close(); };
+					it.Click += (s, e) => { if (it.HasDropDownItems) return; X_Chosen(alias); menu.Close(); };
 				items.Add(it);
 				last = it;
 			}
 			return menu;
 		}
 
-		/// <summary>Shows a popup menu at the mouse and waits for it; a chosen item goes to M_menu_item through F_menu_alias.</summary>
+		/// <summary>
+		/// Shows a popup menu at the mouse and waits for it; a chosen item goes to M_menu_item through F_menu_alias.
+		/// The control of the mouse event that opens it lets go of the mouse, so the menu gets its clicks.
+		/// </summary>
 		public virtual void M_popup_menu(string X_Menu)
 		{
 			C_Form f = THIS;
@@ -760,6 +763,10 @@ namespace EvviTor
 					it.MouseEnter += (s, e) => f.Write.F_menu_alias = ((WF.ToolStripItem)s).Name;
 			menu.Closed += (s, e) => closed = true;
 			f.Popup = menu;
+			C_Control snd = f.F_sender_ == null ? null : f.F_sender_.Obj as C_Control;
+			(snd != null && snd.Native != null ? snd.Native : f.native_).Capture = false;
+			Menu_loop keys = new Menu_loop { Menu = menu };
+			WF.Application.AddMessageFilter(keys);
 			try
 			{
 				menu.Show(WF.Control.MousePosition);
@@ -769,10 +776,47 @@ namespace EvviTor
 					System.Threading.Thread.Sleep(5);
 				}
 			}
-			finally { f.Popup = null; menu.Dispose(); }
+			finally
+			{
+				WF.Application.RemoveMessageFilter(keys);
+				// A menu closed by Close() (not by Mono's Dismiss) would stay the target of the keys in Mono's loop.
+				System.Reflection.PropertyInfo capture = typeof(WF.Application).GetProperty("KeyboardCapture", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+				if (capture != null) capture.SetValue(null, null, null);
+				f.Popup = null;
+				menu.Dispose();
+			}
+			if (keys.Closing != null) { keys.Closing.Close(); return; }
 			if (chosen == null) return;
 			f.Write.F_menu_alias = chosen;
 			Fire(null, C_Form.Ev.menu_item);
+		}
+
+		/// <summary>
+		/// What Mono's Application.Run loop does for an open menu and Application.DoEvents does not: the keys go to
+		/// the innermost open level of the menu (and no further), a press outside the menu or a window's close closes it.
+		/// </summary>
+		class Menu_loop : WF.IMessageFilter
+		{
+			public WF.ContextMenuStrip Menu;
+			/// <summary>A window asked to close (WM_CLOSE) closes after the menu, once DoEvents no longer runs: it would take the WM_QUIT that ends the program.</summary>
+			public WF.Form Closing;
+			public bool PreFilterMessage(ref WF.Message m)
+			{
+				if (m.Msg == 0x10 && WF.Control.FromHandle(m.HWnd) is WF.Form) { Closing = (WF.Form)WF.Control.FromHandle(m.HWnd); Menu.Close(); return true; }
+				if ((m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207) && !(WF.Control.FromHandle(m.HWnd) is WF.ToolStripDropDown)) Menu.Close();
+				if (m.Msg < 0x100 || m.Msg > 0x106) return false;	// WM_KEYDOWN .. WM_SYSCHAR go to the menu
+				WF.ToolStripDropDown d = Menu;
+				for (WF.ToolStripDropDown sub = d; sub != null; )
+				{
+					d = sub; sub = null;
+					foreach (WF.ToolStripItem it in d.Items)
+						if (it is WF.ToolStripMenuItem && ((WF.ToolStripMenuItem)it).HasDropDownItems && ((WF.ToolStripMenuItem)it).DropDown.Visible)
+							sub = ((WF.ToolStripMenuItem)it).DropDown;
+				}
+				WF.Message k = WF.Message.Create(d.Handle, m.Msg, m.WParam, m.LParam);
+				d.PreProcessMessage(ref k);
+				return true;
+			}
 		}
 
 		static IEnumerable<WF.ToolStripItem> All_items(WF.ToolStripItemCollection items)
