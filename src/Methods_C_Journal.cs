@@ -405,7 +405,7 @@ try
 			if( C_File_path.M_Extract_path(dir1).Equals(C_String_functions.M_Trailing_slash( ((C_Directory)dir.Obj).F_Path) ) )
 			{
 				((C_Directory)dir.Obj).Do.M_Want_select( C_File_path.M_Extract_file_name(dir1 ) );
-				((C_Paint_tabs)((C_Color_commander)((C_Journal)THIS.hard_link.Obj).F_Main_.Obj).F_Tabs.Obj).Do.M_Select( i );
+				((C_Color_commander)((C_Journal)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Select_tab( i );
 				((C_Directory)dir.Obj).Do.M_Adjust();
 				((C_Paint_table)((C_Journal)THIS.hard_link.Obj).F_Edit_.Obj).Do.M_Invalidate_all();
 				return;
@@ -441,7 +441,7 @@ try
 			if( C_File_path.M_Extract_path(dir1).Equals(C_String_functions.M_Trailing_slash( ((C_Directory)dir.Obj).F_Path) ) )
 			{
 				((C_Directory)dir.Obj).Do.M_Want_select( C_File_path.M_Extract_file_name(dir1 ) );
-				((C_Paint_tabs)((C_Color_commander)((C_Journal)THIS.hard_link.Obj).F_Main_.Obj).F_Tabs.Obj).Do.M_Select( i );
+				((C_Color_commander)((C_Journal)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Select_tab( i );
 				((C_Directory)dir.Obj).Do.M_Adjust();
 				((C_Paint_table)((C_Journal)THIS.hard_link.Obj).F_Edit_.Obj).Do.M_Invalidate_all();
 				return;
@@ -666,7 +666,7 @@ try
 			if( C_File_path.M_Extract_path(dir1).Equals(C_String_functions.M_Trailing_slash( ((C_Directory)dir.Obj).F_Path) ) )
 			{
 				((C_Directory)dir.Obj).Do.M_Want_select( C_File_path.M_Extract_file_name(dir1 ) );
-				((C_Paint_tabs)((C_Color_commander)((C_Journal)THIS.hard_link.Obj).F_Main_.Obj).F_Tabs.Obj).Do.M_Select( i );
+				((C_Color_commander)((C_Journal)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Select_tab( i );
 				((C_Directory)dir.Obj).Do.M_Adjust();
 				((C_Paint_table)((C_Journal)THIS.hard_link.Obj).F_Edit_.Obj).Do.M_Invalidate_all();
 				U_=true;
@@ -709,7 +709,7 @@ try
 			if( C_File_path.M_Extract_path(dir1).Equals(C_String_functions.M_Trailing_slash( ((C_Directory)dir.Obj).F_Path) ) )
 			{
 				((C_Directory)dir.Obj).Do.M_Want_select( C_File_path.M_Extract_file_name(dir1 ) );
-				((C_Paint_tabs)((C_Color_commander)((C_Journal)THIS.hard_link.Obj).F_Main_.Obj).F_Tabs.Obj).Do.M_Select( i );
+				((C_Color_commander)((C_Journal)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Select_tab( i );
 				((C_Directory)dir.Obj).Do.M_Adjust();
 				((C_Paint_table)((C_Journal)THIS.hard_link.Obj).F_Edit_.Obj).Do.M_Invalidate_all();
 				// Returns true like key 1, since U_ was set at the start and not changed in this
