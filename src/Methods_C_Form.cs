@@ -108,7 +108,8 @@ namespace EvviTor
 			return r;
 		}
 
-		/// <summary>Enables/disables the F_grayable controls by M_disabled and shows/hides the F_can_hide ones by M_hidden_control.</summary>
+		/// <summary>Enables/disables the F_grayable controls by M_disabled and shows/hides the F_can_hide ones by M_hidden_control;
+		/// lays the form out again when a control or a column is shown or hidden.</summary>
 		public virtual void Update_states()
 		{
 			C_Form f = THIS;
@@ -128,8 +129,10 @@ namespace EvviTor
 				bool hide = Fire(c, C_Form.Ev.hidden_control) != 0;
 				if (hide != Hidden.Contains(n)) changed = true;
 				if (hide) Hidden.Add(n); else Hidden.Remove(n);
-				n.Visible = !hide && !((C_Control)c.Obj).F_local_hidden;
+				n.Visible = !hide && !((C_Control)c.Obj).F_local_hidden && !Col_off.Contains(n);
 			}
+			// A column shown or hidden (M_column_hidden) since the last layout.
+			foreach (C_Form.Column c in f.Columns) if (Col_hidden(c) == Col_rects.ContainsKey(c.Alias)) changed = true;
 			if (changed) Relayout();
 		}
 		HashSet<WF.Control> Hidden = new HashSet<WF.Control>();
@@ -217,9 +220,7 @@ namespace EvviTor
 		{
 			WF.Form nf = THIS.Native;
 			if (nf == null) return;
-			int h = 0;
-			foreach (C_Form.Column c in Top_columns()) h += Natural_height(c);
-			nf.ClientSize = new Size(nf.ClientSize.Width, Math.Max(h, 20));
+			nf.ClientSize = new Size(nf.ClientSize.Width, 20);
 			Relayout();
 		}
 
@@ -273,26 +274,47 @@ namespace EvviTor
 			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h;
 		}
 
-		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the last one fills); the others stack them.</summary>
+		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the last one of a line fills);
+		/// so does a column whose set height is too low for them stacked. The others stack them.</summary>
 		static bool Horizontal(C_Form.Column c) { return c.Layout == 2 || c.Layout == 4 || c.Layout == 5; }
+		bool Row(C_Form.Column c, List<WF.Control> l, int X_W)
+		{
+			return Horizontal(c) || c.Height > 0 && Lines_height(Lines(c, l, X_W, false), 0) > C_Control.M_Px(c.Height) - (c.Margins ? 2 * Gap : 0);
+		}
 		/// <summary>With a label part (f_Label) a label and the control after it share a row.</summary>
 		static bool Pairs(C_Form.Column c, List<WF.Control> l, int i) { return c.Label > 0 && l[i] is WF.Label && i + 1 < l.Count && !(l[i + 1] is WF.Label); }
 
-		int Natural_height(C_Form.Column c)
+		/// <summary>The controls by line for the inner width X_W: a row takes on a line what fits (a label with its
+		/// control), a stack one control a line (a label beside its control).</summary>
+		static List<List<WF.Control>> Lines(C_Form.Column c, List<WF.Control> l, int X_W, bool X_Row)
+		{
+			List<List<WF.Control>> lines = new List<List<WF.Control>>();
+			int used = 0;
+			for (int i = 0; i < l.Count; i++)
+			{
+				bool pair = Pairs(c, l, i);
+				int w = pair ? C_Control.M_Px(c.Label) + Gap + Item_w(l[i + 1]) : Item_w(l[i]);
+				if (lines.Count == 0 || !X_Row || c.Layout != 2 && used > 0 && used + Gap + w > X_W) { lines.Add(new List<WF.Control>()); used = -Gap; }
+				lines[lines.Count - 1].Add(l[i]);
+				if (pair) lines[lines.Count - 1].Add(l[++i]);
+				used += Gap + w;
+			}
+			return lines;
+		}
+
+		/// <summary>The width of a control in a row: its set width, else its own; a bottom-anchored one fills what is left.</summary>
+		static int Item_w(WF.Control n) { return Anchored(n) ? 1 : Stretch(n) ? n.Width : C_Control.M_Px(Ctl(n).F_last_set_w); }
+		int Line_height(List<WF.Control> X_Line) { int h = 0; foreach (WF.Control n in X_Line) h = Math.Max(h, Height_of(n)); return h; }
+		int Lines_height(List<List<WF.Control>> X_Lines, int h) { foreach (List<WF.Control> line in X_Lines) h += Line_height(line) + (h > 0 ? 2 : 0); return h; }
+
+		/// <summary>The height the column needs at the width X_W.</summary>
+		int Natural_height(C_Form.Column c, int X_W)
 		{
 			if (c.Height > 0) return C_Control.M_Px(c.Height);
 			int m = c.Margins ? Gap : 0;
 			List<WF.Control> l = Visible_natives(c);
-			int h = 0;
-			if (Horizontal(c)) { foreach (WF.Control n in l) h = Math.Max(h, Height_of(n)); }
-			else
-				for (int i = 0; i < l.Count; i++)
-				{
-					int rh = Height_of(l[i]);
-					if (Pairs(c, l, i)) { rh = Math.Max(rh, Height_of(l[i + 1])); i++; }
-					h += rh + (h > 0 ? 2 : 0);
-				}
-			foreach (C_Form.Column n in Nested(c)) h = Math.Max(h, Natural_height(n) - 2 * m);
+			int h = Lines_height(Lines(c, l, X_W - 2 * m, Row(c, l, X_W - 2 * m)), 0);
+			foreach (C_Form.Column n in Nested(c)) h = Math.Max(h, Natural_height(n, n.Width > 0 ? C_Control.M_Px(n.Width) : X_W) - 2 * m);
 			return h == 0 ? 0 : h + 2 * m;
 		}
 
@@ -314,8 +336,10 @@ namespace EvviTor
 		}
 		HashSet<WF.Control> Fonted = new HashSet<WF.Control>();
 
-		/// <summary>Places the columns top to bottom and their controls inside them; the first column with a
-		/// bottom-anchored control (else with nested columns) takes the height left over.</summary>
+		/// <summary>Places the columns top to bottom and their controls inside them, a right column (Halign Right) at
+		/// the right side over the whole height; the last column with a bottom-anchored control (else the first with
+		/// nested columns) takes the height left over. A window lower than its columns need grows; the controls of a
+		/// column that is not placed (hidden) are hidden.</summary>
 		public virtual void Relayout()
 		{
 			C_Form f = THIS;
@@ -328,29 +352,49 @@ namespace EvviTor
 				Apply_column_fonts();
 				Size cs = nf.ClientSize;
 				List<C_Form.Column> tops = Top_columns();
+				List<C_Form.Column> sides = tops.FindAll(c => c.Halign == C_Form.Enum_form_col_halign.Right);
+				tops.RemoveAll(sides.Contains);
+				int sw = 0, need = 0;
+				foreach (C_Form.Column c in sides) sw += c.Width > 0 ? C_Control.M_Px(c.Width) : cs.Width / 3;
 				int[] h = new int[tops.Count];
 				int sum = 0, stretch = -1;
 				for (int i = 0; i < tops.Count; i++)
 				{
-					h[i] = Natural_height(tops[i]);
+					h[i] = Natural_height(tops[i], cs.Width - sw);
 					sum += h[i];
-					if (stretch < 0 && tops[i].Height <= 0 && Visible_natives(tops[i]).Exists(Anchored)) stretch = i;
+					if (tops[i].Height <= 0 && Visible_natives(tops[i]).Exists(Anchored)) stretch = i;
 				}
+				foreach (C_Form.Column c in sides) need = Math.Max(need, Natural_height(c, c.Width > 0 ? C_Control.M_Px(c.Width) : cs.Width / 3));
+				if (Math.Max(sum, need) > cs.Height) nf.ClientSize = cs = new Size(cs.Width, Math.Max(sum, need));
 				if (stretch < 0) for (int i = 0; i < tops.Count; i++) if (tops[i].Height <= 0 && Nested(tops[i]).Count > 0) { stretch = i; break; }
 				if (stretch >= 0 && cs.Height > sum) h[stretch] += cs.Height - sum;
 				int y = 0;
 				Col_rects.Clear();
-				for (int i = 0; i < tops.Count; i++) { Place_column(tops[i], new Rectangle(0, y, cs.Width, h[i])); y += h[i]; }
+				for (int i = 0; i < tops.Count; i++) { Place_column(tops[i], new Rectangle(0, y, cs.Width - sw, h[i])); y += h[i]; }
+				int x = cs.Width - sw;
+				foreach (C_Form.Column c in sides) { int w = c.Width > 0 ? C_Control.M_Px(c.Width) : cs.Width / 3; Place_column(c, new Rectangle(x, 0, w, cs.Height)); x += w; }
+				for (int i = 0; i < f.F_Child.Count; i++)
+				{
+					C_Control k = f.F_Child.get_obj(i).Obj as C_Control;
+					if (k == null || k.Native == null || k.Native.Parent != nf || Find_col(k.F_Parent_column ?? "") == null) continue;
+					bool off = !Col_rects.ContainsKey(k.F_Parent_column ?? "");
+					if (off) { k.Native.Visible = false; Col_off.Add(k.Native); }
+					else if (!off && Col_off.Remove(k.Native)) k.Native.Visible = !k.F_local_hidden && !Hidden.Contains(k.Native);
+				}
 			}
 			finally { nf.ResumeLayout(); in_layout = false; }
 		}
+		/// <summary>The controls hidden with their column.</summary>
+		HashSet<WF.Control> Col_off = new HashSet<WF.Control>();
 
 		void Place_column(C_Form.Column c, Rectangle r)
 		{
 			Col_rects[c.Alias] = r;
 			List<C_Form.Column> nested = Nested(c);
 			if (nested.Count == 0) { Place_controls(c, r); return; }
-			int own = Visible_natives(c).Count == 0 ? 0 : c.Width > 0 ? C_Control.M_Px(c.Width) : r.Width / (nested.Count + 1);
+			int set = 0;
+			foreach (C_Form.Column n in nested) set += n.Width > 0 ? C_Control.M_Px(n.Width) : 0;
+			int own = Visible_natives(c).Count == 0 ? 0 : c.Width > 0 ? C_Control.M_Px(c.Width) : set > 0 ? r.Width - set : r.Width / (nested.Count + 1);
 			Place_controls(c, new Rectangle(r.X, r.Y, own, r.Height));
 			int x = r.X + own;
 			for (int i = 0; i < nested.Count; i++)
@@ -361,52 +405,56 @@ namespace EvviTor
 			}
 		}
 
+		/// <summary>Places the column's controls by line (Lines); f_Align_right aligns the labels' text to the right.</summary>
 		void Place_controls(C_Form.Column c, Rectangle r)
 		{
 			int m = c.Margins ? Gap : 0;
 			r.Inflate(-m, -m);
 			List<WF.Control> l = Visible_natives(c);
 			if (l.Count == 0) return;
-			bool center = c.Halign == C_Form.Enum_form_col_halign.Center, right = c.Halign == C_Form.Enum_form_col_halign.Right || c.Align_right;
-			if (Horizontal(c))
+			bool center = c.Halign == C_Form.Enum_form_col_halign.Center, right = c.Halign == C_Form.Enum_form_col_halign.Right, row = Row(c, l, r.Width);
+			List<List<WF.Control>> lines = Lines(c, l, r.Width, row);
+			int extra = Math.Max(0, r.Height - Lines_height(lines, 0));
+			int y = r.Y;
+			foreach (List<WF.Control> line in lines)
 			{
-				int[] w = new int[l.Count];
-				int total = Gap * (l.Count - 1);
-				for (int i = 0; i < l.Count; i++) { w[i] = c.Layout == 2 ? Math.Max(1, (r.Width - Gap * (l.Count - 1)) / l.Count) : l[i].Width; total += w[i]; }
-				int x = center ? r.X + (r.Width - total) / 2 : right ? r.Right - total : r.X;
-				for (int i = 0; i < l.Count; i++)
+				int lh = lines.Count == 1 && row ? r.Height : Line_height(line);
+				int[] w = new int[line.Count];
+				int total = Gap * (line.Count - 1), fill = c.Layout == 2 ? -1 : c.Layout == 5 ? line.Count - 1 : line.FindIndex(Anchored);
+				for (int i = 0; i < line.Count; i++)
 				{
-					if (c.Layout == 5 && i == l.Count - 1) w[i] = Math.Max(1, r.Right - x);
-					int hh = Anchored(l[i]) ? Math.Max(1, r.Height) : l[i].Height;
-					Place(l[i], x, r.Y + Math.Max(0, (r.Height - hh) / 2), w[i], hh);
+					w[i] = c.Layout == 2 && row ? Math.Max(1, (r.Width - Gap * (line.Count - 1)) / line.Count) : Pairs(c, line, i) ? C_Control.M_Px(c.Label) : Item_w(line[i]);
+					total += w[i];
+				}
+				if (!row)
+				{
+					// A stack: the control after a label takes the rest of the line.
+					int x0 = r.X;
+					if (line.Count == 2) { Place(line[0], x0, y, w[0], line[0].Height); x0 += w[0]; Align_label(c, line[0]); }
+					WF.Control n = line[line.Count - 1];
+					int nh = Height_of(n), cw = r.Right - x0;
+					if (Anchored(n) && extra > 0) { nh += extra; extra = 0; }
+					int nw = Stretch(n) ? Math.Max(1, cw) : n.Width;
+					if (!Stretch(n) && center) x0 += (cw - nw) / 2;
+					else if (!Stretch(n) && right) x0 += cw - nw;
+					Place(n, x0, y, nw, nh);
+					y += Math.Max(line.Count == 2 ? line[0].Height : 0, nh) + 2;
+					continue;
+				}
+				if (fill >= 0) { w[fill] = Math.Max(1, w[fill] + r.Width - total); total = r.Width; }
+				int x = Math.Max(r.X, center ? r.X + (r.Width - total) / 2 : right ? r.Right - total : r.X);
+				for (int i = 0; i < line.Count; i++)
+				{
+					if (Pairs(c, line, i)) Align_label(c, line[i]);
+					int hh = Anchored(line[i]) ? Math.Max(1, lh) : line[i].Height;
+					Place(line[i], x, y + Math.Max(0, (lh - hh) / 2), w[i], hh);
 					x += w[i] + Gap;
 				}
-				return;
-			}
-			int extra = Math.Max(0, r.Height - (Natural_height(c) - 2 * m));
-			int y = r.Y;
-			for (int i = 0; i < l.Count; i++)
-			{
-				int x = r.X, w = r.Width, rh;
-				WF.Control n = l[i];
-				if (Pairs(c, l, i))
-				{
-					int lw = C_Control.M_Px(c.Label);
-					Place(n, x, y, lw, n.Height);
-					rh = n.Height;
-					n = l[++i];
-					x += lw; w -= lw;
-				}
-				else rh = 0;
-				int nh = Height_of(n);
-				if (Anchored(n) && extra > 0) { nh += extra; extra = 0; }
-				int nw = Stretch(n) ? Math.Max(1, w) : n.Width;
-				if (!Stretch(n) && center) x += (w - nw) / 2;
-				else if (!Stretch(n) && right) x += w - nw;
-				Place(n, x, y, nw, nh);
-				y += Math.Max(rh, nh) + 2;
+				y += lh + 2;
 			}
 		}
+
+		static void Align_label(C_Form.Column c, WF.Control n) { if (c.Align_right) ((WF.Label)n).TextAlign = ContentAlignment.MiddleRight; }
 
 		// ======================= window =======================
 		public virtual void M_Show()
@@ -503,6 +551,7 @@ namespace EvviTor
 			THIS.Write.F_want_width = X_W; THIS.Write.F_want_height = X_H;
 			if (nf == null) return;
 			nf.Size = new Size(X_W > 0 ? C_Control.M_Px(X_W) : nf.Width, X_H > 0 ? C_Control.M_Px(X_H) : nf.Height);
+			Relayout();
 		}
 
 		/// <summary>The size the window asks for; 0 leaves that side to the layout (M_Auto_height) or as it is.</summary>
