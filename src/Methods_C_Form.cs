@@ -222,7 +222,23 @@ namespace EvviTor
 			if (nf == null) return;
 			nf.ClientSize = new Size(nf.ClientSize.Width, 20);
 			Relayout();
+			Grow();
 		}
+
+		/// <summary>Makes the window as high as its columns need (Need_h) when it is lower, moved up as far as the
+		/// screen needs.</summary>
+		void Grow()
+		{
+			WF.Form nf = THIS.native_;
+			if (nf == null || nf.IsDisposed || Need_h <= nf.ClientSize.Height) return;
+			nf.ClientSize = new Size(nf.ClientSize.Width, Need_h);
+			Rectangle a = WF.Screen.FromControl(nf).WorkingArea;
+			if (nf.Bottom > a.Bottom) nf.Top = Math.Max(a.Top, a.Bottom - nf.Height);
+		}
+		/// <summary>The client height the visible columns need, from the last layout; a lower window grows once the
+		/// current event is done (the form's own handlers may still set column heights).</summary>
+		int Need_h;
+		bool grow_pending;
 
 		/// <summary>Where the last layout put each column (pixels).</summary>
 		Dictionary<string, Rectangle> Col_rects = new Dictionary<string, Rectangle>();
@@ -274,19 +290,16 @@ namespace EvviTor
 			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h;
 		}
 
-		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the last one of a line fills);
-		/// so does a column whose set height is too low for them stacked. The others stack them.</summary>
+		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the last one of a line fills), and
+		/// so does a stretched column (Halign Stretch); the others stack them.</summary>
 		static bool Horizontal(C_Form.Column c) { return c.Layout == 2 || c.Layout == 4 || c.Layout == 5; }
-		bool Row(C_Form.Column c, List<WF.Control> l, int X_W)
-		{
-			return Horizontal(c) || c.Height > 0 && Lines_height(Lines(c, l, X_W, false), 0) > C_Control.M_Px(c.Height) - (c.Margins ? 2 * Gap : 0);
-		}
+		static bool Row(C_Form.Column c) { return Horizontal(c) || c.Halign == C_Form.Enum_form_col_halign.Stretch; }
 		/// <summary>With a label part (f_Label) a label and the control after it share a row.</summary>
 		static bool Pairs(C_Form.Column c, List<WF.Control> l, int i) { return c.Label > 0 && l[i] is WF.Label && i + 1 < l.Count && !(l[i + 1] is WF.Label); }
 
 		/// <summary>The controls by line for the inner width X_W: a row takes on a line what fits (a label with its
 		/// control), a stack one control a line (a label beside its control).</summary>
-		static List<List<WF.Control>> Lines(C_Form.Column c, List<WF.Control> l, int X_W, bool X_Row)
+		List<List<WF.Control>> Lines(C_Form.Column c, List<WF.Control> l, int X_W, bool X_Row)
 		{
 			List<List<WF.Control>> lines = new List<List<WF.Control>>();
 			int used = 0;
@@ -302,20 +315,29 @@ namespace EvviTor
 			return lines;
 		}
 
-		/// <summary>The width of a control in a row: its set width, else its own; a bottom-anchored one fills what is left.</summary>
-		static int Item_w(WF.Control n) { return Anchored(n) ? 1 : Stretch(n) ? n.Width : C_Control.M_Px(Ctl(n).F_last_set_w); }
+		/// <summary>The width of a control in a row: its set width, else its own before a stack stretched it; a
+		/// bottom-anchored one fills what is left.</summary>
+		int Item_w(WF.Control n)
+		{
+			int w;
+			if (Anchored(n)) return 1;
+			if (!Stretch(n)) return C_Control.M_Px(Ctl(n).F_last_set_w);
+			if (!Base_w.TryGetValue(n, out w)) Base_w[n] = w = n.Width;
+			return w;
+		}
+		Dictionary<WF.Control, int> Base_w = new Dictionary<WF.Control, int>();
 		int Line_height(List<WF.Control> X_Line) { int h = 0; foreach (WF.Control n in X_Line) h = Math.Max(h, Height_of(n)); return h; }
 		int Lines_height(List<List<WF.Control>> X_Lines, int h) { foreach (List<WF.Control> line in X_Lines) h += Line_height(line) + (h > 0 ? 2 : 0); return h; }
 
-		/// <summary>The height the column needs at the width X_W.</summary>
+		/// <summary>The height the column needs at the width X_W: a row its set height, a stack at least that.</summary>
 		int Natural_height(C_Form.Column c, int X_W)
 		{
-			if (c.Height > 0) return C_Control.M_Px(c.Height);
+			if (c.Height > 0 && Row(c)) return C_Control.M_Px(c.Height);
 			int m = c.Margins ? Gap : 0;
 			List<WF.Control> l = Visible_natives(c);
-			int h = Lines_height(Lines(c, l, X_W - 2 * m, Row(c, l, X_W - 2 * m)), 0);
+			int h = Lines_height(Lines(c, l, X_W - 2 * m, Row(c)), 0);
 			foreach (C_Form.Column n in Nested(c)) h = Math.Max(h, Natural_height(n, n.Width > 0 ? C_Control.M_Px(n.Width) : X_W) - 2 * m);
-			return h == 0 ? 0 : h + 2 * m;
+			return Math.Max(h == 0 ? 0 : h + 2 * m, C_Control.M_Px(c.Height));
 		}
 
 		/// <summary>Gives each control of a column with a font (M_Set_column_font) that font, once.</summary>
@@ -365,7 +387,8 @@ namespace EvviTor
 					if (tops[i].Height <= 0 && Visible_natives(tops[i]).Exists(Anchored)) stretch = i;
 				}
 				foreach (C_Form.Column c in sides) need = Math.Max(need, Natural_height(c, c.Width > 0 ? C_Control.M_Px(c.Width) : cs.Width / 3));
-				if (Math.Max(sum, need) > cs.Height) nf.ClientSize = cs = new Size(cs.Width, Math.Max(sum, need));
+				Need_h = Math.Max(sum, need);
+				if (Need_h > cs.Height && !grow_pending && nf.IsHandleCreated) { grow_pending = true; nf.BeginInvoke((Action)(() => { grow_pending = false; Grow(); })); }
 				if (stretch < 0) for (int i = 0; i < tops.Count; i++) if (tops[i].Height <= 0 && Nested(tops[i]).Count > 0) { stretch = i; break; }
 				if (stretch >= 0 && cs.Height > sum) h[stretch] += cs.Height - sum;
 				int y = 0;
@@ -412,7 +435,7 @@ namespace EvviTor
 			r.Inflate(-m, -m);
 			List<WF.Control> l = Visible_natives(c);
 			if (l.Count == 0) return;
-			bool center = c.Halign == C_Form.Enum_form_col_halign.Center, right = c.Halign == C_Form.Enum_form_col_halign.Right, row = Row(c, l, r.Width);
+			bool center = c.Halign == C_Form.Enum_form_col_halign.Center, right = c.Halign == C_Form.Enum_form_col_halign.Right, row = Row(c);
 			List<List<WF.Control>> lines = Lines(c, l, r.Width, row);
 			int extra = Math.Max(0, r.Height - Lines_height(lines, 0));
 			int y = r.Y;
@@ -448,6 +471,7 @@ namespace EvviTor
 					if (Pairs(c, line, i)) Align_label(c, line[i]);
 					int hh = Anchored(line[i]) ? Math.Max(1, lh) : line[i].Height;
 					Place(line[i], x, y + Math.Max(0, (lh - hh) / 2), w[i], hh);
+					if (line[i].Height < hh) line[i].Top = y + (lh - line[i].Height) / 2;
 					x += w[i] + Gap;
 				}
 				y += lh + 2;
@@ -551,7 +575,6 @@ namespace EvviTor
 			THIS.Write.F_want_width = X_W; THIS.Write.F_want_height = X_H;
 			if (nf == null) return;
 			nf.Size = new Size(X_W > 0 ? C_Control.M_Px(X_W) : nf.Width, X_H > 0 ? C_Control.M_Px(X_H) : nf.Height);
-			Relayout();
 		}
 
 		/// <summary>The size the window asks for; 0 leaves that side to the layout (M_Auto_height) or as it is.</summary>
