@@ -96,7 +96,7 @@ public class FileJobsTests : IDisposable
 
     /// <summary>Presses X_Key while a timer answers the modal dialog in X_Dialog once it shows, as a
     /// person would (X_Answer), and cancels it should it stay open 10 s, so the test ends.</summary>
-    static void Key_with_dialog(C_Color_commander X_M, WF.Keys X_Key, Func<Ref_obj> X_Dialog, Action<C_Form> X_Answer, Func<C_Form, Ref_obj> X_Cancel)
+    static void Key_with_dialog(C_Color_commander X_M, WF.Keys X_Key, Func<Ref_obj> X_Dialog, Action<C_Form> X_Answer, Func<C_Form, Ref_obj> X_Cancel, bool X_Shift = false)
     {
         WF.Timer t = new WF.Timer { Interval = 50 };
         Stopwatch shown = null;
@@ -108,7 +108,7 @@ public class FileJobsTests : IDisposable
             else if (shown.ElapsedMilliseconds > 10000) Click(X_Cancel((C_Form)r.Obj));
         };
         t.Start();
-        try { Key(X_M, X_Key); } finally { t.Stop(); }
+        try { Key(X_M, X_Key, X_Shift); } finally { t.Stop(); }
         Assert.NotNull(shown);
     }
 
@@ -220,6 +220,25 @@ public class FileJobsTests : IDisposable
                 Click(md.F_Button_OK);
             }, f => ((C_Make_dir)f).F_Button_cancel);
             Assert.True(Directory.Exists(from + "made"));
+        });
+    }
+
+    [Fact]
+    public void Shift_F7_dialog_grows_to_hold_its_controls_apart()
+    {
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            string bad = null;
+            Key_with_dialog(m, WF.Keys.F7, () => m.F_Make_dir, f =>
+            {
+                WF.Application.DoEvents();
+                System.Drawing.Rectangle[] r = f.Native.Controls.Cast<WF.Control>().Where(n => n.Visible).Select(n => n.Bounds).ToArray();
+                bad = string.Join(" ", r.Where((b, i) => !f.Native.ClientRectangle.Contains(b) || r.Where((o, j) => j != i && o.IntersectsWith(b)).Any()));
+                Click(((C_Make_dir)f).F_Button_cancel);
+            }, f => ((C_Make_dir)f).F_Button_cancel, true);
+            Assert.True(((C_Make_dir)m.F_Make_dir.Obj).F_Create_file);
+            Assert.Equal("", bad);
         });
     }
 }
