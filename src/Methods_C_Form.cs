@@ -377,7 +377,7 @@ namespace EvviTor
 				List<C_Form.Column> sides = tops.FindAll(c => c.Halign == C_Form.Enum_form_col_halign.Right);
 				tops.RemoveAll(sides.Contains);
 				int sw = 0, need = 0;
-				foreach (C_Form.Column c in sides) sw += c.Width > 0 ? C_Control.M_Px(c.Width) : cs.Width / 3;
+				foreach (C_Form.Column c in sides) sw += Side_w(c, cs.Width);
 				int[] h = new int[tops.Count];
 				int sum = 0, stretch = -1;
 				for (int i = 0; i < tops.Count; i++)
@@ -386,7 +386,7 @@ namespace EvviTor
 					sum += h[i];
 					if (tops[i].Height <= 0 && Visible_natives(tops[i]).Exists(Anchored)) stretch = i;
 				}
-				foreach (C_Form.Column c in sides) need = Math.Max(need, Natural_height(c, c.Width > 0 ? C_Control.M_Px(c.Width) : cs.Width / 3));
+				foreach (C_Form.Column c in sides) need = Math.Max(need, Natural_height(c, Side_w(c, cs.Width)));
 				Need_h = Math.Max(sum, need);
 				if (Need_h > cs.Height && !grow_pending && nf.IsHandleCreated) { grow_pending = true; nf.BeginInvoke((Action)(() => { grow_pending = false; Grow(); })); }
 				if (stretch < 0) for (int i = 0; i < tops.Count; i++) if (tops[i].Height <= 0 && Nested(tops[i]).Count > 0) { stretch = i; break; }
@@ -395,18 +395,20 @@ namespace EvviTor
 				Col_rects.Clear();
 				for (int i = 0; i < tops.Count; i++) { Place_column(tops[i], new Rectangle(0, y, cs.Width - sw, h[i])); y += h[i]; }
 				int x = cs.Width - sw;
-				foreach (C_Form.Column c in sides) { int w = c.Width > 0 ? C_Control.M_Px(c.Width) : cs.Width / 3; Place_column(c, new Rectangle(x, 0, w, cs.Height)); x += w; }
+				foreach (C_Form.Column c in sides) { Place_column(c, new Rectangle(x, 0, Side_w(c, cs.Width), cs.Height)); x += Side_w(c, cs.Width); }
 				for (int i = 0; i < f.F_Child.Count; i++)
 				{
 					C_Control k = f.F_Child.get_obj(i).Obj as C_Control;
 					if (k == null || k.Native == null || k.Native.Parent != nf || Find_col(k.F_Parent_column ?? "") == null) continue;
 					bool off = !Col_rects.ContainsKey(k.F_Parent_column ?? "");
 					if (off) { k.Native.Visible = false; Col_off.Add(k.Native); }
-					else if (!off && Col_off.Remove(k.Native)) k.Native.Visible = !k.F_local_hidden && !Hidden.Contains(k.Native);
+					else if (Col_off.Remove(k.Native)) k.Native.Visible = !k.F_local_hidden && !Hidden.Contains(k.Native);
 				}
 			}
 			finally { nf.ResumeLayout(); in_layout = false; }
 		}
+		/// <summary>A right column is as wide as it asks, else a third of the window.</summary>
+		static int Side_w(C_Form.Column c, int X_W) { return c.Width > 0 ? C_Control.M_Px(c.Width) : X_W / 3; }
 		/// <summary>The controls hidden with their column.</summary>
 		HashSet<WF.Control> Col_off = new HashSet<WF.Control>();
 
@@ -441,7 +443,7 @@ namespace EvviTor
 			int y = r.Y;
 			foreach (List<WF.Control> line in lines)
 			{
-				int lh = lines.Count == 1 && row ? r.Height : Line_height(line);
+				int lh = lines.Count == 1 ? r.Height : Line_height(line);
 				int[] w = new int[line.Count];
 				int total = Gap * (line.Count - 1), fill = c.Layout == 2 ? -1 : c.Layout == 5 ? line.Count - 1 : line.FindIndex(Anchored);
 				for (int i = 0; i < line.Count; i++)
