@@ -9,7 +9,7 @@
 //     container, C_Control.M_Native(form.F_Handle) as Control: a form registers its
 //     System.Windows.Forms.Form with C_Control.M_Register_native and keeps that handle in F_Handle.
 //     The form lays its children out (F_Parent_column, F_last_set_w/h, F_Anchor_bottom, F_local_hidden)
-//     with C_Control.M_Set_bounds_px; a control that changes its size calls the form's Relayout().
+//     with C_Control.M_Set_bounds_px; a control that changes its size, or joins a shown form, calls the form's Relayout().
 //     Natives made by C_AL4_form (combo, label, progress bar, date picker) join through Do.M_attach too.
 //  3. Events: the control side calls C_Control.M_Fire(control, kind), which sets the form's F_sender_
 //     (weak) to the control, calls the form's virtual (M_click, M_value_change, M_selection_change,

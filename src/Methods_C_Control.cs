@@ -66,6 +66,8 @@ public virtual void M_attach(Control native) {
     if (form != null && !form.Is_NONE_object) {
         Control container = C_Control.M_Native(form.F_Handle) as Control;
         if (container != null) container.Controls.Add(native);
+        // A control that joins a shown window takes its place there at once.
+        if (container != null && container.Visible) THIS.Do.M_relayout();
     }
 }
 /// <summary>Position and size in units relative to the form's client area (a new St_rect).</summary>
