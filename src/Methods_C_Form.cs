@@ -220,9 +220,10 @@ namespace EvviTor
 		{
 			WF.Form nf = THIS.Native;
 			if (nf == null) return;
-			nf.ClientSize = new Size(nf.ClientSize.Width, 20);
+			int h = 0;
+			foreach (C_Form.Column c in Top_columns()) h += Natural_height(c, nf.ClientSize.Width);
+			nf.ClientSize = new Size(nf.ClientSize.Width, Math.Max(h, 20));
 			Relayout();
-			Grow();
 		}
 
 		/// <summary>Makes the window as high as its columns need (Need_h) when it is lower, moved up as far as the

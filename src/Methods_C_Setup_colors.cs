@@ -257,7 +257,7 @@ namespace EvviTor {
                 if (((C_Setup_colors.St_colored_lab)((C_Setup_colors)THIS.hard_link.Obj).F_Labels.get_obj((int)(((C_Setup_colors)THIS.hard_link.Obj).F_Labels.Count - 1)).Obj).f_Ext.Count==0) {
                     return;
                 }
-                THIS.Do.M_Set_current_column("COL_EXTENSIONS");
+                THIS.Do.M_Set_current_column("COL_EXTENTIONS");
                 AL4_object.Object_assign_hard(ref new_label_15_17,C_Label.New().Obj);
                 AL4_object.Object_assign_weak(ref ((C_Label)new_label_15_17.Obj.write).F_Form_,THIS.hard_link.Obj);
                 ((C_Label)new_label_15_17.Obj.write).F_Alias="c" + AL4_system.Str(((C_Setup_colors)THIS.hard_link.Obj).F_Labels.Count);
