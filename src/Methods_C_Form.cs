@@ -316,12 +316,10 @@ namespace EvviTor
 			return lines;
 		}
 
-		/// <summary>The width of a control in a row: its set width, else its own before a stack stretched it; a
-		/// bottom-anchored one fills what is left.</summary>
+		/// <summary>The width of a control in a row: its set width, else its own before a stack stretched it.</summary>
 		int Item_w(WF.Control n)
 		{
 			int w;
-			if (Anchored(n)) return 1;
 			if (!Stretch(n)) return C_Control.M_Px(Ctl(n).F_last_set_w);
 			if (!Base_w.TryGetValue(n, out w)) Base_w[n] = w = n.Width;
 			return w;
@@ -431,7 +429,8 @@ namespace EvviTor
 			}
 		}
 
-		/// <summary>Places the column's controls by line (Lines); f_Align_right aligns the labels' text to the right.</summary>
+		/// <summary>Places the column's controls by line (Lines): in a stretched column's row a bottom-anchored control
+		/// fills what is left; f_Align_right aligns the labels' text to the right.</summary>
 		void Place_controls(C_Form.Column c, Rectangle r)
 		{
 			int m = c.Margins ? Gap : 0;
@@ -446,7 +445,7 @@ namespace EvviTor
 			{
 				int lh = lines.Count == 1 ? r.Height : Line_height(line);
 				int[] w = new int[line.Count];
-				int total = Gap * (line.Count - 1), fill = c.Layout == 2 ? -1 : c.Layout == 5 ? line.Count - 1 : line.FindIndex(Anchored);
+				int total = Gap * (line.Count - 1), fill = c.Layout == 5 ? line.Count - 1 : Horizontal(c) ? -1 : line.FindIndex(Anchored);
 				for (int i = 0; i < line.Count; i++)
 				{
 					w[i] = c.Layout == 2 && row ? Math.Max(1, (r.Width - Gap * (line.Count - 1)) / line.Count) : Pairs(c, line, i) ? C_Control.M_Px(c.Label) : Item_w(line[i]);
