@@ -316,15 +316,8 @@ namespace EvviTor
 			return lines;
 		}
 
-		/// <summary>The width of a control in a row: its set width, else its own before a stack stretched it.</summary>
-		int Item_w(WF.Control n)
-		{
-			int w;
-			if (!Stretch(n)) return C_Control.M_Px(Ctl(n).F_last_set_w);
-			if (!Base_w.TryGetValue(n, out w)) Base_w[n] = w = n.Width;
-			return w;
-		}
-		Dictionary<WF.Control, int> Base_w = new Dictionary<WF.Control, int>();
+		/// <summary>The width of a control in a row: its set width, else its own.</summary>
+		static int Item_w(WF.Control n) { return Stretch(n) ? n.Width : C_Control.M_Px(Ctl(n).F_last_set_w); }
 		int Line_height(List<WF.Control> X_Line) { int h = 0; foreach (WF.Control n in X_Line) h = Math.Max(h, Height_of(n)); return h; }
 		int Lines_height(List<List<WF.Control>> X_Lines, int h) { foreach (List<WF.Control> line in X_Lines) h += Line_height(line) + (h > 0 ? 2 : 0); return h; }
 
