@@ -308,7 +308,9 @@ namespace EvviTor
 			{
 				bool pair = Pairs(c, l, i);
 				int w = pair ? C_Control.M_Px(c.Label) + Gap + Item_w(l[i + 1]) : Item_w(l[i]);
-				if (lines.Count == 0 || !X_Row || c.Layout != 2 && used > 0 && used + Gap + w > X_W) { lines.Add(new List<WF.Control>()); used = -Gap; }
+				// A row breaks where the next control does not fit, while a set height holds one more line.
+				bool room = c.Height <= 0 || lines.Count > 0 && Lines_height(lines, 0) + 2 + Height_of(l[i]) <= C_Control.M_Px(c.Height) - (c.Margins ? 2 * Gap : 0);
+				if (lines.Count == 0 || !X_Row || c.Layout != 2 && used > 0 && used + Gap + w > X_W && room) { lines.Add(new List<WF.Control>()); used = -Gap; }
 				lines[lines.Count - 1].Add(l[i]);
 				if (pair) lines[lines.Count - 1].Add(l[++i]);
 				used += Gap + w;
