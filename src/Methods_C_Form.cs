@@ -884,7 +884,7 @@ namespace EvviTor
 				}
 				WF.Message k = WF.Message.Create(d.Handle, m.Msg, m.WParam, m.LParam);
 				d.PreProcessMessage(ref k);
-				return true;
+				return m.Msg != 0x101 && m.Msg != 0x105;	// a key's release reaches the form too: its F_Key keeps the modifiers held
 			}
 		}
 
