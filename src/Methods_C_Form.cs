@@ -408,7 +408,11 @@ namespace EvviTor
 				if (stretch >= 0 && cs.Height > sum) h[stretch] += cs.Height - sum;
 				int y = 0;
 				Col_rects.Clear();
-				for (int i = 0; i < tops.Count; i++) { Place_column(tops[i], new Rectangle(0, y, cs.Width - sw, h[i])); y += h[i]; }
+				// The columns after the one that takes the leftover height lie from the bottom up: the status row lowest,
+				// the split bar between the two panels.
+				List<int> order = new List<int>(System.Linq.Enumerable.Range(0, tops.Count));
+				if (stretch >= 0) order.Reverse(stretch + 1, tops.Count - stretch - 1);
+				foreach (int i in order) { Place_column(tops[i], new Rectangle(0, y, cs.Width - sw, h[i])); y += h[i]; }
 				int x = cs.Width - sw;
 				foreach (C_Form.Column c in sides) { Place_column(c, new Rectangle(x, 0, Side_w(c, cs.Width), cs.Height)); x += Side_w(c, cs.Width); }
 				for (int i = 0; i < f.F_Child.Count; i++)
