@@ -54,7 +54,7 @@ public class FileJobsTests : IDisposable
 
     /// <summary>The main window as C_Color_commander.M_Main makes it and shows it, with a tab on each of X_Paths
     /// opened through the OPENDISK menu item (the last one current) and its scan done.</summary>
-    static C_Color_commander Main_window(params string[] X_Paths)
+    internal static C_Color_commander Main_window(params string[] X_Paths)
     {
         Ref_obj screen = C_Screen.NoneObj_C_Screen.hard_link, main = C_Color_commander.NoneObj_C_Color_commander.hard_link;
         AL4_object.Object_assign_hard(ref screen, C_Screen.New().Obj);

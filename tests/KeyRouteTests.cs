@@ -38,18 +38,8 @@ public class KeyRouteTests
         File.WriteAllText(root + "src/b.txt", "bbb");
         Program_start.Run_ui(() =>
         {
-            Ref_obj screen = C_Screen.NoneObj_C_Screen.hard_link, main = C_Color_commander.NoneObj_C_Color_commander.hard_link;
-            AL4_object.Object_assign_hard(ref screen, C_Screen.New().Obj);
-            ((C_Screen)screen.Obj).Do.CONSTRUCT();
-            AL4_object.Object_assign_hard(ref main, C_Color_commander.New().Obj);
-            AL4_object.Object_assign_weak(ref ((C_Color_commander)main.Obj.write).F_Screen_, screen.Obj);
-            C_Color_commander m = (C_Color_commander)main.Obj;
-            m.Do.CONSTRUCT();
-            m.Do.M_Show();
-            m.Write.F_menu_alias = "OPENDISK " + root + "src/";
-            m.Do.M_do_menu_item();
+            C_Color_commander m = FileJobsTests.Main_window(root + "src/");
             C_Directory d = (C_Directory)m.Do.M_Current_proto().Obj;
-            Assert.True(Pump(() => { d.Do.M_Refresh(); return d.F_finished_1; }));
             d.Do.M_Want_select("a.txt");
             d.Do.M_apply_wanted();
             m.Native.ActiveControl = ((C_Control)m.F_Editor.Obj).Native;
