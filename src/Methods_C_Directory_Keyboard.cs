@@ -53,8 +53,9 @@ namespace EvviTor {
                     }
                 }
                 // Opening and running only act when this panel's table is the active control. The
-                // Is_linux check makes them always act on Linux.
-                Loc_direct = (object)THIS.hard_link.Obj.F_Edit_.Obj == (object)THIS.hard_link.Obj.F_Main_.Obj.Do.M_Get_active().Obj || THIS.hard_link.Obj.F_Main_.Obj.Do.M_Is_linux();
+                // Is_linux check makes them always act on Linux, bar keys from an address box typed in
+                // since it took the focus (its Enter goes to the typed address).
+                Loc_direct = (object)THIS.hard_link.Obj.F_Edit_.Obj == (object)THIS.hard_link.Obj.F_Main_.Obj.Do.M_Get_active().Obj || THIS.hard_link.Obj.F_Main_.Obj.Do.M_Is_linux() && !(((C_Control)THIS.hard_link.Obj.F_Main_.Obj.Do.M_Get_active().Obj).Native is System.Windows.Forms.TextBoxBase Loc_box && Loc_box.Modified);
 
                 // Special codes 49..57 are the digits 1..9, so Ctrl+digit N runs open command N-1.
                 // For example, Ctrl+3 gives code 51 and index 2, which only runs if at least three

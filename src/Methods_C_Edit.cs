@@ -14,6 +14,7 @@ public override void M_create_control() {
     C_Edit c = THIS;
     if (THIS.F_Kind == "N") t.KeyPress += (s, e) => { if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)) e.Handled = true; };
     t.TextChanged += (s, e) => C_Control.M_Fire(c, "value_change");
+    t.Enter += (s, e) => t.Modified = false;   // typed in since it took the focus
     THIS.Do.M_attach(t);
 }
 public virtual void M_Select_all() { TextBox t = THIS.Native as TextBox; if (t != null) { t.SelectAll(); t.Focus(); } }
