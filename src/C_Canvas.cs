@@ -157,7 +157,7 @@ public static long M_Mix_percents(long X_A, long X_B, long X_Percents) {
 }
 /// <summary>Pixels as units.</summary>
 public static double M_Pixels_to_points(double X_Px) { return C_AL4_form.M_Pixels(X_Px); }
-/// <summary>A system colour by its Windows index (4 menu, 5 window, 8 window text, 13 highlight, 14 highlight text, 15 button face ...).</summary>
+/// <summary>A system colour by its index (4 window background, 5 window text, 8 window text, 13 highlight, 14 highlight text, 15 button face ...).</summary>
 public static long M_System_color(long X_Index) {
     Color c;
     switch (X_Index) {
@@ -165,8 +165,8 @@ public static long M_System_color(long X_Index) {
     case 1: c = SystemColors.Desktop; break;
     case 2: c = SystemColors.ActiveCaption; break;
     case 3: c = SystemColors.InactiveCaption; break;
-    case 4: c = SystemColors.Menu; break;
-    case 5: c = SystemColors.Window; break;
+    case 4: c = SystemColors.Window; break;
+    case 5: c = SystemColors.WindowText; break;
     case 6: c = SystemColors.WindowFrame; break;
     case 7: c = SystemColors.MenuText; break;
     case 8: c = SystemColors.WindowText; break;
