@@ -308,7 +308,8 @@ namespace EvviTor
 		{
 			if (!Anchored(n)) return n.Height;
 			int h;
-			if (!Base_h.TryGetValue(n, out h)) Base_h[n] = h = n.Height;
+			// A bare drawing box (0 high until given a height) that fills its column is at least as high as a panel.
+			if (!Base_h.TryGetValue(n, out h)) Base_h[n] = h = n.Height > 0 ? n.Height : 100;
 			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h;
 		}
 
