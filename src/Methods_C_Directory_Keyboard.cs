@@ -53,8 +53,10 @@ namespace EvviTor {
                     }
                 }
                 // Opening and running only act when this panel's table is the active control. The
-                // Is_linux check makes them always act on Linux.
-                Loc_direct = (object)THIS.hard_link.Obj.F_Edit_.Obj == (object)THIS.hard_link.Obj.F_Main_.Obj.Do.M_Get_active().Obj || THIS.hard_link.Obj.F_Main_.Obj.Do.M_Is_linux();
+                // Is_linux check makes them always act on Linux, bar the address box while nothing is
+                // selected or it holds another folder than this panel's: its keys (Enter) go to the address.
+                Loc_direct = (object)THIS.hard_link.Obj.F_Edit_.Obj == (object)THIS.hard_link.Obj.F_Main_.Obj.Do.M_Get_active().Obj || THIS.hard_link.Obj.F_Main_.Obj.Do.M_Is_linux()
+                    && !("ADDRESS".Equals(THIS.hard_link.Obj.F_Main_.Obj.Do.M_Get_active().Obj.F_Alias) && (THIS.hard_link.Obj.F_Selected.Count == 0 || !C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Main_.Obj.F_Address.Obj.Do.M_Text()).Equals(C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Path))));
 
                 // Special codes 49..57 are the digits 1..9, so Ctrl+digit N runs open command N-1.
                 // For example, Ctrl+3 gives code 51 and index 2, which only runs if at least three
