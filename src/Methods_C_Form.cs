@@ -373,10 +373,10 @@ namespace EvviTor
 		}
 		HashSet<WF.Control> Fonted = new HashSet<WF.Control>();
 
-		/// <summary>Places the columns top to bottom and their controls inside them, a right column (Halign Right) at
-		/// the right side over the whole height; the last column with a bottom-anchored control (else the first with
-		/// nested columns) takes the height left over. A window lower than its columns need grows; the controls of a
-		/// column that is not placed (hidden) are hidden.</summary>
+		/// <summary>Places the columns top to bottom and their controls inside them (a right column, Halign Right, is a
+		/// band too: its controls of a set width lie at the right); the first stack with a bottom-anchored control, else
+		/// the last row with one (else the first column with nested columns) takes the height left over. A window lower
+		/// than its columns need grows; the controls of a column that is not placed (hidden) are hidden.</summary>
 		public virtual void Relayout()
 		{
 			C_Form f = THIS;
@@ -389,32 +389,26 @@ namespace EvviTor
 				Apply_column_fonts();
 				Size cs = nf.ClientSize;
 				List<C_Form.Column> tops = Top_columns();
-				List<C_Form.Column> sides = tops.FindAll(c => c.Halign == C_Form.Enum_form_col_halign.Right);
-				tops.RemoveAll(sides.Contains);
-				int sw = 0, need = 0;
-				foreach (C_Form.Column c in sides) sw += Side_w(c, cs.Width);
 				int[] h = new int[tops.Count];
-				int sum = 0, stretch = -1;
+				int sum = 0, stretch = -1, stack = -1;
 				for (int i = 0; i < tops.Count; i++)
 				{
-					h[i] = Natural_height(tops[i], cs.Width - sw);
+					h[i] = Natural_height(tops[i], cs.Width);
 					sum += h[i];
-					if (tops[i].Height <= 0 && Visible_natives(tops[i]).Exists(Anchored)) stretch = i;
+					if (tops[i].Height <= 0 && Visible_natives(tops[i]).Exists(Anchored)) { stretch = i; if (stack < 0 && !Row(tops[i])) stack = i; }
 				}
-				foreach (C_Form.Column c in sides) need = Math.Max(need, Natural_height(c, Side_w(c, cs.Width)));
-				Need_h = Math.Max(sum, need);
+				if (stack >= 0) stretch = stack;
+				Need_h = sum;
 				if (Need_h > cs.Height && !grow_pending && nf.IsHandleCreated) { grow_pending = true; nf.BeginInvoke((Action)(() => { grow_pending = false; Grow(); })); }
 				if (stretch < 0) for (int i = 0; i < tops.Count; i++) if (tops[i].Height <= 0 && Nested(tops[i]).Count > 0) { stretch = i; break; }
 				if (stretch >= 0 && cs.Height > sum) h[stretch] += cs.Height - sum;
 				int y = 0;
 				Col_rects.Clear();
-				// The columns after the one that takes the leftover height lie from the bottom up: the status row lowest,
-				// the split bar between the two panels.
+				// Bars of a set height after the one that takes the leftover height lie from the bottom up: the status row
+				// lowest, the split bar between the two panels (a dialog's rows after it keep their order).
 				List<int> order = new List<int>(System.Linq.Enumerable.Range(0, tops.Count));
-				if (stretch >= 0) order.Reverse(stretch + 1, tops.Count - stretch - 1);
-				foreach (int i in order) { Place_column(tops[i], new Rectangle(0, y, cs.Width - sw, h[i])); y += h[i]; }
-				int x = cs.Width - sw;
-				foreach (C_Form.Column c in sides) { Place_column(c, new Rectangle(x, 0, Side_w(c, cs.Width), cs.Height)); x += Side_w(c, cs.Width); }
+				if (stretch >= 0 && tops.FindIndex(stretch + 1, c => c.Height <= 0) < 0) order.Reverse(stretch + 1, tops.Count - stretch - 1);
+				foreach (int i in order) { Place_column(tops[i], new Rectangle(0, y, cs.Width, h[i])); y += h[i]; }
 				for (int i = 0; i < f.F_Child.Count; i++)
 				{
 					C_Control k = f.F_Child.get_obj(i).Obj as C_Control;
@@ -426,8 +420,6 @@ namespace EvviTor
 			}
 			finally { nf.ResumeLayout(); in_layout = false; }
 		}
-		/// <summary>A right column is as wide as it asks, else a third of the window.</summary>
-		static int Side_w(C_Form.Column c, int X_W) { return c.Width > 0 ? C_Control.M_Px(c.Width) : X_W / 3; }
 		/// <summary>The controls hidden with their column.</summary>
 		HashSet<WF.Control> Col_off = new HashSet<WF.Control>();
 
