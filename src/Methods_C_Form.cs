@@ -404,10 +404,11 @@ namespace EvviTor
 				if (stretch >= 0 && cs.Height > sum) h[stretch] += cs.Height - sum;
 				int y = 0;
 				Col_rects.Clear();
-				// Bars of a set height after the one that takes the leftover height lie from the bottom up: the status row
-				// lowest, the split bar between the two panels (a dialog's rows after it keep their order).
+				// With a second panel after the one that takes the leftover height (a column of a set height with a
+				// bottom-anchored control: the split view), the columns after it lie from the bottom up: the status row
+				// lowest, the split bar between the two panels. Otherwise the columns keep their order.
 				List<int> order = new List<int>(System.Linq.Enumerable.Range(0, tops.Count));
-				if (stretch >= 0 && tops.FindIndex(stretch + 1, c => c.Height <= 0) < 0) order.Reverse(stretch + 1, tops.Count - stretch - 1);
+				if (stretch >= 0 && tops.FindIndex(stretch + 1, c => c.Height > 0 && Visible_natives(c).Exists(Anchored)) >= 0) order.Reverse(stretch + 1, tops.Count - stretch - 1);
 				foreach (int i in order) { Place_column(tops[i], new Rectangle(0, y, cs.Width, h[i])); y += h[i]; }
 				for (int i = 0; i < f.F_Child.Count; i++)
 				{
