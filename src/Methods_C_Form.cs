@@ -344,10 +344,11 @@ namespace EvviTor
 		int Line_height(List<WF.Control> X_Line) { int h = 0; foreach (WF.Control n in X_Line) h = Math.Max(h, Height_of(n)); return h; }
 		int Lines_height(List<List<WF.Control>> X_Lines, int h) { foreach (List<WF.Control> line in X_Lines) h += Line_height(line) + (h > 0 ? 2 : 0); return h; }
 
-		/// <summary>The height the column needs at the width X_W: a row its set height, a stack at least that.</summary>
+		/// <summary>The height the column needs at the width X_W: a row its set height, so does a stack with a bottom-anchored
+		/// control (that one takes what is left), another stack at least that.</summary>
 		int Natural_height(C_Form.Column c, int X_W)
 		{
-			if (c.Height > 0 && Row(c)) return C_Control.M_Px(c.Height);
+			if (c.Height > 0 && (Row(c) || Visible_natives(c).Exists(Anchored))) return C_Control.M_Px(c.Height);
 			int m = c.Margins ? Gap : 0;
 			List<WF.Control> l = Visible_natives(c);
 			int h = Lines_height(Lines(c, l, X_W - 2 * m, Row(c)), 0);
@@ -408,10 +409,14 @@ namespace EvviTor
 				if (stretch >= 0 && cs.Height > sum) h[stretch] += cs.Height - sum;
 				int y = 0;
 				Col_rects.Clear();
-				// The columns after the one that takes the leftover height lie from the bottom up: the status row lowest,
-				// the split bar between the two panels.
+				// After the column that takes the leftover height come the columns shown since a layout found them hidden,
+				// the last made first (the split bar between the two panels), then the others in their order.
 				List<int> order = new List<int>(System.Linq.Enumerable.Range(0, tops.Count));
-				if (stretch >= 0) order.Reverse(stretch + 1, tops.Count - stretch - 1);
+				List<int> later = order.FindAll(i => stretch >= 0 && i > stretch && Was_hidden.Contains(tops[i].Alias));
+				later.Reverse();
+				order.RemoveAll(later.Contains);
+				order.InsertRange(stretch + 1, later);
+				foreach (C_Form.Column c in f.Columns) if (Col_hidden(c)) Was_hidden.Add(c.Alias);
 				foreach (int i in order) { Place_column(tops[i], new Rectangle(0, y, cs.Width - sw, h[i])); y += h[i]; }
 				int x = cs.Width - sw;
 				foreach (C_Form.Column c in sides) { Place_column(c, new Rectangle(x, 0, Side_w(c, cs.Width), cs.Height)); x += Side_w(c, cs.Width); }
@@ -426,6 +431,8 @@ namespace EvviTor
 			}
 			finally { nf.ResumeLayout(); in_layout = false; }
 		}
+		/// <summary>The aliases of the columns a layout found hidden.</summary>
+		HashSet<string> Was_hidden = new HashSet<string>();
 		/// <summary>A right column is as wide as it asks, else a third of the window.</summary>
 		static int Side_w(C_Form.Column c, int X_W) { return c.Width > 0 ? C_Control.M_Px(c.Width) : X_W / 3; }
 		/// <summary>The controls hidden with their column.</summary>
