@@ -346,10 +346,11 @@ namespace EvviTor
 		int Line_height(List<WF.Control> X_Line) { int h = 0; foreach (WF.Control n in X_Line) h = Math.Max(h, Height_of(n)); return h; }
 		int Lines_height(List<List<WF.Control>> X_Lines, int h) { foreach (List<WF.Control> line in X_Lines) h += Line_height(line) + (h > 0 ? 2 : 0); return h; }
 
-		/// <summary>The height the column needs at the width X_W: a row its set height, a stack at least that.</summary>
+		/// <summary>The height the column needs at the width X_W: a row its set height, so does a stack with a bottom-anchored
+		/// control (that one takes what is left), another stack at least that.</summary>
 		int Natural_height(C_Form.Column c, int X_W)
 		{
-			if (c.Height > 0 && Row(c)) return C_Control.M_Px(c.Height);
+			if (c.Height > 0 && (Row(c) || Visible_natives(c).Exists(Anchored))) return C_Control.M_Px(c.Height);
 			int m = c.Margins ? Gap : 0;
 			List<WF.Control> l = Visible_natives(c);
 			int h = Lines_height(Lines(c, l, X_W - 2 * m, Row(c)), 0);
