@@ -314,10 +314,10 @@ namespace EvviTor
 		}
 
 		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the last one of a line fills), and
-		/// so does a stretched column (Halign Stretch) or one with a set height (a bar, e.g. the main window's status
-		/// row); the others stack them.</summary>
+		/// so does a stretched column (Halign Stretch) or one set lower than a line of controls (a bar, e.g. the main
+		/// window's status row); the others stack them.</summary>
 		static bool Horizontal(C_Form.Column c) { return c.Layout == 2 || c.Layout == 4 || c.Layout == 5; }
-		static bool Row(C_Form.Column c) { return Horizontal(c) || c.Halign == C_Form.Enum_form_col_halign.Stretch || c.Height > 0; }
+		static bool Row(C_Form.Column c) { return Horizontal(c) || c.Halign == C_Form.Enum_form_col_halign.Stretch || c.Height > 0 && c.Height < 20; }
 		/// <summary>With a label part (f_Label) a label and the control after it share a row.</summary>
 		static bool Pairs(C_Form.Column c, List<WF.Control> l, int i) { return c.Label > 0 && l[i] is WF.Label && i + 1 < l.Count && !(l[i + 1] is WF.Label); }
 
