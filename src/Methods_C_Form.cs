@@ -308,8 +308,10 @@ namespace EvviTor
 		{
 			if (!Anchored(n)) return n.Height;
 			int h;
-			// A bare drawing box (0 high until given a height) that fills its column is at least as high as a panel.
-			if (!Base_h.TryGetValue(n, out h)) Base_h[n] = h = n.Height > 0 ? n.Height : 100;
+			// A bare drawing box (0 high until given a height) that fills its column is at least as high as a panel,
+			// bar one in a column of a set width (drawn as a square of that width, e.g. the catalog's clock).
+			C_Form.Column c = Find_col(Ctl(n).F_Parent_column ?? "");
+			if (!Base_h.TryGetValue(n, out h)) Base_h[n] = h = n.Height > 0 || c != null && c.Width > 0 ? n.Height : 100;
 			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h;
 		}
 
