@@ -58,18 +58,17 @@ public override void M_Clear() {
     THIS.Write.F_Current_tab = 0;
     THIS.Do.M_tabs_changed();
 }
-/// <summary>Moves tab X_From (caption, object, highlight) to position X_To; the current tab goes with it.</summary>
+/// <summary>Moves tab X_From (caption, object, highlight) to position X_To; the current index stays (the callers then
+/// select the moved tab by it, M_Current() - 1 or + 1).</summary>
 public virtual void M_Move_tab(long X_From, long X_To) {
     int n = THIS.F_Tabs.Count;
     if (X_From < 0 || X_From >= n || X_To < 0 || X_To >= n || X_From == X_To) return;
     string cap = THIS.F_Tabs.get_str((int)X_From);
     Ref_obj data = THIS.F_Data_.get_obj((int)X_From);
     bool hl = X_From < THIS.F_Highlight.Count && THIS.F_Highlight.get_bool((int)X_From);
-    bool was_current = THIS.F_Current_tab == X_From;
     THIS.F_Tabs.Delete((int)X_From); THIS.F_Tabs.Insert((int)X_To, cap);
     THIS.F_Data_.Delete((int)X_From); THIS.F_Data_.Insert((int)X_To, data);
     if (X_From < THIS.F_Highlight.Count) { THIS.F_Highlight.Delete((int)X_From); THIS.F_Highlight.Insert((int)Math.Min(X_To, THIS.F_Highlight.Count), hl); }
-    if (was_current) THIS.Write.F_Current_tab = X_To;
     THIS.Do.M_tabs_changed();
 }
 public virtual void M_Select(long X_I) {
