@@ -91,6 +91,8 @@ namespace EvviTor
 			WF.ComboBox n = new WF.ComboBox();
 			n.SelectedIndexChanged += (s, e) => C_Control.M_Fire(c, "selection_change");
 			n.TextUpdate += (s, e) => C_Control.M_Fire(c, "value_change");
+			// Mono's editable combo drops its selected item (to -1, unreported) on the Enter it types.
+			n.KeyPress += (s, e) => { if (e.KeyChar == '\r') e.Handled = true; };
 			C_Control.M_Wire_mouse(c, n);
 			return Attach(X_Control, n);
 		}
