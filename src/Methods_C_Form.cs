@@ -341,8 +341,10 @@ namespace EvviTor
 			return lines;
 		}
 
-		/// <summary>The width of a control in a row: its set width, else its own.</summary>
-		static int Item_w(WF.Control n) { return Stretch(n) ? n.Width : C_Control.M_Px(Ctl(n).F_last_set_w); }
+		/// <summary>The width of a control in a row: its set width, else its own (a control that fills a row: its own before
+		/// it filled one).</summary>
+		int Item_w(WF.Control n) { int w; return !Stretch(n) ? C_Control.M_Px(Ctl(n).F_last_set_w) : Base_w.TryGetValue(n, out w) ? w : n.Width; }
+		Dictionary<WF.Control, int> Base_w = new Dictionary<WF.Control, int>();
 		int Line_height(List<WF.Control> X_Line) { int h = 0; foreach (WF.Control n in X_Line) h = Math.Max(h, Height_of(n)); return h; }
 		int Lines_height(List<List<WF.Control>> X_Lines, int h) { foreach (List<WF.Control> line in X_Lines) h += Line_height(line) + (h > 0 ? 2 : 0); return h; }
 
@@ -482,7 +484,7 @@ namespace EvviTor
 					y += Math.Max(line.Count == 2 ? line[0].Height : 0, nh) + 2;
 					continue;
 				}
-				if (fill >= 0) { w[fill] = Math.Max(1, w[fill] + r.Width - total); total = r.Width; }
+				if (fill >= 0) { if (Stretch(line[fill]) && !Base_w.ContainsKey(line[fill])) Base_w[line[fill]] = w[fill]; w[fill] = Math.Max(1, w[fill] + r.Width - total); total = r.Width; }
 				int x = Math.Max(r.X, center ? r.X + (r.Width - total) / 2 : right ? r.Right - total : r.X);
 				for (int i = 0; i < line.Count; i++)
 				{
