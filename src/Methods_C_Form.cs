@@ -313,9 +313,9 @@ namespace EvviTor
 			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h;
 		}
 
-		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the last one of a line fills), and
-		/// so does a stretched column (Halign Stretch) or one with a set height (a bar, e.g. the main window's status
-		/// row); the others stack them.</summary>
+		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the first control that stretches,
+		/// else the last one of a line, fills), and so does a stretched column (Halign Stretch) or one with a set height
+		/// (a bar, e.g. the main window's status row); the others stack them.</summary>
 		static bool Horizontal(C_Form.Column c) { return c.Layout == 2 || c.Layout == 4 || c.Layout == 5; }
 		static bool Row(C_Form.Column c) { return Horizontal(c) || c.Halign == C_Form.Enum_form_col_halign.Stretch || c.Height > 0; }
 		/// <summary>With a label part (f_Label) a label and the control after it share a row.</summary>
@@ -327,20 +327,29 @@ namespace EvviTor
 		{
 			List<List<WF.Control>> lines = new List<List<WF.Control>>();
 			int used = 0;
+			bool has = false;
 			for (int i = 0; i < l.Count; i++)
 			{
 				bool pair = Pairs(c, l, i);
-				int w = pair ? C_Control.M_Px(c.Label) + Gap + Item_w(l[i + 1]) : Item_w(l[i]);
+				// In layout 5 a control that stretches counts at a small width (it takes what the others leave), so a
+				// label, an edit and its button stay on one line; a second one on a line needs a new line.
+				bool s = c.Layout == 5 && Fills(l[pair ? i + 1 : i]);
+				int lw = pair ? C_Control.M_Px(c.Label) + Gap : 0, kw = Item_w(l[pair ? i + 1 : i]), w = lw + (s ? (has ? X_W : Math.Min(kw, Min_w)) : kw);
 				// A row breaks where the next control does not fit, while a set height holds one more line.
 				bool room = c.Height <= 0 || lines.Count > 0 && Lines_height(lines, 0) + 2 + Height_of(l[i]) <= C_Control.M_Px(c.Height) - (c.Margins ? 2 * Gap : 0);
-				if (lines.Count == 0 || !X_Row || c.Layout != 2 && used > 0 && used + Gap + w > X_W && room) { lines.Add(new List<WF.Control>()); used = -Gap; }
+				if (lines.Count == 0 || !X_Row || c.Layout != 2 && used > 0 && used + Gap + w > X_W && room) { lines.Add(new List<WF.Control>()); used = -Gap; has = false; w = lw + (s ? Math.Min(kw, Min_w) : kw); }
 				lines[lines.Count - 1].Add(l[i]);
 				if (pair) lines[lines.Count - 1].Add(l[++i]);
 				used += Gap + w;
+				has |= s;
 			}
 			return lines;
 		}
 
+		/// <summary>A field or drawing area without a set width stretches (not a label or a button, which keep their own
+		/// width): in layout 5 Lines counts it at Min_w at most, and another one begins a new line.</summary>
+		static bool Fills(WF.Control n) { return Stretch(n) && !(n is WF.Label || n is WF.ButtonBase || Ctl(n) is C_Paint_turtle); }
+		const int Min_w = 24;
 		/// <summary>The width of a control in a row: its set width, else its own.</summary>
 		static int Item_w(WF.Control n) { return Stretch(n) ? n.Width : C_Control.M_Px(Ctl(n).F_last_set_w); }
 		int Line_height(List<WF.Control> X_Line) { int h = 0; foreach (WF.Control n in X_Line) h = Math.Max(h, Height_of(n)); return h; }
@@ -461,10 +470,12 @@ namespace EvviTor
 			{
 				int lh = lines.Count == 1 ? r.Height : Line_height(line);
 				int[] w = new int[line.Count];
-				int total = Gap * (line.Count - 1), fill = c.Layout == 5 ? line.Count - 1 : Horizontal(c) ? -1 : line.FindIndex(Anchored);
+				int f = line.FindIndex(Fills), total = Gap * (line.Count - 1), fill = c.Layout == 5 ? (f >= 0 ? f : line.Count - 1) : Horizontal(c) ? -1 : line.FindIndex(Anchored);
 				for (int i = 0; i < line.Count; i++)
 				{
 					w[i] = c.Layout == 2 && row ? Math.Max(1, (r.Width - Gap * (line.Count - 1)) / line.Count) : Pairs(c, line, i) ? C_Control.M_Px(c.Label) : Item_w(line[i]);
+					// A bare drawing box (no size yet, e.g. a small switch button) in a row is as wide as its line is high.
+					if (row && w[i] <= 0) w[i] = Line_height(line);
 					total += w[i];
 				}
 				if (!row)
@@ -487,7 +498,7 @@ namespace EvviTor
 				for (int i = 0; i < line.Count; i++)
 				{
 					if (Pairs(c, line, i)) Align_label(c, line[i]);
-					int hh = Anchored(line[i]) ? Math.Max(1, lh) : line[i].Height;
+					int hh = Anchored(line[i]) ? Math.Max(1, lh) : line[i].Height > 0 ? line[i].Height : Line_height(line);
 					Place(line[i], x, y + Math.Max(0, (lh - hh) / 2), w[i], hh);
 					if (line[i].Height < hh) line[i].Top = y + (lh - line[i].Height) / 2;
 					x += w[i] + Gap;
