@@ -493,6 +493,8 @@ namespace EvviTor
 					y += Math.Max(line.Count == 2 ? line[0].Height : 0, nh) + 2;
 					continue;
 				}
+				// The line whose filling control is bottom-anchored (a list under its address line) takes the height left.
+				if (lines.Count > 1 && extra > 0 && fill >= 0 && Anchored(line[fill])) { lh += extra; extra = 0; }
 				if (fill >= 0) { w[fill] = Math.Max(1, w[fill] + r.Width - total); total = r.Width; }
 				int x = Math.Max(r.X, center ? r.X + (r.Width - total) / 2 : right ? r.Right - total : r.X);
 				for (int i = 0; i < line.Count; i++)

@@ -103,6 +103,8 @@ public class ToolJobsTests : IDisposable
             C_Find f = (C_Find)m.F_Find.Obj;
             Assert.True(f.Do.M_Visible());
             Assert.Equal(dir, ((C_Edit)f.F_Path_search_in.Obj).Do.M_Get_text());
+            WF.Control e = ((C_Edit)f.F_File_name_pattern.Obj).Native, sw = ((C_Paint_turtle)f.F_Switch_like_unlike.Obj).Native;
+            Assert.True(sw.Top == e.Top && sw.Left > e.Right && sw.Height == e.Height, "like/unlike switch at " + sw.Bounds + ", name edit at " + e.Bounds);
             ((C_Edit)f.F_File_name_pattern.Obj).Native.Text = "*.txt";
             Click(f.F_Button_search);
             Assert.True(Pump(() => f.F_Results.Count > 0 && !f.F_in_search));
