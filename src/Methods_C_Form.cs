@@ -474,8 +474,8 @@ namespace EvviTor
 				for (int i = 0; i < line.Count; i++)
 				{
 					w[i] = c.Layout == 2 && row ? Math.Max(1, (r.Width - Gap * (line.Count - 1)) / line.Count) : Pairs(c, line, i) ? C_Control.M_Px(c.Label) : Item_w(line[i]);
-					// A bare drawing box (no size yet, e.g. a small switch button) in a row is as wide as its line is high.
-					if (row && w[i] <= 0) w[i] = Line_height(line);
+					// A drawn button with no size yet (e.g. a small switch) in a row is as wide as its line is high.
+					if (row && w[i] <= 0 && Ctl(line[i]) is C_Paint_turtle) w[i] = Line_height(line);
 					total += w[i];
 				}
 				if (!row)
@@ -500,7 +500,7 @@ namespace EvviTor
 				for (int i = 0; i < line.Count; i++)
 				{
 					if (Pairs(c, line, i)) Align_label(c, line[i]);
-					int hh = Anchored(line[i]) ? Math.Max(1, lh) : line[i].Height > 0 ? line[i].Height : Line_height(line);
+					int hh = Anchored(line[i]) ? Math.Max(1, lh) : line[i].Height <= 0 && Ctl(line[i]) is C_Paint_turtle ? Line_height(line) : line[i].Height;
 					Place(line[i], x, y + Math.Max(0, (lh - hh) / 2), w[i], hh);
 					if (line[i].Height < hh) line[i].Top = y + (lh - line[i].Height) / 2;
 					x += w[i] + Gap;
