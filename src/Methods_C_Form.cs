@@ -315,9 +315,9 @@ namespace EvviTor
 			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h;
 		}
 
-		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the last one of a line fills), and
-		/// so does a stretched column (Halign Stretch) or one set lower than a line of controls (a bar, e.g. the main
-		/// window's status row); the others stack them.</summary>
+		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the first control that stretches,
+		/// else the last one of a line, fills), and so does a stretched column (Halign Stretch) or one set lower than a
+		/// line of controls (a bar, e.g. the main window's status row); the others stack them.</summary>
 		static bool Horizontal(C_Form.Column c) { return c.Layout == 2 || c.Layout == 4 || c.Layout == 5; }
 		static bool Row(C_Form.Column c) { return Horizontal(c) || c.Halign == C_Form.Enum_form_col_halign.Stretch || c.Height > 0 && c.Height < 20; }
 		/// <summary>With a label part (f_Label) a label and the control after it share a row.</summary>
@@ -329,20 +329,29 @@ namespace EvviTor
 		{
 			List<List<WF.Control>> lines = new List<List<WF.Control>>();
 			int used = 0;
+			bool has = false;
 			for (int i = 0; i < l.Count; i++)
 			{
 				bool pair = Pairs(c, l, i);
-				int w = pair ? C_Control.M_Px(c.Label) + Gap + Item_w(l[i + 1]) : Item_w(l[i]);
+				// In layout 5 a control that stretches counts at a small width (it takes what the others leave), so a
+				// label, an edit and its button stay on one line; a second one on a line needs a new line.
+				bool s = c.Layout == 5 && Fills(l[pair ? i + 1 : i]);
+				int lw = pair ? C_Control.M_Px(c.Label) + Gap : 0, kw = Item_w(l[pair ? i + 1 : i]), w = lw + (s ? (has ? X_W : Math.Min(kw, Min_w)) : kw);
 				// A row breaks where the next control does not fit, while a set height holds one more line.
 				bool room = c.Height <= 0 || lines.Count > 0 && Lines_height(lines, 0) + 2 + Height_of(l[i]) <= C_Control.M_Px(c.Height) - (c.Margins ? 2 * Gap : 0);
-				if (lines.Count == 0 || !X_Row || c.Layout != 2 && used > 0 && used + Gap + w > X_W && room) { lines.Add(new List<WF.Control>()); used = -Gap; }
+				if (lines.Count == 0 || !X_Row || c.Layout != 2 && used > 0 && used + Gap + w > X_W && room) { lines.Add(new List<WF.Control>()); used = -Gap; has = false; w = lw + (s ? Math.Min(kw, Min_w) : kw); }
 				lines[lines.Count - 1].Add(l[i]);
 				if (pair) lines[lines.Count - 1].Add(l[++i]);
 				used += Gap + w;
+				has |= s;
 			}
 			return lines;
 		}
 
+		/// <summary>A field or drawing area without a set width stretches (not a label or a button, which keep their own
+		/// width): in layout 5 Lines counts it at Min_w at most, and another one begins a new line.</summary>
+		static bool Fills(WF.Control n) { return Stretch(n) && !(n is WF.Label || n is WF.ButtonBase || Ctl(n) is C_Paint_turtle); }
+		const int Min_w = 24;
 		/// <summary>The width of a control in a row: its set width, else its own (a control that fills a row: its own before
 		/// it filled one).</summary>
 		int Item_w(WF.Control n) { int w; return !Stretch(n) ? C_Control.M_Px(Ctl(n).F_last_set_w) : Base_w.TryGetValue(n, out w) ? w : n.Width; }
@@ -465,10 +474,12 @@ namespace EvviTor
 			{
 				int lh = lines.Count == 1 ? r.Height : Line_height(line);
 				int[] w = new int[line.Count];
-				int total = Gap * (line.Count - 1), fill = c.Layout == 5 ? line.Count - 1 : Horizontal(c) ? -1 : line.FindIndex(Anchored);
+				int f = line.FindIndex(Fills), total = Gap * (line.Count - 1), fill = c.Layout == 5 ? (f >= 0 ? f : line.Count - 1) : Horizontal(c) ? -1 : line.FindIndex(Anchored);
 				for (int i = 0; i < line.Count; i++)
 				{
 					w[i] = c.Layout == 2 && row ? Math.Max(1, (r.Width - Gap * (line.Count - 1)) / line.Count) : Pairs(c, line, i) ? C_Control.M_Px(c.Label) : Item_w(line[i]);
+					// A drawn button with no size yet (e.g. a small switch) in a row is as wide as its line is high.
+					if (row && w[i] <= 0 && Ctl(line[i]) is C_Paint_turtle) w[i] = Line_height(line);
 					total += w[i];
 				}
 				if (!row)
@@ -486,12 +497,14 @@ namespace EvviTor
 					y += Math.Max(line.Count == 2 ? line[0].Height : 0, nh) + 2;
 					continue;
 				}
+				// The line whose filling control is bottom-anchored (a list under its address line) takes the height left.
+				if (lines.Count > 1 && extra > 0 && fill >= 0 && Anchored(line[fill])) { lh += extra; extra = 0; }
 				if (fill >= 0) { if (Stretch(line[fill]) && !Base_w.ContainsKey(line[fill])) Base_w[line[fill]] = w[fill]; w[fill] = Math.Max(1, w[fill] + r.Width - total); total = r.Width; }
 				int x = Math.Max(r.X, center ? r.X + (r.Width - total) / 2 : right ? r.Right - total : r.X);
 				for (int i = 0; i < line.Count; i++)
 				{
 					if (Pairs(c, line, i)) Align_label(c, line[i]);
-					int hh = Anchored(line[i]) ? Math.Max(1, lh) : line[i].Height;
+					int hh = Anchored(line[i]) ? Math.Max(1, lh) : line[i].Height <= 0 && Ctl(line[i]) is C_Paint_turtle ? Line_height(line) : line[i].Height;
 					Place(line[i], x, y + Math.Max(0, (lh - hh) / 2), w[i], hh);
 					if (line[i].Height < hh) line[i].Top = y + (lh - line[i].Height) / 2;
 					x += w[i] + Gap;
