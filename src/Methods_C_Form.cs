@@ -420,11 +420,15 @@ namespace EvviTor
 				if (stretch >= 0 && cs.Height > sum) h[stretch] += cs.Height - sum;
 				int y = 0;
 				Col_rects.Clear();
-				// With a second panel after the one that takes the leftover height (a column of a set height with a
-				// bottom-anchored control: the split view), the columns after it lie from the bottom up: the status row
-				// lowest, the split bar between the two panels. Otherwise the columns keep their order.
+				// After the column that takes the leftover height come the columns shown since a layout found them hidden,
+				// the last made first (the split bar between the two panels, the status row lowest), then the others in their
+				// order (the monitor window's button row under its drive list).
 				List<int> order = new List<int>(System.Linq.Enumerable.Range(0, tops.Count));
-				if (stretch >= 0 && tops.FindIndex(stretch + 1, c => c.Height > 0 && Visible_natives(c).Exists(Anchored)) >= 0) order.Reverse(stretch + 1, tops.Count - stretch - 1);
+				List<int> later = order.FindAll(i => stretch >= 0 && i > stretch && Was_hidden.Contains(tops[i].Alias));
+				later.Reverse();
+				order.RemoveAll(later.Contains);
+				order.InsertRange(stretch + 1, later);
+				foreach (C_Form.Column c in f.Columns) if (Col_hidden(c)) Was_hidden.Add(c.Alias);
 				foreach (int i in order) { Place_column(tops[i], new Rectangle(0, y, cs.Width, h[i])); y += h[i]; }
 				for (int i = 0; i < f.F_Child.Count; i++)
 				{
@@ -437,6 +441,8 @@ namespace EvviTor
 			}
 			finally { nf.ResumeLayout(); in_layout = false; }
 		}
+		/// <summary>The aliases of the columns a layout found hidden.</summary>
+		HashSet<string> Was_hidden = new HashSet<string>();
 		/// <summary>The controls hidden with their column.</summary>
 		HashSet<WF.Control> Col_off = new HashSet<WF.Control>();
 
