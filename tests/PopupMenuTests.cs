@@ -34,16 +34,8 @@ public class PopupMenuTests : IDisposable
     {
         Program_start.Run_ui(() =>
         {
-            Ref_obj screen = C_Screen.NoneObj_C_Screen.hard_link, main = C_Color_commander.NoneObj_C_Color_commander.hard_link;
-            AL4_object.Object_assign_hard(ref screen, C_Screen.New().Obj);
-            ((C_Screen)screen.Obj).Do.CONSTRUCT();
-            AL4_object.Object_assign_hard(ref main, C_Color_commander.New().Obj);
-            C_Color_commander m = (C_Color_commander)main.Obj;
-            AL4_object.Object_assign_weak(ref m.Write.F_Screen_, screen.Obj);
-            m.Do.CONSTRUCT();
-            m.Do.M_Show();
             string a = dir + "a" + S, b = dir + "b" + S;
-            foreach (string p in new[] { a, b }) { m.Write.F_menu_alias = "OPENDISK " + p; m.Do.M_do_menu_item(); }
+            C_Color_commander m = FileJobsTests.Main_window(a, b);
             m.Do.M_close_tab();
             Func<string> current = () => ((C_Prototype)m.Do.M_Current_proto().Obj).F_Path;
             Assert.Equal(a, current());
