@@ -561,6 +561,9 @@ namespace EvviTor
 					Rectangle a = pn != null && pn.Visible ? pn.Bounds : WF.Screen.PrimaryScreen.WorkingArea;
 					nf.Location = new Point(a.X + (a.Width - nf.Width) / 2, a.Y + (a.Height - nf.Height) / 2);
 				}
+				// The control of the parent's mouse event that opens it lets go of the mouse, so the dialog gets its clicks.
+				C_Control snd = p == null || p.F_sender_ == null ? null : p.F_sender_.Obj as C_Control;
+				if (snd != null && snd.Native != null) snd.Native.Capture = false;
 				M_Show();
 				nf.Activate();
 				while (nf.Visible && !f.F_Ready && !nf.IsDisposed)
