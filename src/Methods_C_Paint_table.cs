@@ -177,8 +177,8 @@ public override void M_update_scroll() {
     Paint_panel p = THIS.Native as Paint_panel;
     if (p == null) return;
     if (p.VBar != null) {
-        long vis = Math.Max(1, (p.ClientSize.Height - header_px()) / THIS.Do.M_line_px());
-        bool v = THIS.Do.M_Count() > vis;
+        long fit = (p.ClientSize.Height - header_px()) / THIS.Do.M_line_px(), vis = Math.Max(1, fit);
+        bool v = fit > 0 && THIS.Do.M_Count() > vis;   // a table squeezed below one row (Alert settings' list) has no room for a bar
         p.VBar.Visible = v;
         if (v) { p.VBar.Minimum = 0; p.VBar.Maximum = (int)THIS.Do.M_Count() - 1; p.VBar.LargeChange = (int)vis; p.VBar.SmallChange = 1; }
         else THIS.Write.F_Top_line = 0;
