@@ -242,10 +242,13 @@ namespace EvviTor
 			WF.Form nf = THIS.Native;
 			if (nf == null) return;
 			int h = 0;
+			Auto_sized = true;
 			foreach (C_Form.Column c in Top_columns()) h += Natural_height(c, nf.ClientSize.Width);
 			nf.ClientSize = new Size(nf.ClientSize.Width, Math.Max(h, 20));
 			Relayout();
 		}
+		/// <summary>Whether M_Auto_height sized the window.</summary>
+		bool Auto_sized;
 
 		/// <summary>Makes the window as high as its columns need (Need_h) when it is lower, moved up as far as the
 		/// screen needs.</summary>
@@ -309,17 +312,25 @@ namespace EvviTor
 			if (!Anchored(n)) return n.Height;
 			int h;
 			// A bare drawing box (0 high until given a height) that fills its column is at least as high as a panel,
-			// bar one in a column of a set width (drawn as a square of that width, e.g. the catalog's clock).
+			// bar one in a column of a set width (drawn as a square of that width, e.g. the catalog's clock) or in a
+			// window as high as its columns need (M_Auto_height: it takes only what is left).
 			C_Form.Column c = Find_col(Ctl(n).F_Parent_column ?? "");
-			if (!Base_h.TryGetValue(n, out h)) Base_h[n] = h = n.Height > 0 || c != null && c.Width > 0 ? n.Height : 100;
-			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h;
+			if (!Base_h.TryGetValue(n, out h)) Base_h[n] = h = n.Height;
+			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h > 0 || Auto_sized || c != null && c.Width > 0 ? h : 100;
 		}
 
 		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the first control that stretches,
-		/// else the last one of a line, fills), and so does a stretched column (Halign Stretch) or one set lower than a
-		/// line of controls (a bar, e.g. the main window's status row); the others stack them.</summary>
+		/// else the last one of a line, fills), and so does a column set lower than a line of controls (a bar, e.g. the
+		/// main window's status row) or a stretched column (Halign Stretch), unless a bottom-anchored control in it
+		/// follows another control than its label (C_Select_app's folder edit lies under Browse, C_Setup_zip's path edit
+		/// beside its label); the others stack them.</summary>
 		static bool Horizontal(C_Form.Column c) { return c.Layout == 2 || c.Layout == 4 || c.Layout == 5; }
-		static bool Row(C_Form.Column c) { return Horizontal(c) || c.Halign == C_Form.Enum_form_col_halign.Stretch || c.Height > 0 && c.Height < 20; }
+		bool Row(C_Form.Column c)
+		{
+			List<WF.Control> l = Visible_natives(c);
+			int a = l.FindIndex(Anchored);
+			return Horizontal(c) || c.Height > 0 && c.Height < 20 || c.Halign == C_Form.Enum_form_col_halign.Stretch && (a <= 0 || l[a - 1] is WF.Label);
+		}
 		/// <summary>With a label part (f_Label) a label and the control after it share a row.</summary>
 		static bool Pairs(C_Form.Column c, List<WF.Control> l, int i) { return c.Label > 0 && l[i] is WF.Label && i + 1 < l.Count && !(l[i + 1] is WF.Label); }
 
