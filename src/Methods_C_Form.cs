@@ -309,9 +309,10 @@ namespace EvviTor
 			if (!Anchored(n)) return n.Height;
 			int h;
 			// A bare drawing box (0 high until given a height) that fills its column is at least as high as a panel,
-			// bar one in a column of a set width (drawn as a square of that width, e.g. the catalog's clock).
+			// bar one in a column of a set width (drawn as a square of that width, e.g. the catalog's clock) or one after
+			// the bottom-anchored control that fills its column (C_Copy_details' hint box under its filter field).
 			C_Form.Column c = Find_col(Ctl(n).F_Parent_column ?? "");
-			if (!Base_h.TryGetValue(n, out h)) Base_h[n] = h = n.Height > 0 || c != null && c.Width > 0 ? n.Height : 100;
+			if (!Base_h.TryGetValue(n, out h)) Base_h[n] = h = n.Height > 0 || c != null && (c.Width > 0 || Visible_natives(c).Find(Anchored) != n) ? n.Height : 100;
 			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h;
 		}
 
