@@ -312,11 +312,12 @@ namespace EvviTor
 			if (!Anchored(n)) return n.Height;
 			int h;
 			// A bare drawing box (0 high until given a height) that fills its column is at least as high as a panel,
-			// bar one in a column of a set width (drawn as a square of that width, e.g. the catalog's clock) or in a
+			// bar one in a column of a set width (drawn as a square of that width, e.g. the catalog's clock), one after the
+			// bottom-anchored control that fills its column (C_Copy_details' hint box under its filter field) or one in a
 			// window as high as its columns need (M_Auto_height: it takes only what is left).
 			C_Form.Column c = Find_col(Ctl(n).F_Parent_column ?? "");
 			if (!Base_h.TryGetValue(n, out h)) Base_h[n] = h = n.Height;
-			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h > 0 || Auto_sized || c != null && c.Width > 0 ? h : 100;
+			return Ctl(n).F_last_set_h > 0 ? C_Control.M_Px(Ctl(n).F_last_set_h) : h > 0 || Auto_sized || c != null && (c.Width > 0 || Visible_natives(c).Find(Anchored) != n) ? h : 100;
 		}
 
 		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the first control that stretches,
