@@ -200,6 +200,24 @@ public class StartTests : IDisposable
     }
 
     [Fact]
+    public void Ctrl_brackets_move_the_current_tab()
+    {
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(root, root + "sub" + S);
+            C_Paint_tabs tabs = (C_Paint_tabs)m.F_Tabs.Obj;
+            long n = tabs.Do.M_Count();
+            m.Do.On_key(new WF.KeyEventArgs(WF.Keys.Control | WF.Keys.OemOpenBrackets), null, C_Form.Ev.key_down);
+            Assert.Equal(n - 2, tabs.Do.M_Current());
+            Assert.Equal(root + "sub" + S, Current(m).F_Path);
+            Assert.Equal(root, ((C_Prototype)tabs.F_Data_.get_obj((int)n - 1).Obj).F_Path);
+            m.Do.On_key(new WF.KeyEventArgs(WF.Keys.Control | WF.Keys.OemCloseBrackets), null, C_Form.Ev.key_down);
+            Assert.Equal(n - 1, tabs.Do.M_Current());
+            Assert.Equal(root + "sub" + S, Current(m).F_Path);
+        });
+    }
+
+    [Fact]
     public void Session_is_saved_with_its_tabs_and_loads_in_another_window()
     {
         Program_start.Run_ui(() =>
