@@ -548,6 +548,15 @@ namespace EvviTor
 		public virtual bool M_Visible() { return THIS.native_ != null && THIS.native_.Visible; }
 		public virtual void M_Close() { if (THIS.native_ != null) THIS.native_.Close(); }
 
+		/// <summary>The control of X_F's current mouse event (else the form) lets go of the mouse, so a menu or dialog
+		/// opened from that event gets its clicks.</summary>
+		static void Release_mouse(C_Form X_F)
+		{
+			C_Control snd = X_F.F_sender_ == null ? null : X_F.F_sender_.Obj as C_Control;
+			WF.Control n = snd != null && snd.Native != null ? snd.Native : X_F.native_;
+			if (n != null) n.Capture = false;
+		}
+
 		/// <summary>Shows the form modal to X_Parent until M_ready or hiding; returns F_Answer.</summary>
 		public virtual string M_Show_modal(Ref_obj X_Parent)
 		{
@@ -573,9 +582,7 @@ namespace EvviTor
 					Rectangle a = pn != null && pn.Visible ? pn.Bounds : WF.Screen.PrimaryScreen.WorkingArea;
 					nf.Location = new Point(a.X + (a.Width - nf.Width) / 2, a.Y + (a.Height - nf.Height) / 2);
 				}
-				// The control of the parent's mouse event that opens it lets go of the mouse, so the dialog gets its clicks.
-				C_Control snd = p == null || p.F_sender_ == null ? null : p.F_sender_.Obj as C_Control;
-				if (snd != null && snd.Native != null) snd.Native.Capture = false;
+				if (p != null) Release_mouse(p);
 				M_Show();
 				nf.Activate();
 				while (nf.Visible && !f.F_Ready && !nf.IsDisposed)
@@ -870,8 +877,7 @@ namespace EvviTor
 					it.MouseEnter += (s, e) => f.Write.F_menu_alias = ((WF.ToolStripItem)s).Name;
 			menu.Closed += (s, e) => closed = true;
 			f.Popup = menu;
-			C_Control snd = f.F_sender_ == null ? null : f.F_sender_.Obj as C_Control;
-			(snd != null && snd.Native != null ? snd.Native : f.native_).Capture = false;
+			Release_mouse(f);
 			Menu_loop keys = new Menu_loop { Menu = menu };
 			WF.Application.AddMessageFilter(keys);
 			try
