@@ -157,7 +157,7 @@ namespace EvviTor
 				ClientSize = new System.Drawing.Size(400, 300);
 				Location = new System.Drawing.Point(100, 100);
 				Methods_C_Form m = o.Do;
-				VisibleChanged += (s, e) => { o.F_local_form_visible = Visible; if (Visible) { m.Give_default_font(); m.Relayout(); m.Update_states(); m.Fire(null, Ev.shown); } };
+				VisibleChanged += (s, e) => { o.F_local_form_visible = Visible; Hold(Visible, false); if (Visible) { m.Give_default_font(); m.Relayout(); m.Update_states(); m.Fire(null, Ev.shown); } };
 				Activated += (s, e) => m.Fire(null, Ev.activated);
 				Resize += (s, e) => { m.Relayout(); m.Fire(null, Ev.resize); };
 				MouseDown += (s, e) => { C_Control.Mouse_button = C_Control.M_Button(e.Button); m.Fire(null, Ev.mouse_down); };
@@ -168,10 +168,22 @@ namespace EvviTor
 				Click += (s, e) => m.Fire(null, Ev.click);
 				Move += (s, e) => m.Fire(null, Ev.moved);
 				FormClosing += (s, e) => m.On_closing(e);
-				FormClosed += (s, e) => { o.F_is_closed = true; o.F_Closed = true; m.Fire(null, Ev.closed); };
+				FormClosed += (s, e) => { o.F_is_closed = true; o.F_Closed = true; m.Fire(null, Ev.closed); Hold(false, true); };
 				KeyDown += (s, e) => m.On_key(e, null, Ev.key_down);
 				KeyUp += (s, e) => m.On_key(e, null, Ev.key_up);
 				KeyPress += (s, e) => m.On_key(null, e, Ev.key_press);
+			}
+
+			bool held;
+			/// <summary>A shown window holds its object as a hard link does, so one the program shows and keeps no link to
+			/// lives until it is closed; the hold goes once the event that hid the window is over, or at once on a real close.</summary>
+			void Hold(bool X_On, bool X_Now)
+			{
+				if (X_On == held) return;
+				held = X_On;
+				if (X_On) Owner_obj.hard_link.Count += 2;
+				else if (X_Now) Owner_obj.hard_link.Discard_struct();
+				else BeginInvoke((Action)Owner_obj.hard_link.Discard_struct);
 			}
 		}
 
