@@ -150,6 +150,29 @@ public class FileJobsTests : IDisposable
     }
 
     [Fact]
+    public void Ring_a_bell_message_made_at_the_end_of_a_copy_stays_until_OK()
+    {
+        File.WriteAllText(from + "g.txt", "other");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(to, from);
+            C_Directory d = Current(m);
+            d.Do.M_provide_copy_progress();
+            C_Copy_move copy = (C_Copy_move)m.F_Copy_progress.Obj;
+            copy.F_on_end.Add("BELL");
+            Select(d, "g.txt");
+            Key_with_dialog(m, WF.Keys.F5, () => m.F_Select_target, f => Choose_target(f, to), f => ((C_Target)f).F_Button_cancel);
+            // M_handle_tick hides the copy window, then shows the message it holds in a local only.
+            Assert.True(Pump(() => File.Exists(to + "g.txt") && !copy.Do.M_Visible()));
+            for (int i = 0; i < 20; i++) { WF.Application.DoEvents(); Thread.Sleep(10); }
+            C_Non_modal_message bell = WF.Application.OpenForms.OfType<C_Form.Native_window>().Select(f => f.Owner_obj).OfType<C_Non_modal_message>().Single();
+            Assert.True(bell.Do.M_Visible() && !bell.Erased);
+            Click(bell.F_Button_ok);
+            Assert.True(Pump(() => bell.Erased));
+        });
+    }
+
+    [Fact]
     public void F6_moves_a_folder_to_the_other_tab()
     {
         Directory.CreateDirectory(from + "sub");
