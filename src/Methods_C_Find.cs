@@ -278,6 +278,7 @@ namespace EvviTor {
         // V - displ_visible_cell, H - selected row is hilited, F - cell_left_button_clicked
         // P - cell_right_button_clicked, Q - cell_right_button_double_clicked
         ((C_Find)THIS.hard_link.Obj).F_Paint_found.Ref_dec_hard();
+        ((C_Paint_table)((C_Find)THIS.hard_link.Obj).F_Paint_found.Obj).Do.M_Set_show_header(true);
         ((C_Paint_table)((C_Find)THIS.hard_link.Obj).F_Paint_found.Obj).Do.M_Set_anchor_bottom(true);
 
         AL4_object.Object_assign_hard(ref ((C_Find)THIS.hard_link.Obj.write).F_Dialog_dir,
