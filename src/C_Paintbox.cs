@@ -170,7 +170,7 @@ public class Paint_panel : Control {
     }
     protected override bool IsInputKey(Keys k) {
         Keys c = k & Keys.KeyCode;
-        return c == Keys.Up || c == Keys.Down || c == Keys.Left || c == Keys.Right || base.IsInputKey(k);
+        return c == Keys.Up || c == Keys.Down || c == Keys.Left || c == Keys.Right || c == Keys.Enter || base.IsInputKey(k);
     }
     protected override void OnResize(EventArgs e) { base.OnResize(e); if (Owner != null && !Owner.Is_NONE_object) Owner.Do.M_update_scroll(); }
 }
