@@ -54,8 +54,8 @@ public class C_String_functions : AL4_object
   /// <summary>The text after the first occurrence of X_Sub; "" when X_Sub does not occur.</summary>
   public static string M_After(string X_S, string X_Sub) { int i = X_S.IndexOf(X_Sub, StringComparison.Ordinal); return i < 0 ? "" : X_S.Substring(i + X_Sub.Length); }
   public static long M_Count_char(string X_S, string X_Sub) { if (X_Sub.Length == 0) return 0; long n = 0; for (int i = X_S.IndexOf(X_Sub, StringComparison.Ordinal); i >= 0; i = X_S.IndexOf(X_Sub, i + X_Sub.Length, StringComparison.Ordinal)) n++; return n; }
-  /// <summary>Replaces X_Dest with the parts of X_S between the separators (an empty X_S gives one empty part).</summary>
-  public static void M_Split(ArrayStr X_Dest, string X_S, string X_Sep) { X_Dest.Clear(); if (X_Sep.Length == 0) { X_Dest.Add(X_S); return; } foreach (string p in X_S.Split(new string[] { X_Sep }, StringSplitOptions.None)) X_Dest.Add(p); }
+  /// <summary>Replaces X_Dest with the parts of X_S between the separators (an empty X_S gives none).</summary>
+  public static void M_Split(ArrayStr X_Dest, string X_S, string X_Sep) { X_Dest.Clear(); if (X_S.Length == 0) return; if (X_Sep.Length == 0) { X_Dest.Add(X_S); return; } foreach (string p in X_S.Split(new string[] { X_Sep }, StringSplitOptions.None)) X_Dest.Add(p); }
   /// <summary>Joins the items of X_A with X_Sep between them.</summary>
   public static string M_Merge1(ArrayStr X_A, string X_Sep) { var sb = new System.Text.StringBuilder(); for (int i = 0; i < X_A.Count; i++) { if (i > 0) sb.Append(X_Sep); sb.Append(X_A.get_str(i)); } return sb.ToString(); }
   public static string M_if(bool X_Cond, string X_S) { return X_Cond ? X_S : ""; }
