@@ -116,6 +116,42 @@ public class ToolJobsTests : IDisposable
     }
 
     [Fact]
+    public void A_double_click_or_Enter_on_a_find_result_opens_that_rows_folder()
+    {
+        Directory.CreateDirectory(dir + "a");
+        Directory.CreateDirectory(dir + "b");
+        File.WriteAllText(dir + "a" + S + "one.log", "1");
+        File.WriteAllText(dir + "b" + S + "two.log", "2");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(dir);
+            Key(m, WF.Keys.F3);
+            C_Find f = (C_Find)m.F_Find.Obj;
+            ((C_Edit)f.F_File_name_pattern.Obj).Native.Text = "*.log";
+            Click(f.F_Button_search);
+            Assert.True(Pump(() => f.F_Results.Count == 2 && !f.F_in_search));
+            C_Paint_table t = (C_Paint_table)f.F_Paint_found.Obj;
+            int lh = t.Do.M_line_px();
+            Func<int, string> open_at = (k) =>   // the mouse on row k where the table draws it, then the table's own events
+            {
+                int y = 0;
+                while (t.Do.M_Line_at(C_Control.M_Units(y)) != k) y++;
+                WF.Cursor.Position = t.Native.PointToScreen(new System.Drawing.Point(20, y + lh / 2));
+                C_Control.M_Fire(t, "mouse_down");
+                return C_String_functions.M_Trailing_slash(((C_Find.St_row)f.F_Results.get_obj(k).Obj).f_Path);
+            };
+            string p1 = open_at(1);
+            C_Control.M_Fire(t, "mouse_double_click");
+            Assert.True(Pump(() => C_String_functions.M_Trailing_slash(Current(m).F_Path) == p1), Current(m).F_Path + " for " + p1);
+            string p0 = open_at(0);
+            t.Native.Focus();   // Enter as the message loop hands it on: the dialog keys first, then the key down
+            WF.Message msg = WF.Message.Create(t.Native.Handle, 0x100, (IntPtr)WF.Keys.Enter, IntPtr.Zero);
+            if (!t.Native.PreProcessMessage(ref msg)) typeof(WF.Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(t.Native, new object[] { msg });
+            Assert.True(Pump(() => C_String_functions.M_Trailing_slash(Current(m).F_Path) == p0), Current(m).F_Path + " for " + p0);
+        });
+    }
+
+    [Fact]
     public void Show_tree_scans_the_selected_folder_with_its_sizes()
     {
         Directory.CreateDirectory(dir + "top" + S + "inner");
