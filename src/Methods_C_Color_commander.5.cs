@@ -74,8 +74,11 @@ X10 .Ref_dec_hard();
 X11 .Ref_dec_hard();
 { Object_assign_hard( ref X12,  THIS.hard_link.Obj.F_Paint_status.Obj.Do.M_Bounds ().Obj ); }
 X12 .Ref_dec_hard();
-// A press on the stop player control is swallowed only while that control is shown.
+// A press on the stop player or the monitor link control is swallowed only while that control is shown.
 if ( (C_Geometry.M_Contains ( X3 ,  X4 )) && (!THIS.Do.M_is_hidden_control ( THIS.hard_link.Obj.F_Stop_player )) ) return;
+{ Object_assign_hard( ref X3,  THIS.hard_link.Obj.F_Link_to_mon.Obj.Do.M_Bounds ().Obj ); }
+X3 .Ref_dec_hard();
+if ( (C_Geometry.M_Contains ( X3 ,  X4 )) && (!THIS.Do.M_is_hidden_control ( THIS.hard_link.Obj.F_Link_to_mon )) ) return;
 // Presses inside either panel, the paint status area, or anywhere at or below the status area's
 // top edge make the current panel active and go to that panel; any other press goes both to the
 // current panel and to its split partner.

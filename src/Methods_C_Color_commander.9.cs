@@ -695,6 +695,7 @@ THIS.hard_link.Obj.expr<C_Color_commander>().F_Monitor_disk.Obj.expr<C_Monitor_f
 };
 THIS.hard_link.Obj.expr<C_Color_commander>().F_Monitor_disk.Obj.expr<C_Monitor_files_changing>().Do.M_Show();
 THIS.Do.M_save_session();
+THIS.hard_link.Obj.write.expr<C_Color_commander>().F_need_any_change1 = true;
 break;
 case 41:
 AL4_system.As_obj(THIS.Do.M_Current_proto(), C_Directory.NoneObj_C_Directory.hard_link).Obj.expr<C_Directory>().Do.M_Collect_descr();
