@@ -180,6 +180,7 @@ public class C_System_functions : AL4.AL4_object
   {
     try
     {
+      X_App=M_Host_program(X_App,ref X_Param);
       return System_functions.Execute_program(X_App,X_Param,(X_Flags&1)!=0);
     }
     catch (Exception E) when (E is System.ComponentModel.Win32Exception || E is InvalidOperationException)
@@ -205,12 +206,19 @@ public class C_System_functions : AL4.AL4_object
   }
   [DllImport("libc")]
   static extern int access(string path,int mode);
-  //----On Linux, what System_functions.Start_program starts for a file: a .cmd or .bat script runs
-  // through the shell (/bin/sh "script" params), another file that is not executable (a document)
-  // goes to the desktop's opener (xdg-open "file"); a program starts as it is
+  //----On Linux, what System_functions.Start_program and Execute_program start for a file: a .cmd or
+  // .bat script runs through the shell (/bin/sh "script" params), and so does cmd.exe /c (/bin/sh -c
+  // "command"); another file that is not executable (a document) goes to the desktop's opener
+  // (xdg-open "file"); a program starts as it is
   public static string M_Host_program(string X_App,ref string X_Param)
   {
-    if (!RuntimeInformation.IsOSPlatform(OSPlatform.Linux) || !System.IO.File.Exists(X_App)) return X_App;
+    if (!RuntimeInformation.IsOSPlatform(OSPlatform.Linux)) return X_App;
+    if (X_App=="cmd.exe" && X_Param.StartsWith("/c "))
+    {
+      X_Param="-c \""+X_Param.Substring(3).Replace("\"","\\\"")+"\"";
+      return "/bin/sh";
+    }
+    if (!System.IO.File.Exists(X_App)) return X_App;
     string Ext=System.IO.Path.GetExtension(X_App).ToLowerInvariant();
     if (Ext==".cmd" || Ext==".bat")
     {
