@@ -170,4 +170,11 @@ public class SystemTests : IDisposable
         for (int i = 0; i < 50 && !C_Process.M_Ended(p); i++) Thread.Sleep(100);
         Assert.True(C_Process.M_Ended(p));
     }
+
+    [Fact]
+    public void Cmd_exe_slash_c_runs_through_the_shell()
+    {
+        // As archive settings' Test runs a program (Methods_C_Setup_zip.cs M_Test_running).
+        Assert.Equal("hi\n", C_System_functions.M_Execute_program("cmd.exe", "/c echo hi", 1));
+    }
 }
