@@ -127,10 +127,11 @@ public virtual void M_Set_top_line(long X_L) {
     THIS.Do.M_Invalidate_all();
 }
 public virtual long M_Current() { return THIS.F_Current_line; }
-/// <summary>Makes a row current, scrolls it into view and tells the form (M_selection_change) when it changed.</summary>
+/// <summary>Makes a row current (without multi-select also the selected one, F_Selection), scrolls it into view and tells the form (M_selection_change) when it changed.</summary>
 public virtual void M_Set_current_line(long X_L) {
     long old = THIS.F_Current_line;
     THIS.Write.F_Current_line = X_L;
+    if (!THIS.F_Multiselect) { THIS.F_Selection.Clear(); if (X_L >= 0) THIS.F_Selection.Add(X_L); }
     if (X_L >= 0) {
         if (X_L < THIS.F_Top_line) THIS.Do.M_Set_top_line(X_L);
         else if (X_L >= THIS.F_Top_line + THIS.Do.M_Lines_visible()) THIS.Do.M_Set_top_line(X_L - THIS.Do.M_Lines_visible() + 1);
@@ -191,7 +192,7 @@ public override void M_scrolled_native() {
     THIS.Do.M_Invalidate_all();
     C_Control.M_Fire(THIS, "scrolled");
 }
-/// <summary>A click makes the row under it current.</summary>
+/// <summary>A click makes the row under it current (and selected).</summary>
 public virtual void M_click_row(int y_px) {
     long row = THIS.Do.M_Line_at(C_Control.M_Units(y_px));
     if (row >= 0) THIS.Do.M_Set_current_line(row);

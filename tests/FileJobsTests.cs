@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using AL4;
 using EvviTor;
@@ -279,6 +280,33 @@ public class FileJobsTests : IDisposable
             Assert.Contains(from + "one.bin", found);
             Assert.Contains(from + "two.bin", found);
             Assert.DoesNotContain(from + "three.bin", found);
+        });
+    }
+
+    [Fact]
+    public void Delete_on_a_clicked_duplicates_row_moves_that_file_to_the_trash()
+    {
+        byte[] data = new byte[3000];
+        File.WriteAllBytes(from + "one.bin", data);
+        File.WriteAllBytes(from + "two.bin", data);
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            m.Write.F_menu_alias = "SEARCH_DUPES";
+            m.Do.M_do_menu_item();
+            C_Search_dupes s = (C_Search_dupes)m.F_Search_dupes_dlg.Obj;
+            WF.Timer t = Answer_questions();
+            try { Click(s.F_B_Start); Assert.True(Pump(() => s.F_finished)); }
+            finally { t.Stop(); }
+            // A left click on two.bin's row as the table takes it, then Delete as the dialog's keys go.
+            C_Paint_table table = (C_Paint_table)s.F_Table_found.Obj;
+            int row = Enumerable.Range(0, s.F_found.Count).First(i => ((C_Sorted_files.St_file)s.F_found.get_obj(i).Obj).f_Path == from + "two.bin");
+            int lh = table.Do.M_line_px(), y = (row + (table.F_Show_header ? 1 : 0)) * lh + lh / 2;
+            typeof(WF.Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table.Native, new object[] { new WF.MouseEventArgs(WF.MouseButtons.Left, 1, 50, y, 0) });
+            s.Do.On_key(new WF.KeyEventArgs(WF.Keys.Delete), null, C_Form.Ev.key_down);
+            Assert.False(File.Exists(from + "two.bin"));
+            Assert.True(File.Exists(from + "one.bin"));
+            Assert.Equal(data, File.ReadAllBytes(root + "data/Trash/files/two.bin"));
         });
     }
 
