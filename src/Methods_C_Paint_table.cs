@@ -71,7 +71,7 @@ public virtual void M_Set_column_width(long X_I, double X_W) {
     ((C_Paint_table.St_column)THIS.F_Column.get_obj((int)X_I).Obj.write).f_Width = X_W;
     THIS.Do.M_Invalidate_all();
 }
-/// <summary>Column widths in pixels for a row of the given width; a width of 0 shares the rest.</summary>
+/// <summary>Column widths in pixels for a row of the given width; a width of 0 shares the rest, 80 units at least.</summary>
 public virtual int[] M_column_px(int total) {
     int n = Math.Max(1, THIS.F_Column.Count);
     int[] w = new int[n];
@@ -82,7 +82,7 @@ public virtual int[] M_column_px(int total) {
         if (i == THIS.F_Hidden_col) { w[i] = 0; continue; }
         if (cw > 0) { w[i] = C_Control.M_Px(cw); used += w[i]; } else { w[i] = -1; open++; }
     }
-    for (int i = 0; i < n; i++) if (w[i] < 0) w[i] = Math.Max(0, (total - used) / open);
+    for (int i = 0; i < n; i++) if (w[i] < 0) w[i] = Math.Max(C_Control.M_Px(80), (total - used) / open);
     return w;
 }
 public virtual double M_Column_pos(long X_I) {
