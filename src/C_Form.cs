@@ -157,7 +157,7 @@ namespace EvviTor
 				ClientSize = new System.Drawing.Size(400, 300);
 				Location = new System.Drawing.Point(100, 100);
 				Methods_C_Form m = o.Do;
-				VisibleChanged += (s, e) => { o.F_local_form_visible = Visible; if (Visible) { m.Give_default_font(); m.Relayout(); m.Update_states(); m.Fire(null, Ev.shown); } };
+				VisibleChanged += (s, e) => { o.F_local_form_visible = Visible; if (Visible) { m.Give_default_font(); m.Relayout(); m.Update_states(); m.Fire(null, Ev.shown); m.Update_states(); } };   // again after M_shown, which may reset what the states follow
 				Activated += (s, e) => m.Fire(null, Ev.activated);
 				Resize += (s, e) => { m.Relayout(); m.Fire(null, Ev.resize); };
 				MouseDown += (s, e) => { C_Control.Mouse_button = C_Control.M_Button(e.Button); m.Fire(null, Ev.mouse_down); };
