@@ -617,6 +617,7 @@ namespace EvviTor
 
 		public virtual void M_Set_colors(long X_Fore, long X_Back)
 		{
+			if (X_Fore == 0 && X_Back == 0) return;   // 0/0: no colours (those of a window that was given none): the defaults stay
 			C_Form w = THIS.Write;
 			w.F_Custom_colors = true; w.F_Custom_foreground = X_Fore; w.F_Custom_background = X_Back;
 			if (THIS.Native == null) return;
