@@ -71,7 +71,7 @@ public virtual void M_Set_column_width(long X_I, double X_W) {
     ((C_Paint_table.St_column)THIS.F_Column.get_obj((int)X_I).Obj.write).f_Width = X_W;
     THIS.Do.M_Invalidate_all();
 }
-/// <summary>Column widths in pixels for a row of the given width; a width of 0 shares the rest.</summary>
+/// <summary>Column widths in pixels for a row of the given width; a width of 0 shares the rest, 80 units at least.</summary>
 public virtual int[] M_column_px(int total) {
     int n = Math.Max(1, THIS.F_Column.Count);
     int[] w = new int[n];
@@ -82,7 +82,7 @@ public virtual int[] M_column_px(int total) {
         if (i == THIS.F_Hidden_col) { w[i] = 0; continue; }
         if (cw > 0) { w[i] = C_Control.M_Px(cw); used += w[i]; } else { w[i] = -1; open++; }
     }
-    for (int i = 0; i < n; i++) if (w[i] < 0) w[i] = Math.Max(0, (total - used) / open);
+    for (int i = 0; i < n; i++) if (w[i] < 0) w[i] = Math.Max(C_Control.M_Px(80), (total - used) / open);
     return w;
 }
 public virtual double M_Column_pos(long X_I) {
@@ -127,10 +127,11 @@ public virtual void M_Set_top_line(long X_L) {
     THIS.Do.M_Invalidate_all();
 }
 public virtual long M_Current() { return THIS.F_Current_line; }
-/// <summary>Makes a row current, scrolls it into view and tells the form (M_selection_change) when it changed.</summary>
+/// <summary>Makes a row current (without multi-select also the selected one, F_Selection), scrolls it into view and tells the form (M_selection_change) when it changed.</summary>
 public virtual void M_Set_current_line(long X_L) {
     long old = THIS.F_Current_line;
     THIS.Write.F_Current_line = X_L;
+    if (!THIS.F_Multiselect) { THIS.F_Selection.Clear(); if (X_L >= 0) THIS.F_Selection.Add(X_L); }
     if (X_L >= 0) {
         if (X_L < THIS.F_Top_line) THIS.Do.M_Set_top_line(X_L);
         else if (X_L >= THIS.F_Top_line + THIS.Do.M_Lines_visible()) THIS.Do.M_Set_top_line(X_L - THIS.Do.M_Lines_visible() + 1);
@@ -191,7 +192,7 @@ public override void M_scrolled_native() {
     THIS.Do.M_Invalidate_all();
     C_Control.M_Fire(THIS, "scrolled");
 }
-/// <summary>A click makes the row under it current.</summary>
+/// <summary>A click makes the row under it current (and selected).</summary>
 public virtual void M_click_row(int y_px) {
     long row = THIS.Do.M_Line_at(C_Control.M_Units(y_px));
     if (row >= 0) THIS.Do.M_Set_current_line(row);
