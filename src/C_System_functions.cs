@@ -180,7 +180,6 @@ public class C_System_functions : AL4.AL4_object
   {
     try
     {
-      X_App=M_Host_program(X_App,ref X_Param);
       return System_functions.Execute_program(X_App,X_Param,(X_Flags&1)!=0);
     }
     catch (Exception E) when (E is System.ComponentModel.Win32Exception || E is InvalidOperationException)

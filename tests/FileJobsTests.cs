@@ -281,6 +281,18 @@ public class FileJobsTests : IDisposable
         });
     }
 
+    /// <summary>Options > Search duplicates... with its folder list as it opens, run to the end.</summary>
+    static C_Search_dupes Search_dupes(C_Color_commander X_M)
+    {
+        X_M.Write.F_menu_alias = "SEARCH_DUPES";
+        X_M.Do.M_do_menu_item();
+        C_Search_dupes s = (C_Search_dupes)X_M.F_Search_dupes_dlg.Obj;
+        WF.Timer t = Answer_questions();
+        try { Click(s.F_B_Start); Assert.True(Pump(() => s.F_finished)); }
+        finally { t.Stop(); }
+        return s;
+    }
+
     [Fact]
     public void Search_duplicates_by_size_and_content_lists_the_identical_pair()
     {
@@ -292,13 +304,7 @@ public class FileJobsTests : IDisposable
         File.WriteAllBytes(from + "three.bin", data);
         Program_start.Run_ui(() =>
         {
-            C_Color_commander m = Main_window(from);
-            m.Write.F_menu_alias = "SEARCH_DUPES";
-            m.Do.M_do_menu_item();
-            C_Search_dupes s = (C_Search_dupes)m.F_Search_dupes_dlg.Obj;
-            WF.Timer t = Answer_questions();
-            try { Click(s.F_B_Start); Assert.True(Pump(() => s.F_finished)); }
-            finally { t.Stop(); }
+            C_Search_dupes s = Search_dupes(Main_window(from));
             var found = Enumerable.Range(0, s.F_found.Count).Select(i => ((C_Sorted_files.St_file)s.F_found.get_obj(i).Obj).f_Path).ToList();
             Assert.Contains(from + "one.bin", found);
             Assert.Contains(from + "two.bin", found);
@@ -314,13 +320,7 @@ public class FileJobsTests : IDisposable
         File.WriteAllBytes(from + "two.bin", data);
         Program_start.Run_ui(() =>
         {
-            C_Color_commander m = Main_window(from);
-            m.Write.F_menu_alias = "SEARCH_DUPES";
-            m.Do.M_do_menu_item();
-            C_Search_dupes s = (C_Search_dupes)m.F_Search_dupes_dlg.Obj;
-            WF.Timer t = Answer_questions();
-            try { Click(s.F_B_Start); Assert.True(Pump(() => s.F_finished)); }
-            finally { t.Stop(); }
+            C_Search_dupes s = Search_dupes(Main_window(from));
             // A left click on two.bin's row as the table takes it, then Delete as the dialog's keys go.
             C_Paint_table table = (C_Paint_table)s.F_Table_found.Obj;
             int row = Enumerable.Range(0, s.F_found.Count).First(i => ((C_Sorted_files.St_file)s.F_found.get_obj(i).Obj).f_Path == from + "two.bin");

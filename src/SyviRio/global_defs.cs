@@ -591,6 +591,7 @@ public static String Do_Get_environment_var(String Name)
     //==================================================================
     public static String Execute_program(String App,String Param,bool Redirect)
     {    System.Diagnostics.Process progr=new System.Diagnostics.Process();
+         App=C_System_functions.M_Host_program(App,ref Param);
          progr.StartInfo=new System.Diagnostics.ProcessStartInfo(App, Param);
          if(Redirect)
          { progr.StartInfo.RedirectStandardOutput = true;
