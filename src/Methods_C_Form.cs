@@ -47,6 +47,7 @@ namespace EvviTor
 			Ref_obj save_sender = f.F_sender_;
 			byte save_kind = f.F_Current_event;
 			string save_alias = f.F_Alias_current_event;
+			bool long_op_idle = Long_op_idle(f);
 			AL4_object s = X_Sender == null ? C_Control.NoneObj_C_Control : (AL4_object)X_Sender.Obj;
 			AL4_object.Object_assign_weak(ref w.F_sender_, s);
 			w.F_Current_event = (byte)X_Kind;
@@ -98,6 +99,9 @@ namespace EvviTor
 				w.F_Current_event = save_kind;
 				w.F_Alias_current_event = save_alias;
 				w.F_level_event = f.F_level_event - 1;
+				// The long operation is the event that began it: its window goes when that handler returns (most work
+				// says no M_Indicate(false)); handlers run inside it (M_Indicate serves the windows) leave it.
+				if (long_op_idle && !Long_op_idle(f)) ((C_Long_operation)f.Long_op.Obj).Do.M_Indicate(false);
 			}
 			if (f.F_level_event == 0 && !f.F_any_change_handling && (X_Kind == C_Form.Ev.click || X_Kind == C_Form.Ev.value_change
 				|| X_Kind == C_Form.Ev.selection_change || X_Kind == C_Form.Ev.menu_item || X_Kind == C_Form.Ev.key_up))
@@ -106,6 +110,13 @@ namespace EvviTor
 				try { THIS.Do.M_Any_change(); } finally { w.F_any_change_handling = false; }
 			}
 			return r;
+		}
+
+		/// <summary>X_F's long-operation window is at no work (none made yet, or its work said M_Indicate(false)).</summary>
+		static bool Long_op_idle(C_Form X_F)
+		{
+			C_Long_operation l = X_F.Long_op == null ? null : X_F.Long_op.Obj as C_Long_operation;
+			return l == null || l.F_Finished || l.F_activity_count == 0;
 		}
 
 		/// <summary>Enables/disables the F_grayable controls by M_disabled and shows/hides the F_can_hide ones by M_hidden_control;

@@ -75,8 +75,7 @@ namespace EvviTor
 				return;
 			}
 			C_Date_time.St_date_time last = (C_Date_time.St_date_time)THIS.F_last_indic.Obj;
-			// Work that calls no Indicate(false) at its end (C_Delete's runs): a long pause starts new work.
-			if (w.F_activity_count == 0 || THIS.F_Finished || now - last.f_Ms > Show_after_ms) { started_ms = now; w.F_Finished = false; w.F_Cancelled = false; w.F_Paused = false; }
+			if (w.F_activity_count == 0 || THIS.F_Finished) { started_ms = now; w.F_Finished = false; w.F_Cancelled = false; w.F_Paused = false; }
 			w.F_activity_count = THIS.F_activity_count + 1;
 			if (now - last.f_Ms < Update_every_ms) return;
 			((C_Date_time.St_date_time)THIS.F_last_indic.Obj.write).f_Ms = now;
