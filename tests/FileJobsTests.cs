@@ -334,6 +334,21 @@ public class FileJobsTests : IDisposable
     }
 
     [Fact]
+    public void Long_operation_window_goes_once_the_duplicates_search_has_returned()
+    {
+        // Identical files compared byte by byte, each step short: the search lasts past the half second the
+        // window waits for (about 2 s here).
+        byte[] data = new byte[64 << 10];
+        for (int i = 0; i < 40; i++) File.WriteAllBytes(from + i + ".bin", data);
+        Program_start.Run_ui(() =>
+        {
+            C_Search_dupes s = Search_dupes(Main_window(from));
+            Assert.Equal(41, s.F_found.Count);
+            Assert.False(((C_Long_operation)s.Long_op.Obj).Do.M_Visible());
+        });
+    }
+
+    [Fact]
     public void Shift_F7_dialog_grows_to_hold_its_controls_apart()
     {
         Program_start.Run_ui(() =>
