@@ -323,14 +323,14 @@ namespace EvviTor
 		/// <summary>Layouts 2, 4 and 5 put the controls in a row (2: equal widths, 5: the first control that stretches,
 		/// else the last one of a line, fills), and so does a column set lower than a line of controls (a bar, e.g. the
 		/// main window's status row) or a stretched column (Halign Stretch), unless a bottom-anchored control in it
-		/// follows another control than its label (C_Select_app's folder edit lies under Browse, C_Setup_zip's path edit
-		/// beside its label); the others stack them.</summary>
+		/// follows another control than its label or check box (C_Select_app's folder edit lies under Browse, C_Setup_zip's
+		/// path edit beside its label, C_Find's text edit beside "Containing text"); the others stack them.</summary>
 		static bool Horizontal(C_Form.Column c) { return c.Layout == 2 || c.Layout == 4 || c.Layout == 5; }
 		bool Row(C_Form.Column c)
 		{
 			List<WF.Control> l = Visible_natives(c);
 			int a = l.FindIndex(Anchored);
-			return Horizontal(c) || c.Height > 0 && c.Height < 20 || c.Halign == C_Form.Enum_form_col_halign.Stretch && (a <= 0 || l[a - 1] is WF.Label);
+			return Horizontal(c) || c.Height > 0 && c.Height < 20 || c.Halign == C_Form.Enum_form_col_halign.Stretch && (a <= 0 || l[a - 1] is WF.Label || l[a - 1] is WF.CheckBox);
 		}
 		/// <summary>With a label part (f_Label) a label and the control after it share a row.</summary>
 		static bool Pairs(C_Form.Column c, List<WF.Control> l, int i) { return c.Label > 0 && l[i] is WF.Label && i + 1 < l.Count && !(l[i + 1] is WF.Label); }

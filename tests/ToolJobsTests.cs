@@ -105,6 +105,8 @@ public class ToolJobsTests : IDisposable
             Assert.Equal(dir, ((C_Edit)f.F_Path_search_in.Obj).Do.M_Get_text());
             WF.Control e = ((C_Edit)f.F_File_name_pattern.Obj).Native, sw = ((C_Paint_turtle)f.F_Switch_like_unlike.Obj).Native;
             Assert.True(sw.Top == e.Top && sw.Left > e.Right && sw.Height == e.Height, "like/unlike switch at " + sw.Bounds + ", name edit at " + e.Bounds);
+            WF.Control cb = ((C_Checkbox)f.F_Containing_text.Obj).Native, te = ((C_Edit)f.F_Text_pattern.Obj).Native, dt = ((C_Checkbox)f.F_And_date.Obj).Native;
+            Assert.True(te.Left > cb.Right && te.Top < cb.Bottom && te.Bottom <= dt.Top, "text edit at " + te.Bounds + ", its check box at " + cb.Bounds + ", 'And date' at " + dt.Bounds);
             ((C_Edit)f.F_File_name_pattern.Obj).Native.Text = "*.txt";
             Click(f.F_Button_search);
             Assert.True(Pump(() => f.F_Results.Count > 0 && !f.F_in_search));
