@@ -1110,8 +1110,9 @@ namespace EvviTor
 				case 82: return false;
 				case 83: return false;
 				case 84: return false;
+				default: return false;
 				}
-			return false;
+			return true;
 		}
 
 		/// <summary>
