@@ -1545,9 +1545,10 @@ case 81 :
    return false;
 }
 // ---------------------------- end of switch
+      default: return false;
    }//switch
-   // Every path reaches this line, including the successful writes above.
-   return false;
+   // Only the successful writes above reach this line.
+   return true;
 }//RTTI_object_set_string
 //====================================== writable class pointer
    new public C_Ask_merge Write{get{return (C_Ask_merge)write;}set{write=value;}}
