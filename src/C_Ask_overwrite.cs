@@ -1415,8 +1415,9 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
     case 92: return false;
     case 93: return false;
     case 94: return false;
+    default: return false;
    } // index
-return false;
+return true;
 } // method
 /// <summary>
 /// Creates a fully initialised instance and returns its hard link. The Do methods object is bound
