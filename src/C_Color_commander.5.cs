@@ -61,13 +61,13 @@ public new Methods_C_Color_commander Do { get { return (Methods_C_Color_commande
       long L_R = 0;
       long L_GL = 0;
       
-      // The value is read as 0x00RRGGBB with blue in the low byte, so L_R holds bits 0-7 and L_B
-      // bits 16-23; the weights below are applied to these names as they stand.
+      // The value is read as 0x00RRGGBB with blue in the low byte, so L_B holds bits 0-7 and L_R
+      // bits 16-23.
       L_B = X_C & 255;
       L_G = AL4_system.ShiftRight(X_C, 8) & 255;
       L_R = AL4_system.ShiftRight(X_C, 16) & 255;
       
-      L_GL = (long) Math.Truncate(0.299 * L_B + 0.587 * L_G + 0.114 * L_R) & 255;
+      L_GL = (long) Math.Truncate(0.299 * L_R + 0.587 * L_G + 0.114 * L_B) & 255;
       // Bits 24-31 of the input are kept unchanged; the gray level is written into all three low
       // bytes, e.g. an input with all three bytes 100 gives 0x00646464.
       __Result = ( (X_C & -16777216L) | L_GL | L_GL << 8 | L_GL << 16);
