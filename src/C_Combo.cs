@@ -382,24 +382,23 @@ public override	bool RTTI_object_set_real(int index,double Value,int Index_in_ar
     } //Switch
     }
 /// <summary>
-/// The string fields break out of the switch and fall through to false, so this method returns
-/// false even after a successful write.
+/// Returns true only when the index names a string field and the value was written.
 /// </summary>
 public override bool RTTI_object_set_string(int index,string Value,int Index_in_array) {
     switch (index)
     {case 0: return false;
-     case 1: F_Alias = Value;;break;
+     case 1: F_Alias = Value;return true;
      case 2: return false;
-     case 3: F_Parent_column = Value;;break;
-     case 4: F_local_caption = Value;;break;
+     case 3: F_Parent_column = Value;return true;
+     case 4: F_local_caption = Value;return true;
      case 5: return false;
      case 6: return false;
      case 7: return false;
      case 8: return false;
      case 9: return false;
-     case 10: F_local_font_face = Value;;break;
+     case 10: F_local_font_face = Value;return true;
      case 11: return false;
-     case 12: F_local_font_styles = Value;;break;
+     case 12: F_local_font_styles = Value;return true;
      case 13: return false;
      case 14: return false;
      case 15: return false;
