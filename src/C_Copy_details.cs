@@ -1945,11 +1945,10 @@ return true;
                     after_star); } local_result = (AL4_system.CompareSubstrings(X_S1, X_S2, ((Int32)rest_start),
                     X_S1.Length - 1, ((Int32)after_star), X_S2.Length - 1) == 0); return local_result;
                 }
-                // The first try lets the star match nothing. Only when another '*' follows are
-                // later start positions tried one by one. With only '?' after the star, this
-                // single attempt decides the result.
+                // The first try lets the star match nothing. If that fails, later start positions
+                // are tried one by one.
                 local_result = M_fast_like_asterisk(X_S1, X_S2, rest_start, after_star); if (local_result)
-                { return local_result; } if (!more_stars) { return local_result; }
+                { return local_result; }
                 for (next_start = rest_start + 1L; next_start < X_S1.Length; next_start++)
                 { local_result = M_fast_like_asterisk(X_S1, X_S2, next_start, after_star);
                   if (local_result) { return local_result; } } }
