@@ -457,7 +457,7 @@ public class C_Date : /* T33: Date -> */ C_Control
     }
     /// <summary>
     /// Accepted string writes break out of the switch and fall to the final return, so this reports
-    /// false even after storing the value.
+    /// true after storing the value.
     /// </summary>
     public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
     {
@@ -493,9 +493,9 @@ public class C_Date : /* T33: Date -> */ C_Control
             case 22: /* debug_suspend */ return false;
             case 23: /* DATA */ return false;
             case 24: /* DATA */ return false;
-            default: break;
+            default: return false;
         }
-        return false;
+        return true;
     }
     public new C_Date Write
     {
