@@ -798,11 +798,16 @@ namespace EvviTor
             {
                 case 0: // '?'
                     // A "?" consumes exactly one character. Both strings being one character long
-                    // is a match, and if only one of them is, the lengths cannot line up.
+                    // is a match, and if only one of them is, the lengths cannot line up unless
+                    // the rest of the pattern consists of stars only.
                     result = X_name.Length == 1 && X_p.Length == 1;
                     if (result) return result;
                     if (X_name.Length > 1 && X_p.Length == 1) return result;
-                    if (X_p.Length > 1 && X_name.Length == 1) return result;
+                    if (X_p.Length > 1 && X_name.Length == 1)
+                    {
+                        result = AL4_system.Substring(X_p,1,X_p.Length-1).Trim('*').Length == 0;
+                        return result;
+                    }
                     result = M_name_equal_wildcarded(
                           AL4_system.Substring(X_name,1,X_name.Length-1),
                           AL4_system.Substring(X_p,1,X_p.Length -1));
