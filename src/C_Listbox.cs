@@ -618,7 +618,7 @@ namespace EvviTor {
                     // M_find returns an insertion point, not a hit, so the entry there must still
                     // be compared for equality; -1 means absent. When the value sorts after every
                     // entry the index equals Count.
-                    if (X_Value.Equals(((C_List_str)(THIS.hard_link.Obj)).F_Strings.get_str((Int32)(XL_index))) == false) XL_Result = -1; else XL_Result = XL_index;
+                    if (XL_index >= ((C_List_str)(THIS.hard_link.Obj)).F_Strings.Count || X_Value.Equals(((C_List_str)(THIS.hard_link.Obj)).F_Strings.get_str((Int32)(XL_index))) == false) XL_Result = -1; else XL_Result = XL_index;
             return XL_Result;
             } finally { AL4.ArrayAny.release_temp_lists(TEMP_var_lists); }//--temps---end-try-finally---
         }//--
@@ -644,7 +644,7 @@ namespace EvviTor {
                     XL_Result = XL_index;
                     // An existing equal entry at the insertion point returns its index without
                     // inserting, so each string is kept once.
-                    if (X_Value.Equals(((C_List_str)(THIS.hard_link.Obj)).F_Strings.get_str((Int32)(XL_index)))) return XL_Result;
+                    if (XL_index < ((C_List_str)(THIS.hard_link.Obj)).F_Strings.Count && X_Value.Equals(((C_List_str)(THIS.hard_link.Obj)).F_Strings.get_str((Int32)(XL_index)))) return XL_Result;
                     ((C_List_str)(THIS.hard_link.Obj)).F_Strings.Insert((Int32)(XL_index), X_Value);((C_List_str)(THIS.hard_link.Obj)).F_Tags.Insert((Int32)(XL_index), 0);
                 return XL_Result;
             } catch (OutOfMemoryException e) { AL4.AL4_system.Any_exception(e); if (AL4.AL4_system.Recursion_counter > 1) throw; return 0;//--catch
@@ -679,7 +679,7 @@ namespace EvviTor {
             try {//--function body
                 XL_index = THIS.Do.M_find(AL4.FixAStr.new_FixAStr(TEMP_var_lists, ((C_List_str)(THIS.hard_link.Obj)).F_Strings, 0, ((C_List_str)(THIS.hard_link.Obj)).F_Strings.Count - 1), X_Value);
                     // Nothing is removed unless the insertion point holds an equal entry.
-                    if (X_Value.Equals(((C_List_str)(THIS.hard_link.Obj)).F_Strings.get_str((Int32)(XL_index))) == false) return;
+                    if (XL_index >= ((C_List_str)(THIS.hard_link.Obj)).F_Strings.Count || X_Value.Equals(((C_List_str)(THIS.hard_link.Obj)).F_Strings.get_str((Int32)(XL_index))) == false) return;
                     XL_last = ((C_List_str)(THIS.hard_link.Obj)).F_Strings.Count - 1;
                     // Deleting at the same index shifts the next entry into place, so the loop
                     // deletes repeatedly at XL_index and stops at the end of the list or at the
