@@ -2960,8 +2960,10 @@ namespace EvviTor
 
         case 81: //static FixAStr DATA = new FixAStr(
           return false;
+
+        default: return false;
       }
-      return false;
+      return true;
     }
     #endregion
     /// <summary>
