@@ -1404,7 +1404,7 @@ namespace EvviTor
 	      case 97 : return false;
 	      case 98 : return false;
 	    }
-	    return false;
+	    return index >= 0 && index <= 98;
 	  }
 
 	  /// <summary>
