@@ -2008,12 +2008,13 @@ public class  C_Name_session:C_Dialog_common {
   }
   /// <summary>
   /// Assigns the string fields at the same indices that RTTI_object_get_string reads. Those cases
-  /// leave the switch through break rather than through an early return. Index_in_array is ignored.
+  /// return true after assigning. Index_in_array is ignored.
   /// </summary>
   public override  bool  RTTI_object_set_string ( int index  ,string Value ,int  Index_in_array) {
     switch( index  ) {
       case 0 :
       F_Alias = Value ;
+      return true ;
       break;
       case 1 :
       return false ;
@@ -2032,6 +2033,7 @@ public class  C_Name_session:C_Dialog_common {
       break;
       case 6 :
       F_local_caption = Value ;
+      return true ;
       break;
       case 7 :
       return false ;
@@ -2089,6 +2091,7 @@ public class  C_Name_session:C_Dialog_common {
       break;
       case 25 :
       F_menu_alias = Value ;
+      return true ;
       break;
       case 26 :
       return false ;
@@ -2104,6 +2107,7 @@ public class  C_Name_session:C_Dialog_common {
       break;
       case 30 :
       F_Current_column = Value ;
+      return true ;
       break;
       case 31 :
       return false ;
@@ -2155,12 +2159,14 @@ public class  C_Name_session:C_Dialog_common {
       break;
       case 47 :
       F_how_to_handle = Value ;
+      return true ;
       break;
       case 48 :
       return false ;
       break;
       case 49 :
       F_Alias_current_event = Value ;
+      return true ;
       break;
       case 50 :
       return false ;
@@ -2191,6 +2197,7 @@ public class  C_Name_session:C_Dialog_common {
       break;
       case 59 :
       F_Answer = Value ;
+      return true ;
       break;
       case 60 :
       return false ;
@@ -2209,6 +2216,7 @@ public class  C_Name_session:C_Dialog_common {
       break;
       case 65 :
       F_Ask_caption = Value ;
+      return true ;
       break;
       case 66 :
       return false ;
@@ -2221,6 +2229,7 @@ public class  C_Name_session:C_Dialog_common {
       break;
       case 69 :
       F_Hint = Value ;
+      return true ;
       break;
       case 70 :
       return false ;
