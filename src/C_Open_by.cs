@@ -2198,6 +2198,7 @@ namespace EvviTor
             X_Assoc.Add (((AL4.Structure_any)((AL4.Structure_any)tmp_M_Load_assoc__Ex.Obj).Clone ().Obj).Clone ());
           }
         }
+        tmp_M_Load_assoc__okay = true;
         return tmp_M_Load_assoc__okay;
       }
       
