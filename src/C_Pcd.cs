@@ -158,6 +158,9 @@ try{
                 S1.Ref_dec_hard();//free object variables
                 AL4_object.Object_assign_hard(ref Result, M_From_stream(S1).Obj);
                 Result.Ref_dec_hard();//free Result
+#if !DEBUG
+                S1.Ref_dec_hard();//free object variables
+#endif
                 return Result;
 #if DEBUG
             } //scope }
