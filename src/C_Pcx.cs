@@ -158,6 +158,9 @@ try{
                 S1.Ref_dec_hard();//free object variables
                 AL4_object.Object_assign_hard(ref Result, M_From_stream(S1).Obj);
                 Result.Ref_dec_hard();//free Result
+#if !DEBUG
+                S1.Ref_dec_hard();//free object variables
+#endif
                 return Result;
 #if DEBUG
             } //scope }
@@ -188,6 +191,9 @@ try{
                 {
                     AL4_object.Object_assign_hard(ref Result, B.Obj);
                 }
+#if !DEBUG
+                B.Ref_dec_hard();//free object variables
+#endif
                 return Result;
 #if DEBUG
             } //scope }
