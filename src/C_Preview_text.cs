@@ -538,9 +538,8 @@ public class C_Preview_text: C_Preview
 		switch (index)
 		{
 		case 0: return false;
-		// These cases break out instead of returning, so the assignment is made even though the
-		// method ends by returning false.
-		case 1: F_Path = Value; break;
+		// These cases make the assignment and then return true.
+		case 1: F_Path = Value; return true;
 		case 2: return false;
 		case 3: return false;
 		case 4: return false;
@@ -550,7 +549,7 @@ public class C_Preview_text: C_Preview
 		case 8: return false;
 		case 9: return false;
 		case 10: return false;
-		case 11: F_From_descr = Value; break;
+		case 11: F_From_descr = Value; return true;
 		case 12: return false;
 		case 13: return false;
 		case 14: return false;
