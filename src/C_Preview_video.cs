@@ -126,11 +126,11 @@ public class Methods_C_Preview_video : Methods_C_Preview_image
             AL4_object.Object_assign_hard(ref X_random,C_Random_soft.New().Obj);
             ((C_Random_soft) X_random.Obj).Do.CONSTRUCT(); 
             AL4_object.Object_assign_hard(ref Xp_seed,C_Random_soft.St_seed.New().Obj);
-            // The seed comes from the current time, so tries within the same time unit can repeat
-            // a prefix.
+            // The seed combines the current time with a fresh unique value, so each try draws its
+            // own prefix even within the same time unit.
             AL4_object.Object_assign_hard(ref X_now,C_Date_time.M_Now().Obj);
             X_now.Ref_dec_hard();
-            ((C_Random_soft.St_seed) Xp_seed.Obj.write).f_Low = (long) Math.Truncate(C_Date_time.M_DT(X_now));
+            ((C_Random_soft.St_seed) Xp_seed.Obj.write).f_Low = (long) Math.Truncate(C_Date_time.M_DT(X_now)) + (Guid.NewGuid().GetHashCode() & 0x7FFFFFFF);
             ((C_Random_soft) X_random.Obj).Do.M_Set_seed(Xp_seed);
             F_pfc = "CC_" + C_String_functions.M_S0(((C_Random_soft) X_random.Obj).Do.M_Next(1000000), 6);
             if (C_File_path.M_Exists(F_out_dir + F_pfc + "_1" + THIS.F_ext)) continue;
