@@ -414,10 +414,9 @@ namespace EvviTor
            case 2: // Kind
              return false;
            case 3: // Path
-             // Path is stored, but the break leads to the final return false, so the caller is
-             // told the set failed even though it took effect.
+             // Path is stored, and the caller is told the set took effect.
              this.F_Path = Value;
-             break;
+             return true;
            case 4: // Main_
              return false;
            case 5: // Edit_
