@@ -2056,7 +2056,7 @@ public class C_Rename: C_Dialog {
     public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) {
       switch (index) {
         case 0:
-          F_Alias = Value; break;
+          F_Alias = Value; return true;
         case 1:
           return false;
         case 2:
@@ -2068,7 +2068,7 @@ public class C_Rename: C_Dialog {
         case 5:
           return false;
         case 6:
-          F_local_caption = Value; break;
+          F_local_caption = Value; return true;
         case 7:
           return false;
         case 8:
@@ -2106,7 +2106,7 @@ public class C_Rename: C_Dialog {
         case 24:
           return false;
         case 25:
-          F_menu_alias = Value; break;
+          F_menu_alias = Value; return true;
         case 26:
           return false;
         case 27:
@@ -2116,7 +2116,7 @@ public class C_Rename: C_Dialog {
         case 29:
           return false;
         case 30:
-          F_Current_column = Value; break;
+          F_Current_column = Value; return true;
         case 31:
           return false;
         case 32:
@@ -2150,11 +2150,11 @@ public class C_Rename: C_Dialog {
         case 46:
           return false;
         case 47:
-          F_how_to_handle = Value; break;
+          F_how_to_handle = Value; return true;
         case 48:
           return false;
         case 49:
-          F_Alias_current_event = Value; break;
+          F_Alias_current_event = Value; return true;
         case 50:
           return false;
         case 51:
@@ -2174,7 +2174,7 @@ public class C_Rename: C_Dialog {
         case 58:
           return false;
         case 59:
-          F_Answer = Value; break;
+          F_Answer = Value; return true;
         case 60:
           return false;
         case 61:
@@ -2186,7 +2186,7 @@ public class C_Rename: C_Dialog {
         case 64:
           return false;
         case 65:
-          F_Ask_caption = Value; break;
+          F_Ask_caption = Value; return true;
         case 66:
           return false;
         case 67:
@@ -2203,7 +2203,7 @@ public class C_Rename: C_Dialog {
           return false;
         case 73:
           // The value is stored as given, with no trimming or separator handling.
-          F_Path = Value; break;
+          F_Path = Value; return true;
         case 74:
           return false;
         case 75:
