@@ -2489,7 +2489,8 @@ public class C_Run : C_Form_common {
          
     case 86: { 
               return false;}
-          } return (false);}
+         default: return(false);
+          } return (true);}
    /// <summary>
    /// Shared by every instance and by all three DATA slots, each of which reports this array's
    /// count.
