@@ -482,10 +482,11 @@ namespace EvviTor
 		/// virtual; - can be overridden by descendant objects, plug-ins, plug-outs.
 		public virtual void M_Stop_scanning() 
 		{		
-		    // F_Disabled is set before the native handle is released. F_Handle itself is left
-		    // unchanged here.
+		    // F_Disabled is set before the native handle is released. F_Handle is then marked
+		    // closed, so no pass counts as open.
 		    THIS.hard_link.Obj.write.F_Disabled = true;
 		    C_NATIVE_Scan_cat.M_Release_scan_handle(THIS.hard_link.Obj.F_Handle);
+		    THIS.hard_link.Obj.write.F_Handle = -1;
 		}
 
 	}
