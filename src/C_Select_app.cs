@@ -1460,8 +1460,8 @@ namespace EvviTor
       }//RTTI_object_set_real
 
       /// <summary>
-      /// Assigning cases break out of the switch instead of returning directly, so the return at
-      /// the end is reached on both paths.
+      /// Assigning cases break out of the switch instead of returning directly, so they reach the
+      /// return at the end.
       /// </summary>
       public override bool RTTI_object_set_string( int index, 
                                                     string Value, 
@@ -1566,9 +1566,10 @@ namespace EvviTor
          case 82 : F_Path= Value;
  break;
          case 83 : return false;
+         default : return false;
          }//switch
 // following: --end8
-         return false; 
+         return true; 
       }//RTTI_object_set_string
 
       /// Field
