@@ -2957,8 +2957,10 @@ namespace EvviTor
 			case  84: // "DATA" // [84]
 				return false;
 
+			default:
+				return false;
 			}
-			return false;
+			return true;
 		}
 
 
