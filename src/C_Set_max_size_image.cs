@@ -1639,8 +1639,10 @@ namespace EvviTor {
           return false;
         case 78  :  // DATA4_
           return false;
+        default :  // NONE
+          return false;
       } // switch
-      return false;
+      return true;
     } // RTTI_object_set_string
     /// <summary>
     /// Typed view of the inherited write reference. The cast fails if write ever holds an object of
