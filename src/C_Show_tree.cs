@@ -2329,6 +2329,7 @@ public class C_Show_tree : C_Form_common
         int SW0 = index;
         if (SW0 == 0) {
             this.F_Alias = Value;
+            return true;
         } else if (SW0 == 1) {
             return false;
         } else if (SW0 == 2) {
@@ -2341,6 +2342,7 @@ public class C_Show_tree : C_Form_common
             return false;
         } else if (SW0 == 6) {
             this.F_local_caption = Value;
+            return true;
         } else if (SW0 == 7) {
             return false;
         } else if (SW0 == 8) {
@@ -2379,6 +2381,7 @@ public class C_Show_tree : C_Form_common
             return false;
         } else if (SW0 == 25) {
             this.F_menu_alias = Value;
+            return true;
         } else if (SW0 == 26) {
             return false;
         } else if (SW0 == 27) {
@@ -2389,6 +2392,7 @@ public class C_Show_tree : C_Form_common
             return false;
         } else if (SW0 == 30) {
             this.F_Current_column = Value;
+            return true;
         } else if (SW0 == 31) {
             return false;
         } else if (SW0 == 32) {
@@ -2423,10 +2427,12 @@ public class C_Show_tree : C_Form_common
             return false;
         } else if (SW0 == 47) {
             this.F_how_to_handle = Value;
+            return true;
         } else if (SW0 == 48) {
             return false;
         } else if (SW0 == 49) {
             this.F_Alias_current_event = Value;
+            return true;
         } else if (SW0 == 50) {
             return false;
         } else if (SW0 == 51) {
@@ -2447,6 +2453,7 @@ public class C_Show_tree : C_Form_common
             return false;
         } else if (SW0 == 59) {
             this.F_Answer = Value;
+            return true;
         } else if (SW0 == 60) {
             return false;
         } else if (SW0 == 61) {
@@ -2459,10 +2466,12 @@ public class C_Show_tree : C_Form_common
             return false;
         } else if (SW0 == 65) {
             this.F_Ask_caption = Value;
+            return true;
         } else if (SW0 == 66) {
             return false;
         } else if (SW0 == 67) {
             this.F_Hint = Value;
+            return true;
         } else if (SW0 == 68) {
             return false;
         } else if (SW0 == 69) {
@@ -2493,8 +2502,10 @@ public class C_Show_tree : C_Form_common
             return false;
         } else if (SW0 == 82) {
             this.F_current_subdirectory_path = Value;
+            return true;
         } else if (SW0 == 83) {
             this.F_size_subdirectory_text = Value;
+            return true;
         } else if (SW0 == 84) {
             return false;
         } else if (SW0 == 85) {
