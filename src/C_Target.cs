@@ -3293,7 +3293,7 @@ namespace EvviTor
 			switch (index) {
 				case 0 : {
 					F_Alias = Value;
-					break;
+					return true;
 				}
 				case 1 : {
 					return false;
@@ -3312,7 +3312,7 @@ namespace EvviTor
 				}
 				case 6 : {
 					F_local_caption = Value;
-					break;
+					return true;
 				}
 				case 7 : {
 					return false;
@@ -3370,7 +3370,7 @@ namespace EvviTor
 				}
 				case 25 : {
 					F_menu_alias = Value;
-					break;
+					return true;
 				}
 				case 26 : {
 					return false;
@@ -3386,7 +3386,7 @@ namespace EvviTor
 				}
 				case 30 : {
 					F_Current_column = Value;
-					break;
+					return true;
 				}
 				case 31 : {
 					return false;
@@ -3438,14 +3438,14 @@ namespace EvviTor
 				}
 				case 47 : {
 					F_how_to_handle = Value;
-					break;
+					return true;
 				}
 				case 48 : {
 					return false;
 				}
 				case 49 : {
 					F_Alias_current_event = Value;
-					break;
+					return true;
 				}
 				case 50 : {
 					return false;
@@ -3476,7 +3476,7 @@ namespace EvviTor
 				}
 				case 59 : {
 					F_Answer = Value;
-					break;
+					return true;
 				}
 				case 60 : {
 					return false;
@@ -3495,7 +3495,7 @@ namespace EvviTor
 				}
 				case 65 : {
 					F_Ask_caption = Value;
-					break;
+					return true;
 				}
 				case 66 : {
 					return false;
@@ -3510,7 +3510,7 @@ namespace EvviTor
 					// Operation is the only field declared in this class that any RTTI setter can
 					// write.
 					F_Operation = Value;
-					break;
+					return true;
 				}
 				case 70 : {
 					return false;
