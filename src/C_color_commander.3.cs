@@ -11,8 +11,7 @@ namespace EvviTor
     /// </summary>
     public override bool RTTI_object_set_string(Int32 index, String Value, Int32 Index_in_array)
     {
-      // Every branch, including a successful store, ends in the final return false. The return
-      // value therefore never tells the caller whether the index was accepted.
+      // A successful store ends in the final return true; every other index returns false.
       switch (index) {
         case 0:
           F_Alias = Value;
@@ -484,10 +483,11 @@ namespace EvviTor
           return false;
         case 224:
           return false;
+        default:
+          return false;
       }
-      // Reached after a successful store as well as for unlisted indexes, so true is never
-      // returned.
-      return false;
+      // Reached only after a successful store.
+      return true;
     }
     /// <summary>
     /// Typed view over the inherited write reference. The getter casts, so anything assigned to
