@@ -87,7 +87,7 @@ namespace EvviTor {
          && ((AL4_system.CompareSubstrWithStr( X_source, 0, 1, @"\\") == 0)
          && C_Copy_move.M_same_network_folder( X_source, Y_Target) ))) {
           //* Windows * same drive letter of network folder
-          if (!( C_File_path.M_Directory_exists( Y_Target_parent) )) {
+          if (C_File_path.M_Directory_exists( Y_Target_parent) && !( C_File_path.M_Directory_exists( Y_Target_parent + C_File_path.M_Extract_file_name( C_String_functions.M_Remove_ending( X_source, C_String_functions.M_Path_sep()))) )) {
             //* move X_source dir to non-existing Y_Target as Y_Target_parent content
             Y_Target_parent = Y_Target_parent + C_File_path.M_Extract_file_name( C_String_functions.M_Remove_ending( X_source, C_String_functions.M_Path_sep())) + C_String_functions.M_Path_sep() ;
             C_File_path.M_Move_file( C_String_functions.M_Remove_ending( X_source, C_String_functions.M_Path_sep()) , C_String_functions.M_Remove_ending( Y_Target_parent, C_String_functions.M_Path_sep())) ;
