@@ -685,11 +685,11 @@ namespace EvviTor
 
       case 6:
         F_Source = Value; 
-        break; 
+        return true; 
 
       case 7:
         F_Dest = Value; 
-        break; 
+        return true; 
 
       case 8:
         return false;
@@ -705,7 +705,7 @@ namespace EvviTor
 
       case 12:
         F_debug_command = Value; 
-        break; 
+        return true; 
 
       case 13:
         return false;
