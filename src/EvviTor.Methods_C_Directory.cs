@@ -62,8 +62,8 @@ namespace EvviTor
 							// This scrolls so that the last requested name sits mid-view: its
 							// filtered index minus half the visible lines. For example, index 40
 							// with 20 visible lines gives top 30. When the remainder is empty,
-							// get_str is called with index -1.
-							if(r0003_select.get_str(r0003_select.Count-1).Equals(THIS.hard_link.Obj.F_Cat.get_str((int)r0005_filtered)))
+							// nothing is matched.
+							if(r0003_select.Count > 0 && r0003_select.get_str(r0003_select.Count-1).Equals(THIS.hard_link.Obj.F_Cat.get_str((int)r0005_filtered)))
 							{
 								THIS.hard_link.Obj.write.F_Want_top = r0010_i-AL4_system.Safe_div_int(THIS.hard_link.Obj.F_Main_.Obj.F_Editor.Obj.Do.M_Lines_visible(),2L);
 								break;
@@ -182,7 +182,7 @@ namespace EvviTor
 						}
 						else if(THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Top_line()+THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Lines_visible()-1 > THIS.Do.M_Lines_p())
 						{
-							THIS.Do.M_set_top(C_Sorting.M_Max1(THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Top_line()+THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Lines_visible()-THIS.Do.M_Lines_p()+1,0),true);
+							THIS.Do.M_set_top(C_Sorting.M_Max1(THIS.Do.M_Lines_p()-THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Lines_visible()+1,0),true);
 						}
 					}
 					THIS.Do.M_Adjust();
