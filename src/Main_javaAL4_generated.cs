@@ -726,7 +726,7 @@ public class Methods_C_Array : global::EvviTor.Methods_C_Thread
          {
           // The bound only caps the number of pops. The loop ends as soon as the level stack is
           // empty.
-          long source_index_C_282 = THIS.Do.M_Count()+1;
+          long source_index_C_282 = THIS.Do.M_Count() * 2 + 1 + 1;
           for ( Locvar_c_i = 0; Locvar_c_i < source_index_C_282; Locvar_c_i++ ) {
          if (((global::EvviTor.C_Array) THIS.hard_link.Obj).F_levels_stack.Count == 0) break;
          THIS.Do.M_data_sort_helper_threaded( X_Max);
