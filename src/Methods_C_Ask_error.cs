@@ -79,7 +79,7 @@ namespace EvviTor
 					// not to the message column.
 					THIS.Do.M_Set_column_controls_layout(4);
 					//### Button_++++++++
-					AL4_object.Object_assign_hard(ref ((C_Ask_error)THIS.hard_link.Obj.write).F_Button_retry, C_Button.M_New_button(THIS.hard_link, "OK", AL4_system.Localize_str[1 + C_Ask_error.First_localize_item_C_Ask_error]).Obj);
+					AL4_object.Object_assign_hard(ref ((C_Ask_error)THIS.hard_link.Obj.write).F_Button_retry, C_Button.M_New_button(THIS.hard_link, "RETRY", AL4_system.Localize_str[1 + C_Ask_error.First_localize_item_C_Ask_error]).Obj);
 					((C_Ask_error)THIS.hard_link.Obj).F_grayable.Add(((C_Ask_error)THIS.hard_link.Obj).F_Button_retry);
 					((C_Ask_error)THIS.hard_link.Obj).F_Button_retry.Ref_dec_hard();
 					//### Button_----------
@@ -339,7 +339,7 @@ namespace EvviTor
 				string Mswitch_string1 = THIS.Do.M_sender_alias();
 				switch (Mswitch_string1 + (char)0)
 				{
-					case "OK\0":
+					case "RETRY\0":
 						Mswitch1 = 0;
 					break;
 					case "IGNORE\0":
@@ -349,7 +349,7 @@ namespace EvviTor
 				switch (Mswitch1)
 				{
 					case 0:
-						// OK and IGNORE are hidden unless F_Kind is 8. Every other alias stays
+						// RETRY and IGNORE are hidden unless F_Kind is 8. Every other alias stays
 						// visible.
 						R_ = !(((C_Ask_error)THIS.hard_link.Obj).F_Kind == 8);
 					break;

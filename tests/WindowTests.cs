@@ -32,11 +32,11 @@ public class WindowTests
 			d.Do.CONSTRUCT();
 			d.Do.M_Show();
 			WF.Application.DoEvents();
-			// Kind 0: OK and IGNORE are hidden by the dialog's M_hidden_control.
+			// Kind 0: RETRY and IGNORE are hidden by the dialog's M_hidden_control.
 			Assert.Equal(new[] { "CANCEL", "SKIP" }, Shown_buttons(d));
 			d.F_Kind = 8;
 			d.Do.M_Any_change();
-			Assert.Equal(new[] { "CANCEL", "IGNORE", "OK", "SKIP" }, Shown_buttons(d));
+			Assert.Equal(new[] { "CANCEL", "IGNORE", "RETRY", "SKIP" }, Shown_buttons(d));
 
 			((WF.Button)((C_Button)d.F_Button_skip.Obj).Native).PerformClick();
 			Assert.Equal("SKIP", d.F_Answer);
