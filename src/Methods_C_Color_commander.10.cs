@@ -83,9 +83,9 @@ namespace EvviTor
           index = first;
           for (; index <= last; index += step)
           {
-            // The path is read from the shifting index while deletion uses next_tab, so the two
-            // refer to different tabs once the first one is gone.
-            path = ((C_Prototype) AL4.AL4_system.As_obj(((C_Paint_tabs) ((C_Color_commander) THIS.hard_link.Obj).F_Tabs.Obj).F_Data_.get_obj((int)(index)), C_Prototype.NoneObj_C_Prototype.hard_link).Obj).F_Path;
+            // The path is read at next_tab, the same slot that is deleted, so both refer to the
+            // tab that has just slid into that slot.
+            path = ((C_Prototype) AL4.AL4_system.As_obj(((C_Paint_tabs) ((C_Color_commander) THIS.hard_link.Obj).F_Tabs.Obj).F_Data_.get_obj((int)(next_tab)), C_Prototype.NoneObj_C_Prototype.hard_link).Obj).F_Path;
             ((C_Color_commander) THIS.hard_link.Obj).F_closed_list.Remove(path);
             ((C_Color_commander) THIS.hard_link.Obj.write).F_closed_list.Add(path);
             if (((C_Color_commander) THIS.hard_link.Obj).F_closed_list.Count > 10)
