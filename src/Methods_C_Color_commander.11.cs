@@ -60,8 +60,7 @@ namespace EvviTor
           ((C_Color_commander)(object)THIS.hard_link.Obj).F_All.Add(computer);
           AL4_object.Object_assign_hard(ref new_proto, computer.Obj);
           AL4_object.Object_assign_hard(ref directory, new_proto.Obj);
-          // removed is set only in this branch. In the folder branch it stays false, so prev_proto
-          // is not removed from F_All there.
+          // removed marks that prev_proto is replaced, so it is removed from F_All below.
           removed = true;
           AL4_object.Object_assign_hard(ref proto, C_Prototype.NoneObj_C_Prototype.hard_link.Obj);
           AL4_object.Object_assign_hard(ref splitted, C_Directory.NoneObj_C_Directory.hard_link.Obj);
@@ -181,6 +180,7 @@ namespace EvviTor
           directory.Ref_dec_hard();
           ((C_Directory)(object)directory.Obj.write).F_Order_by = C_Color_commander.M_order_by_from_name(temp.get_str(4));
           ((C_Directory)(object)directory.Obj.write).F_Descendant = "desc".Equals(temp.get_str(5));
+          removed = true;
           // Folder rows use 14 units scaled by F_Scale. For example, a scale of 1.5 gives 21.
           want_height = 14 * ((C_Color_commander)(object)THIS.hard_link.Obj).F_Scale;
           if (!C_Mathematics.M_Near(((C_Paint_table)(object)((C_Color_commander)(object)THIS.hard_link.Obj).F_Editor.Obj).F_Line_height, want_height))
