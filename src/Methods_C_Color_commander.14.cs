@@ -183,7 +183,7 @@ namespace EvviTor
                         U_np2 = C_String_functions.M_Trailing_slash(((C_Directory)((C_Directory)AL4_system.As_obj(U_pout, C_Directory.NoneObj_C_Directory.hard_link).Obj).F_Splitted_.Obj).F_Path) + C_String_functions.M_Remove_starting(AL4_system.Substring(U_new, U_old.Length, U_new.Length - 1), C_String_functions.M_Path_sep());
                     }
                     // Empty means the paths are unrelated; the split pane keeps no follower then,
-                    // and the old split object is still removed from F_All below.
+                    // and on replace the old split object is still removed from F_All below.
                     if (!("").Equals(U_np2))
                     {
                         AL4.AL4_object.Object_assign_hard(ref U_case, C_Directory.M_New_dir(THIS.hard_link, U_np2).Obj);
@@ -211,7 +211,7 @@ namespace EvviTor
                             AL4.AL4_object.Object_assign_hard(ref ((C_Color_commander)THIS.hard_link.Obj.write).F_Time_mouse_up, TMP_time_mouse_up.Obj);
                         }
                     }
-                    ((C_Color_commander)THIS.hard_link.Obj).F_All.Remove(((C_Directory)AL4_system.As_obj(U_pout, C_Directory.NoneObj_C_Directory.hard_link).Obj).F_Splitted_);
+                    if (X_replace) ((C_Color_commander)THIS.hard_link.Obj).F_All.Remove(((C_Directory)AL4_system.As_obj(U_pout, C_Directory.NoneObj_C_Directory.hard_link).Obj).F_Splitted_);
                 }
                 ((C_Directory)U_np.Obj).Do.M_Adjust();
                 ((C_Paint_table)((C_Color_commander)THIS.hard_link.Obj).F_Editor.Obj).Do.M_Set_current_line(AL4_system.Int(U_r.get_str(1)));
