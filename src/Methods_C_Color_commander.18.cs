@@ -234,12 +234,11 @@ namespace EvviTor
 		    try{
 		      v_path=C_String_functions.M_Trailing_slash(C_System_functions.M_Get_special_dir(26));
 		      v_path=v_path+"ColorCommander";
-		      if(!C_File_path.M_Directory_exists(v_path)){
-		        return;
-		      }
+		      if(C_File_path.M_Directory_exists(v_path)){
 		      v_path=C_String_functions.M_Trailing_slash(v_path) + "Colors.ccc";
 		      if (C_Setup_colors.M_Load_colors_from_file(THIS.hard_link, v_path)){
 		        return;
+		      }
 		      }
 		      for (v_I=1; v_I<=11; v_I++){
 		        v_arr.Delete_range(0,int.MaxValue);
