@@ -24,14 +24,14 @@ namespace EvviTor
             // The record index comes from M_Find_archiver_setup, so the list filled by
             // M_Load_archivers_setup must already hold an entry for X_A.
             Result = ((C_Setup_zip.St_archiver_setup) ((C_Color_commander) THIS.hard_link.Obj).F_archiver.get_obj((int) (A_)).Obj).f_Path;
-            // A stored path is used only when it is non-empty and does not already start with a
-            // quote. Otherwise the code falls through to the bare tool name below.
-            if (!"".Equals(Result) 
-             && !"\"".Equals(AL4_system.Single_symbol(Result, 0)))
+            // A stored path is used whenever it is non-empty. Otherwise the code falls through to
+            // the bare tool name below.
+            if (!"".Equals(Result))
             {
-                // Quoting is added only on request and only when the path has a space, so a plain
-                // path is returned as it stands.
+                // Quoting is added only on request and only when the path has a space and is not
+                // already quoted, so a plain path is returned as it stands.
                 if (X_Quote_sp 
+                 && !"\"".Equals(AL4_system.Single_symbol(Result, 0))
                  && " ".Length > 0 
                  && Result.IndexOf(" ") >= 0)
                 {
@@ -561,6 +561,7 @@ namespace EvviTor
                         if (X_I == -1L)
                         {
                             I_Free = i;
+                            I_last_ = i + 1L;
                             continue;
                         }
                         ((C_Config) C_1.Obj).Do.M_Set_i("Color" + AL4_system.Str(i), X_I);
