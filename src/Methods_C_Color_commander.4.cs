@@ -283,7 +283,7 @@ namespace EvviTor
 			else
 			 if (((C_Paint_table)((C_Color_commander)THIS.hard_link.Obj).F_Editor.Obj).Do.M_Top_line() + ((C_Paint_table)((C_Color_commander)THIS.hard_link.Obj).F_Editor.Obj).Do.M_Lines_visible() - 1 < X_Line)
 			{
-				((C_Paint_table)((C_Color_commander)THIS.hard_link.Obj).F_Editor.Obj).Do.M_Set_top_line(C_Sorting.M_Max1((X_Line - ((C_Paint_table)((C_Color_commander)THIS.hard_link.Obj).F_Editor.Obj).Do.M_Lines_visible()), 0));
+				((C_Paint_table)((C_Color_commander)THIS.hard_link.Obj).F_Editor.Obj).Do.M_Set_top_line(C_Sorting.M_Max1((X_Line - ((C_Paint_table)((C_Color_commander)THIS.hard_link.Obj).F_Editor.Obj).Do.M_Lines_visible() + 1), 0));
 			}
 		}
 
