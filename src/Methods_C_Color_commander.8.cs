@@ -254,8 +254,7 @@ namespace EvviTor
 					if (((C_Paint_tabs) THIS.F_Tabs.Obj).Do.M_Count() <= index_curr)
 						index_curr= ((C_Paint_tabs) THIS.F_Tabs.Obj).Do.M_Count() - 1;
 
-					((C_Paint_tabs) THIS.F_Tabs.Obj).Do.M_Select(index_curr - 1);
-					((C_Paint_tabs) THIS.F_Tabs.Obj).Do.M_Select(index_curr + 1);
+					((C_Paint_tabs) THIS.F_Tabs.Obj).Do.M_Select(index_curr);
 					THIS.Do.M_Select_tab(index_curr);
 				}
 				// Exception handling3
