@@ -196,22 +196,29 @@ public partial class Methods_C_Color_commander : Methods_C_Form_common {
       loc_config.Obj.Do.M_Set_s("theme", C_String_functions.M_if(THIS.hard_link.Obj.F_Dark, "Dark" )+C_String_functions.M_if(!THIS.hard_link.Obj.F_Dark, "Light" )) ;
       loc_fav_list.Delete_range(0, 2147483647) ;
       loc_config.Obj.Do.M_List_values(loc_fav_list) ;
+      loc_fav_str.Delete_range(0, 2147483647) ;
+      for (loc_ii = 0 ; loc_ii < loc_fav_list.Count ; loc_ii++) {
+        if (loc_fav_list.get_str((int) loc_ii ).StartsWith("session ", System.StringComparison.Ordinal)) {
+          loc_fav_str.Add(loc_config.Obj.Do.M_Str(loc_fav_list.get_str((int) loc_ii )) + "\t" + loc_fav_list.get_str((int) loc_ii )) ;
+        }
+      }
       // Only the ten newest sessions are kept. The index is sorted and the oldest entries are
       // removed from the start, along with their sections. With 13 entries, indexes 0 to 2 are
       // removed.
-      if (loc_fav_list.Count > 10
+      if (loc_fav_str.Count > 10
       ) {
-        // The sort puts oldest first only if the value names in this section order by age. Any
-        // other "session " values share the same list.
-        C_Sorting.M_Sort_str(AL4.FixAStr.new_FixAStr(new_list1, loc_fav_list, 0, loc_fav_list.Count - 1));
+        // Each entry is the save time, a tab and the value name, so the sort puts the oldest
+        // session first.
+        C_Sorting.M_Sort_str(AL4.FixAStr.new_FixAStr(new_list1, loc_fav_str, 0, loc_fav_str.Count - 1));
         long startval5 = (long) 0 ;
-        long stopval5 = loc_fav_list.Count - 10 ;
+        long stopval5 = loc_fav_str.Count - 10 - 1 ;
           stopval5++ ;
           for (loc_ii = startval5 ; loc_ii < stopval5 ; loc_ii++) {
           // Removes the "session " prefix to get the ID, which is also the subkey name of that
           // session.
-          loc_config.Obj.Do.M_Delete_subkey(AL4.AL4_system.Substring(loc_fav_list.get_str((int) loc_ii ), "session ".Length, loc_fav_list.get_str((int) loc_ii ).Length - 1)) ;
-          loc_config.Obj.Do.M_Delete_value(loc_fav_list.get_str((int) loc_ii )) ;
+          loc_s = loc_fav_str.get_str((int) loc_ii ).Substring(loc_fav_str.get_str((int) loc_ii ).IndexOf('\t') + 1) ;
+          loc_config.Obj.Do.M_Delete_subkey(AL4.AL4_system.Substring(loc_s, "session ".Length, loc_s.Length - 1)) ;
+          loc_config.Obj.Do.M_Delete_value(loc_s) ;
         }
       }
       // With no favourites, the favourites file is left unchanged, so an empty list never clears
