@@ -186,7 +186,7 @@ namespace EvviTor
             THIS.Do.M_Set_current_column("COL_ADDRESS");
             THIS.Do.M_Set_column_height(23 * ((C_Color_commander)THIS.hard_link.Obj).F_Scale);
             ((C_Edit)((C_Color_commander)THIS.hard_link.Obj).F_Address.Obj).Do.M_Set_font_size(10 * ((C_Color_commander)THIS.hard_link.Obj).F_Scale);
-            ((C_Paintbox)((C_Color_commander)THIS.hard_link.Obj).F_Filters_panel.Obj).Do.M_Set_height(20 * ((C_Color_commander)THIS.hard_link.Obj).F_Scale * ((C_Color_commander)THIS.hard_link.Obj).F_Scale);
+            ((C_Paintbox)((C_Color_commander)THIS.hard_link.Obj).F_Filters_panel.Obj).Do.M_Set_height(20 * ((C_Color_commander)THIS.hard_link.Obj).F_Scale);
             for (L2 = ((C_Color_commander)THIS.hard_link.Obj).F_Child.Count, L1 = 0; L1 < L2; L1++)
             {
                 AL4.AL4_object.Object_assign_hard(ref O1, ((C_Color_commander)THIS.hard_link.Obj).F_Child.get_obj(L1).Obj);
