@@ -229,6 +229,9 @@ public override void M_timer() {
     ((C_Paint_table)THIS.F_List.Obj).Do.M_Invalidate_all();
     return;
   }
+  if(((C_Copy_move)THIS.F_Copy_move_.Obj).F_Queue.Count==0) {
+    return;
+  }
   // Clone the head operation so the comparison is not affected by later changes to the queue.
   AL4_object.Object_assign_hard(ref Result__139_0,((AL4.Structure_any)((C_Copy_move)THIS.F_Copy_move_.Obj).F_Queue.get_obj(0).Obj).Clone().Obj);
   Result__139_0.Ref_dec_hard();
