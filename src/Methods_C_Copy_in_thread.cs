@@ -205,6 +205,12 @@ try
     {
         AL4_object.Object_assign_hard(ref X_File_stream_b_s, THIS.Do.M_Can_continue(X_File_stream_a_s).Obj);
         X_File_stream_b_s.Ref_dec_hard();
+        if (AL4_system.Is_none(X_File_stream_b_s))
+        {
+            AL4_object.Object_assign_hard(ref X_l_i1, C_Long_int.M_To_long_from_int(0).Obj);
+            X_l_i1.Ref_dec_hard();
+            ((C_File_stream) X_File_stream_a_s.Obj).Do.M_Set_pos(X_l_i1, 0);
+        }
         AL4_object.Object_assign_hard(ref X_l_i1, ((C_File_stream) X_File_stream_a_s.Obj).Do.M_Size().Obj);
         X_l_i1.Ref_dec_hard();
         // Uses ".part" when a resumable partial exists or the source is at least 2 MiB; for
