@@ -343,7 +343,8 @@ namespace EvviTor
                     AL4.AL4_object.Object_assign_hard(ref v_source_dt, C_File_path.M_File_detail(X_source).Obj);
                     v_source_dt.Ref_dec_hard();
                     // This loop exits only by return. It ends when the destination size nearly
-                    // matches the source, or when the destination file no longer exists.
+                    // matches the source, when the destination file no longer exists, or after a
+                    // pass that finds a differing size.
                     while (true)
                     {
                         // after end copying cmp file s. and its part of dest.
@@ -395,6 +396,7 @@ namespace EvviTor
                             THIS.Do.M_calculate_progress(((C_Copy_move)THIS.hard_link.Obj).F_item_index); // will recompute the time of progress
                         }
                         ((C_Color_commander)((C_Copy_move)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Process(); // for the progress bars
+                        return v_ok;
                     }
                 }
             }
