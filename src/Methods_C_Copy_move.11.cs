@@ -224,7 +224,7 @@ public partial class Methods_C_Copy_move: Methods_C_Form_common {
         L23_mv_problem2.Obj.write.f_Kind = 5; 
         THIS.hard_link.Obj.write.F_Error.Add(((Structure_any) L23_mv_problem2.Obj).Clone());
         if(THIS.hard_link.Obj.F_ASK_IMMEDIATELY) {THIS.Do.M_do_asks();
-        }}} else { if(THIS.Do.M_do_copy(X_source, X_unit, X_journal_it, X_t + C_File_path.M_Extract_file_name(X_source), true, "IGNORE".Equals(X_overwrite))) {C_File_path.M_Delete_file(X_source);
+        }}} else { if(THIS.Do.M_do_copy(X_source, X_unit, X_journal_it, L5_t_name, true, "IGNORE".Equals(X_overwrite))) {C_File_path.M_Delete_file(X_source);
         if(C_Color_commander.M_Any_exists(X_source)) {AL4_object.Object_assign_hard(ref L24_del_problem, C_Copy_move.St_problem.New().Obj) ; 
         AL4_object.Object_assign_hard(ref ((C_Copy_move.St_problem)L24_del_problem.Obj.write).f_Pair, C_Copy_move.St_copy_move_op.New().Obj) ;
         L24_del_problem.Obj.f_Pair.Obj.write.f_Source = X_source;
