@@ -228,7 +228,7 @@ namespace EvviTor {
 							// below.
 							changed = true;
 						}
-						else if ("IGNORE".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Ask_error.Obj.F_Answer)) {
+						else if ("IGNORE".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Ask_error.Obj.F_Answer) && THIS.hard_link.Obj.F_Main_.Obj.F_Ask_error.Obj.F_Kind == 8) {
 							for (tmp_i = THIS.hard_link.Obj.F_Error.Count - 1; tmp_i > -1; tmp_i--) {
 								if (THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Kind == 8 && C_Copy_move.M_disk_only(THIS.hard_link.Obj.F_Main_.Obj.F_Ask_error.Obj.F_Target_path).Equals(C_Copy_move.M_disk_only(THIS.hard_link.Obj.F_Error.get_obj((int)tmp_i).Obj.f_Pair.Obj.f_Dest))) {
 									// Deep copy.
@@ -247,8 +247,8 @@ namespace EvviTor {
 							}
 							changed = true;
 						}
-						// Any other answer, or RETRY on an error of another kind, handles just the
-						// first error in the list.
+						// Any other answer, or RETRY or IGNORE on an error of another kind, handles
+						// just the first error in the list.
 						if (!changed) {
 							AL4_object.Object_assign_hard(ref tmp_acopy_move, THIS.hard_link.Obj.F_Error.get_obj(0).Obj.Clone().Obj);
 							tmp_acopy_move.Ref_dec_hard();
