@@ -33,9 +33,9 @@ namespace EvviTor
                         {
                             X_Dest = C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Queue.get_obj((int)X_I).Obj.f_Dest);
                             X_Dest += C_File_path.M_Extract_file_name(C_String_functions.M_Remove_ending(THIS.hard_link.Obj.F_Queue.get_obj((int)X_I).Obj.f_Source, C_String_functions.M_Path_sep()));
-                            if (C_File_path.M_Directory_exists(X_Dest) && X_Dest.Equals(C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Queue.get_obj((int)X_I).Obj.f_Source)))
+                            if (C_File_path.M_Directory_exists(X_Dest) && C_String_functions.M_Trailing_slash(X_Dest).Equals(C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Queue.get_obj((int)X_I).Obj.f_Source)))
                             {
-                                THIS.hard_link.Obj.F_Queue.get_obj((int)X_I).Obj.write.f_Dest = C_Copy_move.M_make_unique_name(THIS.hard_link.Obj.F_Queue.get_obj((int)X_I).Obj.f_Dest);
+                                // A folder copied into its own parent: M_copy_dir gives the copy a unique name.
                                 continue;
                             }
                             if (C_File_path.M_Directory_exists(X_Dest))
@@ -51,6 +51,9 @@ namespace EvviTor
                                     THIS.Do.M_do_asks();
                                 }
                                 THIS.hard_link.Obj.F_Queue.Del_struc((int)X_I);
+                                X_I--;
+                                X__end_0--;
+                                continue;
                             }
                         }
                         if (THIS.hard_link.Obj.F_Over_problem.Count == 0L && !C_String_functions.M_Ending(THIS.hard_link.Obj.F_Queue.get_obj((int)X_I).Obj.f_Source, C_String_functions.M_Path_sep()) && "".Equals(THIS.hard_link.Obj.F_Queue.get_obj((int)X_I).Obj.f_Answer) && "".Equals(THIS.hard_link.Obj.F_Overwrite))
@@ -112,6 +115,8 @@ namespace EvviTor
                                     THIS.Do.M_do_asks();
                                 }
                                 THIS.hard_link.Obj.F_Queue.Del_struc((int)X_I);
+                                X_I--;
+                                X__end_0--;
                             }
                         }
                     }
@@ -162,7 +167,7 @@ namespace EvviTor
                 AL4.AL4_object.Object_assign_hard(ref X_start_time, C_Date_time.M_Now().Obj);
                 X_start_time.Ref_dec_hard();
                 X__end_4 = X__end_3 + 1L;
-                for (X_Idx = 0L; X_Idx < X__end_4; X_Idx++)
+                for (X_Idx = 0L; X_Idx < X__end_4 && X_Idx < THIS.hard_link.Obj.F_Queue.Count; X_Idx++)
                 {
                     if (THIS.hard_link.Obj.F_Queue.get_obj((int)X_Idx).Obj.f_Handled)
                     {
@@ -231,13 +236,13 @@ namespace EvviTor
                     }
                 }
                 THIS.Do.M_collect_Copy_file("", "", 0L, 0.0, false);
-                X__end_5 = X__end_4 - 1L;
+                X__end_5 = THIS.hard_link.Obj.F_Queue.Count - 1L;
                 for (X_Kdx = X__end_5; X_Kdx > -1L; X_Kdx--)
                 {
                     if (THIS.hard_link.Obj.F_Queue.get_obj((int)X_Kdx).Obj.f_Handled)
                     {
                         THIS.hard_link.Obj.write.F_total_handled = THIS.hard_link.Obj.F_total_handled + 1L;
-                        THIS.hard_link.Obj.F_Queue.Del_struc(0);
+                        THIS.hard_link.Obj.F_Queue.Del_struc((int)X_Kdx);
                     }
                 }
             }
