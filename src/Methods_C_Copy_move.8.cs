@@ -249,9 +249,9 @@ public virtual void M_copy_dir(string X_source,long X_Insert_index,string X_targ
                     case 0:
                         break;
                     case 1:
-                        // Skip returns from the whole method, so the remaining targets are not
-                        // processed either.
-                        return;
+                        // Skip leaves only this target out, and the remaining targets are still
+                        // processed.
+                        continue;
                     case 2:
                         ((C_Copy_move)THIS.hard_link.Obj.write).F_Cancelled =true;
                         // Cancel sets the shared flag and also stops processing the remaining
