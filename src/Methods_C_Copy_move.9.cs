@@ -68,7 +68,7 @@ namespace EvviTor
                         // The folder is created from the full destination path, passing the source
                         // for reference. The short sleep gives the file system time before the
                         // existence check below is repeated.
-                        C_Copy_move.M_Provide_dir(L_target_path + C_File_path.M_Extract_file_name(X_source), X_source);
+                        C_Copy_move.M_Provide_dir(C_String_functions.M_Trailing_slash(L_target_path) + C_File_path.M_Extract_file_name(X_source), X_source);
                         C_System_functions.M_Sleep(5L);
                         // If the folder still does not exist, a kind 1 problem is queued. The
                         // message differs when the folder has a last name part versus a bare root.
