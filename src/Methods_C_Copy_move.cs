@@ -414,6 +414,7 @@ namespace EvviTor
                               AL4_object.Object_assign_hard(ref ((C_Copy_move)THIS.hard_link.Obj.write).F_last_auto_pause, C_Date_time.M_Now().Obj);
                               ((C_Copy_move)THIS.hard_link.Obj).F_last_auto_pause.Ref_dec_hard();
                               THIS.Do.M_Pause_operation();
+                              ((C_Timer)((C_Copy_move)THIS.hard_link.Obj).F_Timer.Obj).Do.M_Set_active(true);
                            }
                            else if(((C_Copy_move)THIS.hard_link.Obj).F_Paused && "-".Length > 0 && (((C_Copy_move)THIS.hard_link.Obj).F_Auto_pause).IndexOf("-") >= 0 &&
                                    C_Date_time.M_Seconds_diff(start_pause_, ((C_Copy_move)THIS.hard_link.Obj).F_last_auto_pause) >= AL4_system.Int(C_String_functions.M_After(((C_Copy_move)THIS.hard_link.Obj).F_Auto_pause, "-")))
@@ -435,6 +436,7 @@ namespace EvviTor
                                  AL4_object.Object_assign_hard(ref ((C_Copy_move)THIS.hard_link.Obj.write).F_last_auto_pause, C_Date_time.M_Now().Obj);
                                  ((C_Copy_move)THIS.hard_link.Obj).F_last_auto_pause.Ref_dec_hard();
                                  THIS.Do.M_Pause_operation();
+                                 ((C_Timer)((C_Copy_move)THIS.hard_link.Obj).F_Timer.Obj).Do.M_Set_active(true);
                               }
                            }
                         }
