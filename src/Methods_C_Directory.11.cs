@@ -67,7 +67,7 @@ namespace EvviTor
 	         THIS.hard_link.Obj.write.F_boc_Count=THIS.hard_link.Obj.F_Selected.Count;
 	         // The extension is lowered here but keeps its leading dot. The dot is stripped later,
 	         // where the extension is compared against associations.
-	         THIS.hard_link.Obj.write.F_boc_1st=C_String_functions.M_Lower(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str(((int)(THIS.hard_link.Obj.F_Selected.get_int(0))))));
+	         THIS.hard_link.Obj.write.F_boc_1st=(THIS.hard_link.Obj.F_Selected.Count > 0) ? C_String_functions.M_Lower(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str(((int)(THIS.hard_link.Obj.F_Selected.get_int(0)))))) : "";
 	         if (!"".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Handle_unfinished_torrent_files))
 	         {
 	            ar_unfinished_torrents.Delete_range(0, (long)(2147483647L));
@@ -77,7 +77,7 @@ namespace EvviTor
 	         // unfinished-download extensions is matched by the extension before it instead. For
 	         // example, with "part" in the list, "movie.mkv.part" is matched as ".mkv". A
 	         // single-dot name keeps its own extension, so "file.part" still matches "part".
-	         if ((ar_unfinished_torrents.IndexOf(THIS.hard_link.Obj.F_boc_1st) >= 0) && C_String_functions.M_Count_char(THIS.hard_link.Obj.F_Cat.get_str(((int)(THIS.hard_link.Obj.F_Selected.get_int(0)))), ".") > 1L)
+	         if ((THIS.hard_link.Obj.F_Selected.Count > 0) && (ar_unfinished_torrents.IndexOf(THIS.hard_link.Obj.F_boc_1st) >= 0) && C_String_functions.M_Count_char(THIS.hard_link.Obj.F_Cat.get_str(((int)(THIS.hard_link.Obj.F_Selected.get_int(0)))), ".") > 1L)
 	         {
 	            THIS.hard_link.Obj.write.F_boc_1st=C_File_path.M_Ext(C_File_path.M_Change_ext(THIS.hard_link.Obj.F_Cat.get_str(((int)(THIS.hard_link.Obj.F_Selected.get_int(0)))), ""));
 	         }
@@ -399,7 +399,7 @@ namespace EvviTor
 	            }
 	         }
 	         
-	         if (!THIS.hard_link.Obj.F_Main_.Obj.F_File_assoc.get_obj(((int)(ifnd))).Obj.f_Multiselect)
+	         if (ifnd < 0 || !THIS.hard_link.Obj.F_Main_.Obj.F_File_assoc.get_obj(((int)(ifnd))).Obj.f_Multiselect)
 	         {
 	            // Second pass: every association for the wildcard "*" or the exact extension adds
 	            // its commands. Ones already shown in the first pass are skipped by
