@@ -162,6 +162,7 @@ if ((THIS.hard_link.Obj.F_Selected.Count == 1) && C_String_functions.M_Ending(TH
     if (0 < THIS.hard_link.Obj.F_Open_commands.Count)
     {
      THIS.Do.M_press_command( 0 );  // Press first button which is usually the default
+     C_System_functions.M_Set_working_dir(Wd);
      T = true;
     }
    }
