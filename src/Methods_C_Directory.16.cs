@@ -305,11 +305,11 @@ void M_mouse_move1( Ref_obj X_M )
 
       // The press unselected an entry, and the cursor has now moved more than 4 pixels
       // horizontally with the left button still down. This is treated as a drag, so the selection
-      // collapses to the row under the cursor. If pos is -1 here, F_Filtered is read at index -1.
+      // collapses to the row under the cursor. This waits until the cursor is over a row.
       if (THIS.hard_link.Obj.F_just_unselected_by_mouse_down &&
        C_Mathematics.M_abs( ((C_Geometry.St_point)THIS.hard_link.Obj.F_down_pos.Obj).f_X -
        ((C_Geometry.St_point)THIS.hard_link.Obj.F_last_mouse_p.Obj).f_X ) > 4 &&
-       THIS.hard_link.Obj.F_down_lmb)
+       THIS.hard_link.Obj.F_down_lmb && pos >= 0L)
       {
          THIS.hard_link.Obj.write.F_just_unselected_by_mouse_down = false;
          THIS.hard_link.Obj.F_Selected.Clear();
