@@ -321,7 +321,9 @@ namespace EvviTor {
                         // In the compact view, the entry at row r and column c is r + lines × c in
                         // F_Filtered. For example, with 20 lines, row 3 of column 2 is entry 43.
                         s_row = s_min + s_Files_on_screen * ((C_Paint_table.St_drawing_item)((C_Paint_table)((C_Directory)THIS.hard_link.Obj).F_Edit_.Obj).F_Drawing.Obj).f_Column;
-                        s_i = ((C_Directory)THIS.hard_link.Obj).F_Filtered.get_int((int)s_row);
+                        if (s_row < ((C_Directory)THIS.hard_link.Obj).F_Filtered.Count) {
+                            s_i = ((C_Directory)THIS.hard_link.Obj).F_Filtered.get_int((int)s_row);
+                        }
                         for (s_i_row = 0; s_i_row <= ((C_Directory)THIS.hard_link.Obj).F_Columns - 1; s_i_row++) {
                             // Column slots past the end of the filtered list are filled with empty
                             // strings, so every row has F_Columns cells.
