@@ -33,7 +33,9 @@ namespace EvviTor {
               // The move window starts from the bounds returned for it, with 80 passed along. The
               // copy window's bounds are then compared against this result.
               AL4_object.Object_assign_hard(ref rmt_progress_rect, THIS.Do.M_calc_progress_bounds(rmt_copy_progress,80).Obj);rmt_progress_rect.Ref_dec_hard();
-              AL4_object.Object_assign_hard(ref rmt_want_rect, ((C_Copy_move)((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).F_Copy_progress.Obj).Do.M_Bounds().Obj);rmt_want_rect.Ref_dec_hard();
+              if (!AL4_system.Is_none(((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).F_Copy_progress)) {
+                AL4_object.Object_assign_hard(ref rmt_want_rect, ((C_Copy_move)((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).F_Copy_progress.Obj).Do.M_Bounds().Obj);rmt_want_rect.Ref_dec_hard();
+              }
               // If a copy window exists and overlaps this spot, the move window goes to the copy
               // window's bounds shifted by 20,20. For example, a copy window at (100,100) puts the
               // move window at (120,120), so both stay visible.
