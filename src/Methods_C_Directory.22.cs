@@ -598,7 +598,7 @@ namespace EvviTor
     {
      Ni = THIS.F_Selected.get_int((int)iL_Item);
      // Folders are skipped, and an extension is added only once.
-     if (C_String_functions.M_Ending(THIS.F_Cat.get_str((int)Ni), C_String_functions.M_Path_sep()) == false && Exts.IndexOf(C_String_functions.M_Lower(C_File_path.M_Ext(THIS.F_Cat.get_str((int)Ni)))) < 0)
+     if (C_String_functions.M_Ending(THIS.F_Cat.get_str((int)Ni), C_String_functions.M_Path_sep()) == false && Exts.IndexOf(C_String_functions.M_Remove_starting(C_String_functions.M_Lower(C_File_path.M_Ext(THIS.F_Cat.get_str((int)Ni))), ".")) < 0)
       Exts.Add(C_String_functions.M_Remove_starting(C_String_functions.M_Lower(C_File_path.M_Ext(THIS.F_Cat.get_str((int)Ni))), "."));
     }
     AL4_object.Object_assign_hard(ref Setup, C_Setup_colors.New().Obj);
