@@ -29,6 +29,7 @@ string full_path_item1_ = ""; string long_name_ = ""; Ref_obj operation_task = C
             {
                 full_path_item1_ = f_.get_str(ci__);
                 source_path1_ = C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Path);
+                long_name_ = "";
                 // Pasting into the directory the item comes from: a unique name is needed.
                 if (THIS.hard_link.Obj.F_Path.Equals(C_File_path.M_Extract_path(C_String_functions.M_Remove_trailing(full_path_item1_, C_String_functions.M_Path_sep()))))
                 {
@@ -52,8 +53,8 @@ string full_path_item1_ = ""; string long_name_ = ""; Ref_obj operation_task = C
                 AL4_object.Object_assign_hard(ref operation_task, C_Copy_move.St_copy_move_op.New().Obj);
                 operation_task.Obj.write.f_Source = full_path_item1_;
                 operation_task.Obj.write.f_Dest = source_path1_;
-                // long_name_ is only set when the source directory matches and is never reset, so
-                // later items keep the previous unique name.
+                // long_name_ is reset for every item and only set when the source directory
+                // matches.
                 operation_task.Obj.write.f_Name_dest = long_name_;
                 operation_task.Obj.write.f_Unit = 1;
                 
