@@ -205,7 +205,7 @@ namespace EvviTor
                             {
                                 jp_r = 0;
                             }
-                            else if (jl_f == "'FILTER_THIS_WEEK|'")
+                            else if (jl_f == "'FILTER_THIS_WEEK'")
                             {
                                 jp_r = 1;
                             }
