@@ -316,7 +316,7 @@ public partial class Methods_C_Directory : Methods_C_Prototype {
         if (edit().F_Show_header && edit().F_Column.Count > 0) {
           byte sorder = THIS.Do.M_Sort_order();
           double xend = 0;
-          for (long col = 0; col < edit().F_Column.Count + 1; col++) {
+          for (long col = 0; col < edit().F_Column.Count; col++) {
             double xstart = xend;
             xend = xstart + column_width(col);
             // Only columns 0 to 4 can carry the sort mark. The loop stops after the first match,
@@ -388,11 +388,11 @@ public partial class Methods_C_Directory : Methods_C_Prototype {
             int first_line = (int)AL4_system.imax(edit().Do.M_Top_line(), 0);
             int past_line = (int)l + 1;
             for (int li = first_line; li < past_line; li++) {
-              long file = dir().F_Filtered.get_int(li);
               // The loop stops at the end of the filtered list, and stops entirely while mouse
               // button 1 or 2 is held in the editor.
               if (li >= dir().F_Filtered.Count || main().F_Mouse_down_in_editor.get_bool(1) || main().F_Mouse_down_in_editor.get_bool(2))
                 break;
+              long file = dir().F_Filtered.get_int(li);
               ypos = ypos + cheps;
               // In compact view, every Lines_p entries start a new column. yr counts the columns
               // and ypos goes back to the top, offset by the scrolled lines.
