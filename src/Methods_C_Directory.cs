@@ -238,12 +238,19 @@ i+=THIS.Do.M_Lines_p();
 THIS.Do.M_check_was_deleted(i,to_del);
 }}
 }
-// Deletes the collected indexes from the highest position in to_del down; every deletion also
+// Deletes the collected indexes from the highest catalogue index down; every deletion also
 // fixes the filtered and selected indexes, so these stay in step with F_Cat and F_Det.
 i_wrong=( int)AL4.AL4_system.imin( to_del.Count-1, to_del.Count-1);
+long prev_del=long.MaxValue;
 for (int it=( int)i_wrong,it2=(0)-1;it>it2;it--)
 {
-i=to_del.get_int(it);
+i=-1;
+for (int kd=0;kd<to_del.Count;kd++)
+if (to_del.get_int(kd)<prev_del&&to_del.get_int(kd)>i)
+i=to_del.get_int(kd);
+if (i<0)
+continue;
+prev_del=i;
 THIS.F_Cat.Delete((int)i);
 THIS.F_Det.Del_struc((int)i);
 THIS.Do.M_correct_filtered(i);
