@@ -177,10 +177,10 @@ namespace EvviTor {
                                     THIS.hard_link.Obj.F_Main_.Obj.Do.M_Go_to_subdirectory(C_String_functions.M_Trailing_slash(p_Open_path) + THIS.hard_link.Obj.F_Cat.get_str((int)Loc_in2), false, THIS.Do.M_Columns_compact_view());
                                     break;
                                 }
-                                // This indexes open command 0 without a count check. When the
+                                // This indexes open command 0 only when the list is not empty. When the
                                 // first command's app is the default one, it runs instead of
                                 // launching the file directly.
-                                if (THIS.hard_link.Obj.F_Open_commands.get_obj(0).Obj.f_App.Obj.f_Default) {
+                                if (THIS.hard_link.Obj.F_Open_commands.Count > 0 && THIS.hard_link.Obj.F_Open_commands.get_obj(0).Obj.f_App.Obj.f_Default) {
                                     THIS.Do.M_set_time_creation(Loc_in2);
                                     THIS.Do.M_Run_command(THIS.hard_link.Obj.F_Open_commands.get_obj(0).Obj.f_App);
                                     Loc_command_recognized = true; // no just select
@@ -201,7 +201,7 @@ namespace EvviTor {
                                 // The extension list is padded with spaces and searched for the
                                 // lower-cased extension. A match sends the file to open command 0
                                 // instead of launching it.
-                                if (!"".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Handle_unfinished_torrent_files) && ((" " + THIS.hard_link.Obj.F_Main_.Obj.F_Handle_unfinished_torrent_files + " ").IndexOf(C_String_functions.M_Lower(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str((int)Loc_in2)))) >= 0) && THIS.hard_link.Obj.F_Open_commands.Count > 0L) {
+                                if (!"".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Handle_unfinished_torrent_files) && !"".Equals(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str((int)Loc_in2))) && ((" " + THIS.hard_link.Obj.F_Main_.Obj.F_Handle_unfinished_torrent_files + " ").IndexOf(" " + C_String_functions.M_Lower(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str((int)Loc_in2))) + " ") >= 0) && THIS.hard_link.Obj.F_Open_commands.Count > 0L) {
                                     THIS.Do.M_press_command(0);
                                     Loc_command_recognized = true; // no just select
                                 }
