@@ -214,7 +214,7 @@ namespace EvviTor
           L_12.Ref_dec_hard();
           if (!AL4.AL4_system.Is_none(L_12) && C_Geometry.M_Contains(((C_Preview)L_12.Obj).F_Area, L_3))
           {
-            ((C_Preview)L_12.Obj).Do.M_Mouse_up(L_3, THIS.hard_link.Obj.F_button);
+            ((C_Preview)L_12.Obj).Do.M_Mouse_up(L_3, X_B);
             return ;
           }
         }
@@ -327,7 +327,7 @@ namespace EvviTor
               C_System_functions.M_Set_working_dir(L_24);
               // The extension list is padded with spaces and searched as a substring. A match runs
               // the first open command instead of starting the file directly.
-              if (!"".Equals(((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj).F_Handle_unfinished_torrent_files) && (" " + ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj).F_Handle_unfinished_torrent_files + " ").IndexOf(C_String_functions.M_Lower(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str((int)L_23)))) >= (long)0 && 0 < THIS.hard_link.Obj.F_Open_commands.Count)
+              if (!"".Equals(((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj).F_Handle_unfinished_torrent_files) && !"".Equals(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str((int)L_23))) && (" " + ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj).F_Handle_unfinished_torrent_files + " ").IndexOf(" " + C_String_functions.M_Lower(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str((int)L_23))) + " ") >= (long)0 && 0 < THIS.hard_link.Obj.F_Open_commands.Count)
               {
                 THIS.Do.M_press_command((long)0);
                 L_26 = true;
