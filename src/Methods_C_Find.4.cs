@@ -52,6 +52,7 @@ public virtual void M_search_in_dir ( string X_s , long X_p , ArrayObjHard X_nex
       if ( ( ((C_File_path.St_file_detail)V_file_list[ (int) p].Obj).f_Attrib & 2 ) != 0 )
         {
         V_path1.Delete( (int) p) ;
+        V_file_list.Delete_range_struc ( (int) p , 1 ) ;
         }
       }
      }
@@ -627,11 +628,11 @@ public virtual bool M_contains_patt ( string X_path )
       V_i = - 1 ;
       if ( "\"".Equals ( AL4_system.Single_symbol ( V_list_vpat[ (int) p] , 0 ) ) || AL4_system.Single_symbol ( V_list_vpat[ (int) p] , 0 ).Length > 0 && "+-".IndexOf ( AL4_system.Single_symbol ( V_list_vpat[ (int) p] , 0 ) ) >= 0 && "\"".Equals ( AL4_system.Single_symbol ( V_list_vpat[ (int) p] , 1 ) ) )
         {
-        long X_p1 = p + 1 ;
+        long X_p1 = p ;
         long W2 = V_list_vpat.Count ;
         for ( long q = X_p1 ; q < W2 ; q ++ ) //For
           {
-          if ( "\"".Equals ( AL4_system.Single_symbol ( V_list_vpat[ (int) q] , V_list_vpat[ (int) q].Length - 1 ) ) )
+          if ( "\"".Equals ( AL4_system.Single_symbol ( V_list_vpat[ (int) q] , V_list_vpat[ (int) q].Length - 1 ) ) && ( q > p || V_list_vpat[ (int) q].Length > 2 ) )
             {
             V_i = q ;
              break ; 
@@ -778,7 +779,7 @@ public virtual bool M_pattern_in_text ( string X_p , string X_t )
     V_te1 = THIS.Do.M_Translated ( V_te , false ) ;
     if ( ((C_Find)(THIS.hard_link.Obj)).F_count_tr == 0 )
       {
-      return V_ok ;
+      continue ; 
       
       }
      
