@@ -92,7 +92,7 @@ namespace EvviTor
                     // maps to 3.
                     if (((((C_Find)(THIS.hard_link.Obj)).F_Sort_by-1)==((C_Find)(THIS.hard_link.Obj)).F_column_clicked) && ((C_Find)(THIS.hard_link.Obj)).F_Sort_desc)
                     { //go plain again:
-                        ((C_Find)(THIS.hard_link.Obj.write)).F_Sort_by = 0; } else
+                        ((C_Find)(THIS.hard_link.Obj.write)).F_Sort_by = 0; ((C_Find)(THIS.hard_link.Obj.write)).F_Sort_desc = false; } else
                     if (((C_Find)(THIS.hard_link.Obj)).F_Sort_by-1==((C_Find)(THIS.hard_link.Obj)).F_column_clicked)
                     { //sort desc:
                         ((C_Find)(THIS.hard_link.Obj.write)).F_Sort_desc = true; } else
