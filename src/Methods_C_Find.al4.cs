@@ -475,7 +475,7 @@ namespace EvviTor
             Ref_obj v_date = C_Date_time.St_date_time.New();
             try
             {
-                ((C_Paint_table) ((C_Find) THIS.hard_link.Obj).F_Paint_found.Obj).F_Selection.Clear();
+                ((C_Paint_table) ((C_Find) THIS.hard_link.Obj).F_Paint_found.Obj.write).F_Current_row.Clear();
                 // Outside a painting pass, only requests coming from the results table itself are
                 // served.
                 if (!((C_Find) THIS.hard_link.Obj).F_painting_status && THIS.Do.M_sender().Obj != ((C_Find) THIS.hard_link.Obj).F_Paint_found.Obj)
