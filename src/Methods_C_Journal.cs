@@ -793,16 +793,16 @@ try
 		{
 			pos_left=dy;
 			dy+=((C_Paint_table.St_column)((C_Paint_table)((C_Journal)THIS.hard_link.Obj).F_Edit_.Obj).F_Column.get_obj((int)i).Obj).f_Width;
-			// Edge hit test against the raw pointer x, within 2 units. Near a column's left edge
+			// Edge hit test against the table-relative pointer x, within 2 units. Near a column's left edge
 			// it resizes the previous column, and near its right edge it resizes this one. Column
 			// 0's left edge is never grabbed.
-			if( i > (0) && C_Mathematics.M_abs( ( pos_left )- ( ((C_Geometry.St_point)X_M.Obj).f_X ) )<=(2) )
+			if( i > (0) && C_Mathematics.M_abs( ( pos_left )- ( ((C_Geometry.St_point)tl.Obj).f_X ) )<=(2) )
 			{
 				((C_Journal)THIS.hard_link.Obj.write).F_resizing_col=i - 1;
 			}
 			else
 			{
-				if( C_Mathematics.M_abs( ( dy )- ( ((C_Geometry.St_point)X_M.Obj).f_X ) )<=(2) )
+				if( C_Mathematics.M_abs( ( dy )- ( ((C_Geometry.St_point)tl.Obj).f_X ) )<=(2) )
 				{
 					((C_Journal)THIS.hard_link.Obj.write).F_resizing_col=i;
 				}
@@ -825,7 +825,7 @@ try
 		dy+=((C_Paint_table.St_column)((C_Paint_table)((C_Journal)THIS.hard_link.Obj).F_Edit_.Obj).F_Column.get_obj((int)i).Obj).f_Width;
 		if( i == ((C_Journal)THIS.hard_link.Obj).F_resizing_col )
 		{
-			((C_Paint_table.St_column)((C_Paint_table)((C_Journal)THIS.hard_link.Obj).F_Edit_.Obj).F_Column.get_obj((int)i).Obj.write).f_Width= C_Sorting.M_Minimum_of_two_values( C_Sorting.M_Maximum_of_two_values( ((C_Geometry.St_point)X_M.Obj).f_X-pos_left,10.0 ),((C_Paint_table)((C_Journal)THIS.hard_link.Obj).F_Edit_.Obj).Do.M_Width() );
+			((C_Paint_table.St_column)((C_Paint_table)((C_Journal)THIS.hard_link.Obj).F_Edit_.Obj).F_Column.get_obj((int)i).Obj.write).f_Width= C_Sorting.M_Minimum_of_two_values( C_Sorting.M_Maximum_of_two_values( ((C_Geometry.St_point)tl.Obj).f_X-pos_left,10.0 ),((C_Paint_table)((C_Journal)THIS.hard_link.Obj).F_Edit_.Obj).Do.M_Width() );
 			break;
 			
 		}
