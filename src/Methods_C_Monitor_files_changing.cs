@@ -2469,7 +2469,7 @@ try
        ) 
           return  ;
       fired_index = ((C_Monitor_files_changing) THIS.hard_link.Obj).F_Fired_alerts.Count - 1;
-      long fired_stop = 0;
+      long fired_stop = 1;
       fired_stop = fired_stop - 1;
      // Walks backwards so deletions do not shift entries still to be visited. With alerts on every
      // entry is dropped; otherwise duplicates of the first alert and alerts whose definition is
