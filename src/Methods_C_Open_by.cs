@@ -307,7 +307,7 @@ public virtual void M_Same_for_entire_color ( ) {
         {
           // The dialog's own entry and multiselect entries are never touched, so only single-file
           // associations receive the copy.
-          if ( ((C_Open_by)THIS.hard_link.Obj).F_current_ext != LVAR_j && !((C_Open_by.St_extension_app)((C_Open_by)THIS.hard_link.Obj).F_All_assoc.get_obj( (int) LVAR_j ).Obj).f_Multiselect )
+          if ( ((C_Open_by)THIS.hard_link.Obj).F_current_ext != LVAR_j && !((C_Open_by.St_extension_app)((C_Open_by)THIS.hard_link.Obj).F_All_assoc.get_obj( (int) LVAR_j ).Obj).f_Multiselect && ((C_Open_by.St_extension_app)((C_Open_by)THIS.hard_link.Obj).F_All_assoc.get_obj( (int) LVAR_j ).Obj).f_Ext.Equals( ((C_Color_commander.St_color_set)((C_Color_commander)((C_Open_by)THIS.hard_link.Obj).F_Main_.Obj).F_Colors.get_obj( (int) LVAR_i ).Obj).f_Ext ) )
           {
             LVAR_was = false;
             // A target is skipped as soon as any one of its commands already appears in the
@@ -559,6 +559,7 @@ public virtual void M_only_one_can_be_default ( ) {
           }
         }
         LVAR_sort_list.Add( ((Structure_any)((Structure_any)((C_Open_by.St_extension_app)((C_Open_by)THIS.hard_link.Obj).F_All_assoc.get_obj( (int) ((C_Open_by)THIS.hard_link.Obj).F_current_ext ).Obj).f_Command.get_obj( (int) ( LVAR_min ) ).Obj).Clone().Obj).Clone() ) ;
+        ((C_Open_by.St_extension_app)((C_Open_by)THIS.hard_link.Obj).F_All_assoc.get_obj( (int) ((C_Open_by)THIS.hard_link.Obj).F_current_ext ).Obj.write).f_Command.Swap( (int) LVAR_j , (int) LVAR_min ) ;
       }
       // The chosen commands are written back from LVAR_start onward, which leaves the default at
       // index 0 in place.
