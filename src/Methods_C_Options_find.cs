@@ -122,8 +122,8 @@ namespace EvviTor
                         ((C_Control)((C_Options_find)THIS.hard_link.Obj).F_Label_1.Obj).Do.CONSTRUCT();
                         ((C_Label)((C_Options_find)THIS.hard_link.Obj).F_Label_1.Obj).Do.M_Set_text("A");
                         // The alias passed here is what M_sender_alias reports in M_value_change.
-                        // Each key edit has its own alias, and any alias other than
-                        // "USE_TRANSLATIONS" triggers a full rebuild of the translation string.
+                        // Each key edit has its own alias, and any alias other than the two
+                        // checkbox aliases triggers a full rebuild of the translation string.
                         AL4.AL4_object.Object_assign_hard(ref ((C_Options_find)THIS.hard_link.Obj.write).F_Edit_A, C_Edit.M_New_edit(THIS.hard_link, "EDIT_A").Obj);
                         ((C_Options_find)THIS.hard_link.Obj).F_Edit_A.Ref_dec_hard();
                         AL4.AL4_object.Object_assign_hard(ref ((C_Options_find)THIS.hard_link.Obj.write).F_Label_2, C_Label.New().Obj);
@@ -872,7 +872,7 @@ namespace EvviTor
                     // The checkbox alias is compared against the names given in CONSTRUCT.
                     // Renaming "USE_TRANSLATIONS" there without changing it here sends that
                     // checkbox into the branch that rebuilds the translation string.
-                    if ("USE_TRANSLATIONS".Equals(THIS.Do.M_sender_alias()))
+                    if ("USE_TRANSLATIONS".Equals(THIS.Do.M_sender_alias()) || "USE_SEARCHING_IN_FILES".Equals(THIS.Do.M_sender_alias()))
                     {
                         ((C_Find)((C_Options_find)THIS.hard_link.Obj).F_Find_.Obj.write).F_Use_translations = ((C_Checkbox)((C_Options_find)THIS.hard_link.Obj).F_Use_translations.Obj).Do.M_Checked();
                         ((C_Find)((C_Options_find)THIS.hard_link.Obj).F_Find_.Obj.write).F_Translations_in_files = ((C_Checkbox)((C_Options_find)THIS.hard_link.Obj).F_Use_searching_in_files.Obj).Do.M_Checked();
