@@ -283,8 +283,8 @@ public class Methods_C_Preview_text : Methods_C_Preview {
                         St_rr = C_File_path.M_Change_ext(St_rr, ".jpg");
                     }
                     // Fallback order: the last line as given, then relative to the descriptor's
-                    // folder, then sibling .gif, then sibling .png. An empty string means nothing
-                    // was found.
+                    // folder, then sibling .gif, .png, .jpg and .webp. An empty string means
+                    // nothing was found.
                     if ((C_File_path.M_Exists(St_rr) == false)) {
                         St_rr = C_File_path.M_Extract_path(((C_Preview_text)THIS.hard_link.Obj).F_From_descr) + C_String_functions.M_Trim(((C_Preview_text)THIS.hard_link.Obj).F_Text.get_str(((C_Preview_text)THIS.hard_link.Obj).F_Text.Count - 1));
                     }
@@ -293,6 +293,12 @@ public class Methods_C_Preview_text : Methods_C_Preview {
                     }
                     if ((C_File_path.M_Exists(St_rr) == false)) {
                         St_rr = C_File_path.M_Change_ext(((C_Preview_text)THIS.hard_link.Obj).F_Path, ".png");
+                    }
+                    if ((C_File_path.M_Exists(St_rr) == false)) {
+                        St_rr = C_File_path.M_Change_ext(((C_Preview_text)THIS.hard_link.Obj).F_Path, ".jpg");
+                    }
+                    if ((C_File_path.M_Exists(St_rr) == false)) {
+                        St_rr = C_File_path.M_Change_ext(((C_Preview_text)THIS.hard_link.Obj).F_Path, ".webp");
                     }
                     if ((C_File_path.M_Exists(St_rr) == false)) {
                         St_rr = "";
@@ -958,6 +964,10 @@ public class Methods_C_Preview_text : Methods_C_Preview {
                     || ((((C_Preview_text)THIS.hard_link.Obj).F_Allow_copy) == false)
                     || ((((C_Preview_text)THIS.hard_link.Obj).F_Allow_select) == false)
                     ) {
+                if (((C_Preview_text)THIS.hard_link.Obj).F_sel_started && ((C_Preview_text)THIS.hard_link.Obj).F_In_main) {
+                    ((C_Paint_table)((C_Color_commander)((C_Preview)THIS.hard_link.Obj).F_Main_.Obj).F_Editor.Obj).Do.M_Invalidate_rect(((C_Preview_text)THIS.hard_link.Obj).F_Area);
+                }
+                ((C_Preview_text)THIS.hard_link.Obj.write).F_sel_started = false;
                 return;
             }
             ((C_Preview_text)THIS.hard_link.Obj.write).F_sel_started = false;
@@ -1053,6 +1063,9 @@ public class Methods_C_Preview_text : Methods_C_Preview {
             #region // Body (C# code non-generated)
             ((C_Preview_text)THIS.hard_link.Obj.write).F_sel_started = false;
             if (X_B != 1) {
+                return;
+            }
+            if ((((C_Preview_text)THIS.hard_link.Obj).F_Allow_copy == false) || (((C_Preview_text)THIS.hard_link.Obj).F_Allow_select == false)) {
                 return;
             }
             V_pos = -1;
