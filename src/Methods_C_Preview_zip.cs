@@ -415,7 +415,7 @@ namespace EvviTor
         V_command.Add("@echo >> " + '"' + ((C_Preview_zip)THIS.hard_link.Obj).F_waiting_file + '"');
         // The marker must be written after the output is finished. The polling in M_want_cat
         // treats its presence as "done".
-        V_command.Add("@echo ok > " + C_File_path.M_Change_ext(((C_Preview_zip)THIS.hard_link.Obj).F_waiting_file, ".ok"));
+        V_command.Add("@echo ok > " + '"' + C_File_path.M_Change_ext(((C_Preview_zip)THIS.hard_link.Obj).F_waiting_file, ".ok") + '"');
         V_str= C_File_path.M_Change_ext(((C_Preview_zip)THIS.hard_link.Obj).F_waiting_file, ".cmd");
                 
         if (C_Preview_zip.M_clear_temp())
