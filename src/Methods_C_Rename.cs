@@ -378,9 +378,9 @@ public class Methods_C_Rename : Methods_C_Dialog
          {
             G_name += "." + sp.get_str( 1 );
          }
-         // A numbered name goes to the full M_is_bad check only when its hash slot was flagged by
-         // the current names above.
-         if ( this_names.get_bool( (int) C_Rename.M_hash_12( G_name ) ) && THIS.Do.M_is_bad( G_name, i ) )
+         // A numbered name always goes to the full M_is_bad check. An unnumbered name goes to it
+         // only when its hash slot was flagged by the current names above.
+         if ( ( !sp.get_str( 0 ).Equals( ((C_Rename) THIS.hard_link.Obj).F_Names.get_str( i ) ) || this_names.get_bool( (int) C_Rename.M_hash_12( G_name ) ) ) && THIS.Do.M_is_bad( G_name, i ) )
          {
             R_Result = true;
             return R_Result;
@@ -1908,9 +1908,9 @@ public class Methods_C_Rename : Methods_C_Dialog
          }
       }
 
-      // Backspace moves the caret back one position, even if M_handle_key set F_new_cur
-      // differently.
-      if ( ( "" + '\b' ).Equals( X_Char ) && ((C_Rename) THIS.hard_link.Obj).F_cur > 0 )
+      // Without a selection, Backspace moves the caret back one position, even if M_handle_key
+      // set F_new_cur differently.
+      if ( ( "" + '\b' ).Equals( X_Char ) && !all_sel && ((C_Rename) THIS.hard_link.Obj).F_cur > 0 )
       {
          ((C_Rename) THIS.hard_link.Obj.write).F_new_cur = ((C_Rename) THIS.hard_link.Obj).F_cur - 1;
       }
