@@ -558,9 +558,9 @@ namespace EvviTor
                 }
                 ((C_Sorted_files) ((C_Search_dupes) THIS.hard_link.Obj).F_files.Obj).Do.M_Sort();
                 long last = ((C_Sorted_files) ((C_Search_dupes) THIS.hard_link.Obj).F_files.Obj).F_Files.Count - 1;
-                // i counts across the whole sorted list. A paused tick uses continue, which still
-                // advances i, yet the file at i keeps f_Group at 0 or below. This loop, like the
-                // inner one, moves forward while paused.
+                // i counts across the whole sorted list. A paused tick steps i back before
+                // continue, so the same file is tried again. This loop, like the inner one, holds
+                // its place while paused.
                 for (last++; i < last; i++)
                 {
                     AL4_object.Object_assign_hard(ref temp_time, C_Date_time.M_Now().Obj);
@@ -573,6 +573,7 @@ namespace EvviTor
                         {
                             C_System_functions.M_Sleep(1);
                             THIS.Do.M_Process();
+                            i--;
                             continue;
                         }
                         // Percent of the outer scan. For example, i = 49 of 200 files gives 25.
@@ -601,6 +602,7 @@ namespace EvviTor
                                 {
                                     C_System_functions.M_Sleep(1);
                                     THIS.Do.M_Process();
+                                    j--;
                                     continue;
                                 }
                                 next_percentage = (long) System.Math.Truncate(AL4_system.Safe_div((i + 1) * 100, ((C_Sorted_files) ((C_Search_dupes) THIS.hard_link.Obj).F_files.Obj).F_Files.Count));
@@ -956,9 +958,9 @@ namespace EvviTor
                         if (((C_Paint_table) ((C_Search_dupes) THIS.hard_link.Obj).F_Table_found.Obj).F_Selection.IndexOf(i) >= 0) ((C_Font) ((C_Canvas) temp_canvas.Obj).F_Font.Obj.write).F_Bold = true;
                         return;
                     }
-                    // Compares with row i - 1, so this relies on row 0 always being a file. Only
-                    // header rows with an empty path reach this point.
-                    if (((C_Sorted_files.St_file) ((C_Search_dupes) THIS.hard_link.Obj).F_found.get_obj(((int) i)).Obj).f_Group != ((C_Sorted_files.St_file) ((C_Search_dupes) THIS.hard_link.Obj).F_found.get_obj(((int) (i - 1))).Obj).f_Group)
+                    // Compares with row i - 1; row 0, which has no row before it, is the first
+                    // header. Only header rows with an empty path reach this point.
+                    if (i == 0 || i > 0 && ((C_Sorted_files.St_file) ((C_Search_dupes) THIS.hard_link.Obj).F_found.get_obj(((int) i)).Obj).f_Group != ((C_Sorted_files.St_file) ((C_Search_dupes) THIS.hard_link.Obj).F_found.get_obj(((int) (i - 1))).Obj).f_Group)
                     {
                         AL4_object.Object_assign_hard(ref temp_rect, ((Structure_any) ((C_Paint_table.St_drawing_item) ((C_Paint_table) ((C_Search_dupes) THIS.hard_link.Obj).F_Table_found.Obj).F_Drawing.Obj).f_Rect.Obj).Clone().Obj);
                         temp_rect.Ref_dec_hard();
@@ -1445,15 +1447,15 @@ namespace EvviTor
         }
 
         /// <summary>
-        /// Walks forwards to the last row of X_from's group. It returns 0 if no later row belongs
-        /// to another group.
+        /// Walks forwards to the last row of X_from's group. It returns the last row of the list
+        /// if no later row belongs to another group.
         /// </summary>
         public virtual long M_group_end(long X_from)
         {
             long return_value = default;
             long i = default;
             long i_last = X_from + 1, i_post_last = ((C_Search_dupes) THIS.hard_link.Obj).F_found.Count;
-            for (i_post_last++, i = i_last; i < i_post_last; i++)
+            for (i = i_last; i < i_post_last; i++)
             {
                 if (((C_Sorted_files.St_file) ((C_Search_dupes) THIS.hard_link.Obj).F_found.get_obj(((int) i)).Obj).f_Group != ((C_Sorted_files.St_file) ((C_Search_dupes) THIS.hard_link.Obj).F_found.get_obj(((int) X_from)).Obj).f_Group)
                 {
@@ -1461,6 +1463,7 @@ namespace EvviTor
                     return return_value;
                 }
             }
+            return_value = i_post_last - 1;
             return return_value;
         }
 
