@@ -117,6 +117,8 @@ try {
     // The flag is checked inside both scanning loops, so a running pass stops at its next entry.
     THIS.F_cancelled = true;
     ((C_Timer)THIS.F_Timer_work.Obj).Do.M_Set_active(false);
+    THIS.F_Filtered.Clear();
+    if ( ! AL4_system.Is_none(((C_Color_commander)THIS.F_Main_.Obj).F_Delete_progress) ) ((C_Delete)((C_Color_commander)THIS.F_Main_.Obj).F_Delete_progress.Obj.write).F_Dont_close = false;
     THIS.Do.M_ready(("CANCEL"));
     break;
     default:
@@ -131,7 +133,8 @@ finally {
 }
 /// <summary>
 /// Appends X_base_path plus each entry of X_cat to F_Filtered, dropping files modified after the
-/// cutoff; directories are always kept for later expansion. Entries dropped here are also deleted
+/// cutoff; directories are kept for later expansion, except those below a selected folder when the
+/// recursive option is off. Entries dropped here are also deleted
 /// from X_cat itself.
 /// </summary>
 public virtual void M_add_from_cat(string X_base_path,ArrayStr X_cat) {
@@ -152,6 +155,10 @@ if ( C_Date_time.M_Compare(W_f_date, THIS.F_Date_modified) > 0 ) {
 X_cat.Delete(W_i);
 continue;
 }
+}
+else if ( X_base_path != "" && ! ((C_Checkbox)THIS.F_Recursive.Obj).Do.M_Checked() ) {
+X_cat.Delete(W_i);
+continue;
 }
 THIS.F_Filtered.Add(X_base_path + W_filename);
 }
