@@ -206,6 +206,8 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
                 switch(S_W_id) {
                 case "ALERTS_CONF":
                     I = THIS.F_Alerts_conf.Obj.F_Selection.get_int(0);
+                    if (I < 0 || I >= THIS.F_Monitor_.Obj.F_Alerts.Count)
+                        return;
                     // F_getting is raised while the editors are filled so the value-change events
                     // they fire do not write the same values back into the rule. It is restored in
                     // finally even if the copy fails.
@@ -376,9 +378,9 @@ public class Methods_C_Settings_monitor : Methods_C_Dialog_common
                     THIS.F_Alerts_conf.Obj.Do.M_Set_count((int)(THIS.F_Monitor_.Obj.F_Alerts.Count));
                 }
                 // Keeps one blank rule at the end of the list: as soon as the last rule gets any
-                // content, a new empty rule is appended. f_On is not checked here, so ticking On
-                // alone does not add a row.
-                if (THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_Name_alert != "" || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_Path_mask != "" || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_File_mask != "" || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_Sound != "" || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_Count != 0 || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_Wait != 0) {
+                // content, a new empty rule is appended; an empty list also gets one. f_On is not
+                // checked here, so ticking On alone does not add a row.
+                if (THIS.F_Monitor_.Obj.F_Alerts.Count == 0 || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_Name_alert != "" || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_Path_mask != "" || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_File_mask != "" || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_Sound != "" || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_Count != 0 || THIS.F_Monitor_.Obj.F_Alerts.get_obj(THIS.F_Monitor_.Obj.F_Alerts.Count - 1).Obj.f_Wait != 0) {
                     AL4_object.Object_assign_hard(ref St_cond, C_Settings_monitor.St_alert_cond.New().Obj);
                     THIS.F_Monitor_.Obj.write.F_Alerts.Add(St_cond.Obj.Clone());
                     THIS.F_Alerts_conf.Obj.Do.M_Set_count((int)(THIS.F_Monitor_.Obj.F_Alerts.Count));
