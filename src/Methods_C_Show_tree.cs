@@ -347,7 +347,7 @@ else{};};//--- SWITCH1
        }
        // The folder is listed only for nodes with at most 100 entries, keeping each paint cheap; a
        // different count from f_Cat_items means the folder changed.
-       if( !changed_path && ! THIS.Do.M_Is_scanning() && ((C_Tree_dir.St_node)((C_Tree_dir)tree_d.Obj).F_Nodes.get_obj( (int)((C_Show_tree)THIS.hard_link.Obj).F_cur).Obj).f_Count_subdirs + ((C_Tree_dir.St_node)((C_Tree_dir)tree_d.Obj).F_Nodes.get_obj( (int)((C_Show_tree)THIS.hard_link.Obj).F_cur).Obj).f_Count_files <= 100)
+       if( !changed_path && ! THIS.Do.M_Is_scanning() && ((C_Show_tree)THIS.hard_link.Obj).F_cur >= 0 && ((C_Show_tree)THIS.hard_link.Obj).F_cur < ((C_Tree_dir)tree_d.Obj).F_Nodes.Count && ((C_Tree_dir.St_node)((C_Tree_dir)tree_d.Obj).F_Nodes.get_obj( (int)((C_Show_tree)THIS.hard_link.Obj).F_cur).Obj).f_Count_subdirs + ((C_Tree_dir.St_node)((C_Tree_dir)tree_d.Obj).F_Nodes.get_obj( (int)((C_Show_tree)THIS.hard_link.Obj).F_cur).Obj).f_Count_files <= 100)
        {
          t0 = ppp;
          arr.Delete_range( 0,  2147483647);
@@ -358,7 +358,7 @@ else{};};//--- SWITCH1
     }
        }
          // F_cur is -1 until the mouse first selects a node, and then no size text is shown.
-         if( ((C_Show_tree)THIS.hard_link.Obj).F_cur >= 0)
+         if( ((C_Show_tree)THIS.hard_link.Obj).F_cur >= 0 && ((C_Show_tree)THIS.hard_link.Obj).F_cur < ((C_Tree_dir)tree_d.Obj).F_Nodes.Count)
          {
            size_text=C_Directory.M_Size_short_format(((C_Tree_dir.St_node)((C_Tree_dir)tree_d.Obj).F_Nodes.get_obj( (int)((C_Show_tree)THIS.hard_link.Obj).F_cur).Obj).f_Size) + "  ";
            if( !((C_Tree_dir.St_node)((C_Tree_dir)tree_d.Obj).F_Nodes.get_obj( (int)((C_Show_tree)THIS.hard_link.Obj).F_cur).Obj).f_Is_file)
@@ -536,7 +536,7 @@ i_node_d= ((C_Tree_dir.St_node)((C_Tree_dir)X_tree_d.Obj).F_Nodes.get_obj( (int)
 hh = 0;
 // For example, a child at 25% under a 400-pixel parent gets 100 pixels; at least 1 pixel is kept
 // so tiny folders stay visible.
-hh= AL4_system.Safe_div( ((C_Geometry.St_rect) rt2.Obj).f_Height *((C_Tree_dir.St_node)((C_Tree_dir)X_tree_d.Obj).F_Nodes.get_obj( (int)i_node_d).Obj).f_Percent,  100);
+hh= AL4_system.Safe_div( ((C_Geometry.St_rect)((C_Tree_dir.St_node)((C_Tree_dir)X_tree_d.Obj).F_Nodes.get_obj( (int)X_i_node).Obj).f_Drawn.Obj).f_Height *((C_Tree_dir.St_node)((C_Tree_dir)X_tree_d.Obj).F_Nodes.get_obj( (int)i_node_d).Obj).f_Percent,  100);
        AL4_object.Object_assign_hard(ref ((C_Tree_dir.St_node)((C_Tree_dir)X_tree_d.Obj).F_Nodes.get_obj( (int)i_node_d).Obj.write).f_Drawn, C_Geometry.St_rect.New().Obj);
        AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Tree_dir.St_node)((C_Tree_dir)X_tree_d.Obj).F_Nodes.get_obj( (int)i_node_d).Obj).f_Drawn.Obj.write).f_Loc, C_Geometry.M_Pt( x,  y).Obj);
        ((C_Geometry.St_rect)((C_Tree_dir.St_node)((C_Tree_dir)X_tree_d.Obj).F_Nodes.get_obj( (int)i_node_d).Obj).f_Drawn.Obj).f_Loc.Ref_dec_hard();
