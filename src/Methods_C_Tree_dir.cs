@@ -138,13 +138,14 @@ for (long FOR3 = catalog.Count - 1;FOR3 >= 0;FOR3--)
 item = catalog.get_str(FOR3);
 if ( ! C_String_functions.M_Path_sep().Equals(AL4_system.Single_symbol(item,item.Length - 1L)) )
 catalog.Delete(FOR3);
-else
+}
 if ( THIS.hard_link.Obj.F_Need_details )
+for (int FOR8 = catalog.Count, cnt_8 = 0;cnt_8 < FOR8;cnt_8++)
 {
+item = catalog.get_str(cnt_8);
 {AL4_object.Object_assign_hard(ref fd,C_File_path.M_File_detail(X_p_Parent + item).Obj );}
 fd.Ref_dec_hard();
 detail.Add(((Structure_any)fd.Obj).Clone());
-}
 }
 }
 // f_Cat_items is recorded before sorting and includes both folders and files.
