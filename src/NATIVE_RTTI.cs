@@ -254,13 +254,14 @@ public static void M_RTTI_class_enums (long X_Class,ArrayInt X_Enums)
 
 
 /// <summary>
-/// The looked-up item is discarded, so this method always returns an empty string.
+/// Returns the name of the enum item at the given index.
 /// </summary>
 public static string M_RTTI_enum_item (long X_Enum,long X_Index) 
   {
   string Result = "";
 
-  AL4_object.RTTI_enum_item ((int)X_Enum,(int)X_Index);  return Result;  }
+  Result = (AL4_object.RTTI_enum_item ((int)X_Enum,(int)X_Index));
+return Result;  }
 
 
 public static long M_RTTI_enum_count (long X_Enum) 
