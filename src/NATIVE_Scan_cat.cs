@@ -333,7 +333,7 @@ Result = Find_data.cFileName;
 X_attr.Add ((int)Find_data.dwFileAttributes); // cast is OK.
 double size = 0; // directory
 if (((uint)Find_data.dwFileAttributes & 0x10) == 0) // !directory
-  size = ((double)((uint)Find_data.nFileSizeLow + (uint)Find_data.nFileSizeHigh*0x10000*0x10000));
+  size = ((double)((ulong)(uint)Find_data.nFileSizeLow + (ulong)(uint)Find_data.nFileSizeHigh*0x10000UL*0x10000UL));
 X_size_dates.Add (size);
 NATIVE_Scan_cat.FILETIME lFile;
 NATIVE_Scan_cat.FileTimeToLocalFileTime (ref Find_data.ftCreationTime,out lFile);
