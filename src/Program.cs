@@ -189,6 +189,7 @@ namespace EvviTor {
                 if ("use".Equals(X_command)) {
                     v_p=C_File_path.M_Change_ext(v_p,"use.bat");
                 }
+                C_File_path.M_Delete_file(v_p);
                 if (!C_File_path.M_Exists(v_p)) {
                     Object_assign_hard(ref v_f,C_Text_file.New().Obj);
                     v_f.Obj.write.F_Path=v_p;
@@ -372,7 +373,7 @@ namespace EvviTor {
                 }
                 }
                 if ("linux".Length>0 && C_System_functions.M_platform_info_lowered().IndexOf("linux")>=0) {
-                    v_cmd.Add("ls -F -1 -- "+M_shell_quoted(THIS.hard_link.Obj.F_Path));
+                    v_cmd.Add("ls -F -1 -- "+M_shell_quoted(THIS.hard_link.Obj.F_Path)+" > "+M_shell_quoted(C_File_path.M_Change_ext(THIS.hard_link.Obj.F_output_f,".txt")));
                 }
                 else {
                     v_fout="> "+'"'+C_File_path.M_Change_ext(THIS.hard_link.Obj.F_output_f,".txt")+'"';
@@ -380,12 +381,13 @@ namespace EvviTor {
                     v_cmd.Add("echo \\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\ >"+v_fout);
                     v_cmd.Add("dir "+M_batch_quoted(THIS.hard_link.Obj.F_Path)+" /B /AA >"+v_fout);
                 }
-                v_cmd.Add("echo READY_1 > "+'"'+C_File_path.M_Change_ext(THIS.hard_link.Obj.F_output_f,".ok"));
+                v_cmd.Add("echo READY_1 > "+'"'+C_File_path.M_Change_ext(THIS.hard_link.Obj.F_output_f,".ok")+'"');
                 v_type="";
                 v_p=THIS.hard_link.Obj.F_cmd_f;
                 if ("use".Equals(v_type)) {
                     v_p=C_File_path.M_Change_ext(v_p,"use.bat");
                 }
+                C_File_path.M_Delete_file(v_p);
                 if (!C_File_path.M_Exists(v_p)) {
                     Object_assign_hard(ref v_f,C_Text_file.New().Obj);
                     v_f.Obj.write.F_Path=v_p;
