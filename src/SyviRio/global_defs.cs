@@ -90,7 +90,7 @@ public Ref_obj take_single_object(Ref_obj Ai,bool Together,bool add_to_queue)
     O1.hard_link=S1;
     S1.Parent_ref=R1; 
     S1.Thread_handle=Thread_handle;
-    if(add_to_queue) queue_input_objects.Add(S1);
+    if(add_to_queue) lock(queue_input_objects) queue_input_objects.Add(S1);
     Ref_obj XX=S1; // output
     R1.Migrated_ref=S1;
     R1.Obj=O1.NONE_obj_instance().Obj;
@@ -167,7 +167,7 @@ public void receive_objects(ArrayObjHard A,bool Wait)
     if(queue_input_objects.Count==0) wait_for_object=true;
     else
     { // check if there is NONE objects
-      for(int i=0;i<queue_input_objects.Count;i++)
+      lock(queue_input_objects) for(int i=0;i<queue_input_objects.Count;i++)
       { Ref_obj A_i=queue_input_objects[i];
         if(A_i==null || A_i.Obj.Is_NONE_object) continue; // time from time it could be NONE objects in queue
         A.Add(A_i);
@@ -183,7 +183,7 @@ public void receive_objects(ArrayObjHard A,bool Wait)
      { if(data_arrive!=null) data_arrive.WaitOne();
        // even if queue_input_objects.Count>0
        // write recived objects to local queue
-       for(int i=0;i<queue_input_objects.Count;i++)
+       lock(queue_input_objects) for(int i=0;i<queue_input_objects.Count;i++)
        { Ref_obj A_i=queue_input_objects[i];
          A.Add(A_i);
          receive_single_object(A_i);
@@ -204,9 +204,9 @@ public void receive_single_object(Ref_obj Di)
        is_thread_link=(s[s.Length-1]=='_');
       }
       int cou_i=1;
-      // Uses info index 0 as the array test, where take_single_object uses index 1; this decides
+      // Uses info index 1 as the array test, as take_single_object does; this decides
       // how many elements are visited.
-      if(Di.Obj.RTTI_object_info_field(i,0)>0)
+      if(Di.Obj.RTTI_object_info_field(i,1)>0)
       { cou_i=Di.Obj.RTTI_object_info_field(i,4);
       }
       for(int ii=0;ii<cou_i;ii++)
@@ -316,7 +316,7 @@ void rejoin_fields(WELREVIK.Ref_obj X)
        is_thread_link=(s[s.Length-1]=='_');
       }
       int cou_i=1;
-      if(X.Obj.RTTI_object_info_field(i,0)>0)
+      if(X.Obj.RTTI_object_info_field(i,1)>0)
       { cou_i=X.Obj.RTTI_object_info_field(i,4);
       }
       if(is_thread_link)
@@ -406,7 +406,10 @@ class Watcher
   { if(handle<0) return;
     Watcher W1=All_watchers[handle];
     All_watchers[handle]=null; // watcher object will be well destroyed
+    W1.fs_watcher.EnableRaisingEvents=false;
+    W1.fs_watcher.Dispose();
     W1.fs_watcher=null;
+    W1.ref_watch.Obj.hard_link.Ref_dec_hard();
   }
   public static List<Watcher> All_watchers=new List<Watcher>();
 public Watcher(string path_top,Ref_obj Ref_watch)
@@ -671,6 +674,7 @@ public static String Do_Get_environment_var(String Name)
     public static String Play_audiofile(String file,int command,long position)
     {StringBuilder retData = new StringBuilder();
      if(file=="") return "";
+     if(file[0]!='"') file="\""+file+"\"";
      switch(command)
      { 
        case 0: // play
