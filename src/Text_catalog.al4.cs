@@ -596,7 +596,11 @@ X_Text);
                         else if(oWhat != 0L)
                         {
                             if(!F)
-                            continue;
+                            {
+                                THIS.Do.
+                                M_get_text_catalog(X_r,J,X_Level+ 1L);
+                                continue;
+                            }
                         }
 
                         X_r1=
@@ -610,8 +614,8 @@ C_String_functions.M_Remove_ending( ((C_Tree_dir.St_node)((C_Tree_dir)((C_Catalo
                         M_Checked( ))
                         {
                             // Detailed lines are tab-separated: name, type (localized for folders,
-                            // empty for files), size, and modified time. The extra tab for files
-                            // keeps the columns aligned.
+                            // empty for files), size, and modified time. Files leave the type
+                            // column empty, which keeps the columns aligned.
                             X_r1=(X_r1+"\t");
                             if(!F)
                             { 
@@ -621,7 +625,7 @@ Localize_str[(17 + C_Catalog_to_text.First_localize_item_C_Catalog_to_text)]);
 
                             else
                             { 
-                                X_r1=(X_r1+"\t");
+                                X_r1=(X_r1+"");
                             }
 
                             // Folder sizes are shown only when recursive, since without recursion
