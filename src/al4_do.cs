@@ -649,9 +649,9 @@ switch (index) {
 case 0: return false;
 case 1: return false;
 case 2: this.F_Face = Value;
-break;
+return true;
 case 3: this.F_last_Face = Value;
-break;
+return true;
 case 4: return false;
 case 5: return false;
 case 6: return false;
