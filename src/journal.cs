@@ -430,7 +430,7 @@ namespace EvviTor
         case 0: return false;
         case 1: return false;
         case 2: return false;
-        case 3: F_Path = Value; break;
+        case 3: F_Path = Value; return true;
         case 4: return false;
         case 5: return false;
         case 6: return false;
