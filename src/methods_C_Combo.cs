@@ -33,7 +33,7 @@ public virtual void M_Set_items(string X_V) {
     ArrayStr LV_AS = new ArrayStr(MethodsForString.S_Get_array(X_V,MethodsForString.C_mk_token_4," |\r\n\t,"));
     long LV_SourceCounter = (long)(0);
     // An array with no data counts as zero items, and the loop below then adds nothing.
-    long LV_Count = (long)((((LV_AS.F_Data)==LVR_NONE? (object)0: (object)(((LV_AS.F_Data)as FixAStr).F_Count))));
+    long LV_Count = (long)((((LV_AS.F_Data)==LVR_NONE? (object)0L: (object)(((LV_AS.F_Data)as FixAStr).F_Count))));
     LV_Count--;
     for(LV_SourceCounter = (long)(0);LV_SourceCounter <= LV_Count;LV_SourceCounter++) {
         M_Add_item(LV_AS.Do.M_Item(LV_SourceCounter));
@@ -48,7 +48,7 @@ public virtual void M_Set_items(string X_V) {
 public virtual void M_Set_array(ArrayStr X_V) {
     M_Clear();
     long LV_SourceCounter = (long)(0);
-    long LV_Count = (long)((((X_V.F_Data)==LVR_NONE? (object)0: (object)(((X_V.F_Data)as FixAStr).F_Count))));
+    long LV_Count = (long)((((X_V.F_Data)==LVR_NONE? (object)0L: (object)(((X_V.F_Data)as FixAStr).F_Count))));
     LV_Count--;
     for(LV_SourceCounter = (long)(0);LV_SourceCounter <= LV_Count;LV_SourceCounter++) {
         M_Add_item(X_V.Do.M_Item(LV_SourceCounter));
