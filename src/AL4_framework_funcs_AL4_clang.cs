@@ -141,10 +141,8 @@ namespace EvviTor {
      int Result= index;
      switch (Result) {// Choice for field access
       case 0: 
-           // Path_top is assigned here, but the method still returns false afterwards, because the
-           // case breaks to the final return.
            F_Path_top= Value;
-           break;
+           return true;
       case 1: 
        return false; /// целое значение
       case 2: 
@@ -444,7 +442,7 @@ namespace EvviTor {
      switch (Result) {// Choice for field access
       case 0: 
            F_Path_top= Value;
-           break;
+           return true;
       case 1: 
        return false; /// целое значение
       case 2: 
