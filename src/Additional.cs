@@ -809,17 +809,15 @@ public class C_Config : AL4.AL4_object//DYN_interface//Net framework
                                              return false;
                                            //field <Name> index
                                            case 1:
-                                             // Name and Path are stored, but the method still
-                                             // reports false at the end.
                                              F_Name=Value;
-                                             break;
+                                             return true;
                                            //field <Area> index
                                            case 2:
                                              return false;
                                            //field <Path> index
                                            case 3:
                                              F_Path=Value;
-                                             break;
+                                             return true;
                                            //field <Read> index
                                            case 4:
                                              return false;
