@@ -1792,13 +1792,11 @@ namespace EvviTor
         //RTTI_object_set_string
         public override Boolean RTTI_object_set_string(int index, String Value, int Index_in_array)
         {
-            // String writes break out of the switch after a store, so they fall through to the
-            // final return and report false even on success, unlike the other setters.
             switch (index)
             {
                 case 0:
                     this.F_Alias = Value;
-                    break;
+                    return true;
                 case 1:
                     return false;
                 case 2:
@@ -1811,7 +1809,7 @@ namespace EvviTor
                     return false;
                 case 6:
                     this.F_local_caption = Value;
-                    break;
+                    return true;
                 case 7:
                     return false;
                 case 8:
@@ -1850,7 +1848,7 @@ namespace EvviTor
                     return false;
                 case 25:
                     this.F_menu_alias = Value;
-                    break;
+                    return true;
                 case 26:
                     return false;
                 case 27:
@@ -1861,7 +1859,7 @@ namespace EvviTor
                     return false;
                 case 30:
                     this.F_Current_column = Value;
-                    break;
+                    return true;
                 case 31:
                     return false;
                 case 32:
@@ -1896,12 +1894,12 @@ namespace EvviTor
                     return false;
                 case 47:
                     this.F_how_to_handle = Value;
-                    break;
+                    return true;
                 case 48:
                     return false;
                 case 49:
                     this.F_Alias_current_event = Value;
-                    break;
+                    return true;
                 case 50:
                     return false;
                 case 51:
@@ -1922,7 +1920,7 @@ namespace EvviTor
                     return false;
                 case 59:
                     this.F_Answer = Value;
-                    break;
+                    return true;
                 case 60:
                     return false;
                 case 61:
@@ -1935,7 +1933,7 @@ namespace EvviTor
                     return false;
                 case 65:
                     this.F_Ask_caption = Value;
-                    break;
+                    return true;
                 case 66:
                     return false;
                 case 67:
@@ -1944,7 +1942,7 @@ namespace EvviTor
                     return false;
                 case 69:
                     this.F_Hint = Value;
-                    break;
+                    return true;
                 case 70:
                     return false;
                 case 71:
@@ -1970,7 +1968,6 @@ namespace EvviTor
                 case 81:
                     return false;
             }
-            // Every path ends here with false, including after a store.
             return false;
         }
         //Operational methods and constructors
