@@ -1150,21 +1150,19 @@ case 90: return false;
  }
 }
 /// <summary>
-/// The assigning cases break out of the switch and reach the final return false. So this method
-/// returns false on every path, even after it has stored the value. Callers cannot use the result
-/// to tell whether the assignment happened.
+/// Returns true after storing a string field, false for any other index.
 /// </summary>
 public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
 {//var index>0 and index<=91 and Index_in_array>=0 and Index_in_array<RTTI_object_info_field(index,4)
           switch (index)
           {
-case 0:F_Alias=Value; break;
+case 0:F_Alias=Value; return true;
 case 1:return false;
 case 2:return false;
 case 3:return false;
 case 4:return false;
 case 5:return false;
-case 6:F_local_caption=Value; break;
+case 6:F_local_caption=Value; return true;
 case 7:return false;
 case 8:return false;
 case 9:return false;
@@ -1183,12 +1181,12 @@ case 21:return false;
 case 22:return false;
 case 23:return false;
 case 24:return false;
-case 25:F_menu_alias=Value; break;
+case 25:F_menu_alias=Value; return true;
 case 26:return false;
 case 27:return false;
 case 28:return false;
 case 29:return false;
-case 30:F_Current_column=Value; break;
+case 30:F_Current_column=Value; return true;
 case 31:return false;
 case 32:return false;
 case 33:return false;
@@ -1205,9 +1203,9 @@ case 43:return false;
 case 44:return false;
 case 45:return false;
 case 46:return false;
-case 47:F_how_to_handle=Value; break;
+case 47:F_how_to_handle=Value; return true;
 case 48:return false;
-case 49:F_Alias_current_event=Value; break;
+case 49:F_Alias_current_event=Value; return true;
 case 50:return false;
 case 51:return false;
 case 52:return false;
@@ -1217,20 +1215,20 @@ case 55:return false;
 case 56:return false;
 case 57:return false;
 case 58:return false;
-case 59:F_Answer=Value; break;
+case 59:F_Answer=Value; return true;
 case 60:return false;
 case 61:return false;
 case 62:return false;
 case 63:return false;
 case 64:return false;
-case 65:F_Ask_caption=Value; break;
+case 65:F_Ask_caption=Value; return true;
 case 66:return false;
-case 67:F_Hint=Value; break;
+case 67:F_Hint=Value; return true;
 case 68:return false;
 case 69:return false;
 case 70:return false;
 case 71:return false;
-case 72:F_Path=Value; break;
+case 72:F_Path=Value; return true;
 case 73:return false;
 case 74:return false;
 case 75:return false;
