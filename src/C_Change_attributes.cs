@@ -1775,39 +1775,39 @@ override public bool  RTTI_object_set_string( int  index ,  string  Value,int  I
       {
     case   0: //5
     F_Alias = Value;
-     break;
+     return true;
 
     case   6: //5
     F_local_caption = Value;
-     break;
+     return true;
 
     case  25: //5
     F_menu_alias = Value;
-     break;
+     return true;
 
     case  30: //5
     F_Current_column = Value;
-     break;
+     return true;
 
     case  47: //5
     F_how_to_handle = Value;
-     break;
+     return true;
 
     case  49: //5
     F_Alias_current_event = Value;
-     break;
+     return true;
 
     case  59: //5
     F_Answer = Value;
-     break;
+     return true;
 
     case  65: //5
     F_Ask_caption = Value;
-     break;
+     return true;
 
     case  69: //5
     F_Hint = Value;
-     break;
+     return true;
       }
      return false;
   }
