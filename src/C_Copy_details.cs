@@ -1565,12 +1565,11 @@ return true;
       break; default: return false;}
       }
     /// <summary>
-    /// For the string indexes handled here, the switch breaks after assigning and ends at the final
-    /// return, so the method reports false for them as well.
+    /// Returns true after storing a string field, false for any other index.
     /// </summary>
     public override Boolean RTTI_object_set_string(Int32 index, String Value, Int32 Index_in_array)
       { switch (index)
-      { case   0: { F_Alias = Value;
+      { case   0: { F_Alias = Value; return true;
         }
         break; case  1: { return false;
         }
@@ -1582,7 +1581,7 @@ return true;
         }
         break; case  5: { return false;
         }
-        break; case  6: { F_local_caption = Value;
+        break; case  6: { F_local_caption = Value; return true;
         }
         break; case  7: { return false;
         }
@@ -1620,7 +1619,7 @@ return true;
         }
         break; case  24: { return false;
         }
-        break; case  25: { F_menu_alias = Value;
+        break; case  25: { F_menu_alias = Value; return true;
         }
         break; case  26: { return false;
         }
@@ -1630,7 +1629,7 @@ return true;
         }
         break; case  29: { return false;
         }
-        break; case  30: { F_Current_column = Value;
+        break; case  30: { F_Current_column = Value; return true;
         }
         break; case  31: { return false;
         }
@@ -1664,11 +1663,11 @@ return true;
         }
         break; case  46: { return false;
         }
-        break; case  47: { F_how_to_handle = Value;
+        break; case  47: { F_how_to_handle = Value; return true;
         }
         break; case  48: { return false;
         }
-        break; case  49: { F_Alias_current_event = Value;
+        break; case  49: { F_Alias_current_event = Value; return true;
         }
         break; case  50: { return false;
         }
@@ -1688,7 +1687,7 @@ return true;
         }
         break; case  58: { return false;
         }
-        break; case  59: { F_Answer = Value;
+        break; case  59: { F_Answer = Value; return true;
         }
         break; case  60: { return false;
         }
@@ -1700,11 +1699,11 @@ return true;
         }
         break; case  64: { return false;
         }
-        break; case  65: { F_Ask_caption = Value;
+        break; case  65: { F_Ask_caption = Value; return true;
         }
         break; case  66: { return false;
         }
-        break; case  67: { F_Hint = Value;
+        break; case  67: { F_Hint = Value; return true;
         }
         break; case  68: { return false;
         }
