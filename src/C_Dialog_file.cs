@@ -473,29 +473,28 @@ public class C_Dialog_file : C_Control
    case 31: return false;
   }} return false; }
   /// <summary>
-  /// Unlike the other setters, a successful assignment breaks out of the switch and still returns
-  /// false, so the result cannot tell a stored string from an ignored one.
+  /// Returns true after storing a string field, false for any other index.
   /// </summary>
   public override bool RTTI_object_set_string( int index , string Value , int Index_in_array )
    { { int RTTI_field_index = index; switch( RTTI_field_index ) {
    case 0: return false;
    case 1: F_Alias = Value;
-   break;
+   return true;
    case 2: return false;
    case 3: F_Parent_column = Value;
-   break;
+   return true;
    case 4: F_local_caption = Value;
-   break;
+   return true;
    case 5: return false;
    case 6: return false;
    case 7: return false;
    case 8: return false;
    case 9: return false;
    case 10: F_local_font_face = Value;
-   break;
+   return true;
    case 11: return false;
    case 12: F_local_font_styles = Value;
-   break;
+   return true;
    case 13: return false;
    case 14: return false;
    case 15: return false;
@@ -509,15 +508,15 @@ public class C_Dialog_file : C_Control
    case 23: return false;
    case 24: return false;
    case 25: F_Title = Value;
-   break;
+   return true;
    case 26: F_Initial_path = Value;
-   break;
+   return true;
    case 27: F_Default_ext = Value;
-   break;
+   return true;
    case 28: F_Filter = Value;
-   break;
+   return true;
    case 29: F_Filename = Value;
-   break;
+   return true;
    case 30: return false;
    case 31: return false;
   }} return false; }
