@@ -453,22 +453,21 @@ namespace EvviTor
         }
     }
 
-    // stores the string, the result stays false
     public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
     {
         switch (index)
         {
-            case 0: F_Alias = Value; break;
-            case 6: F_local_caption = Value; break;
-            case 25: F_menu_alias = Value; break;
-            case 30: F_Current_column = Value; break;
-            case 47: F_how_to_handle = Value; break;
-            case 49: F_Alias_current_event = Value; break;
-            case 59: F_Answer = Value; break;
-            case 65: F_Ask_caption = Value; break;
-            case 67: F_Hint = Value; break;
-            case 109: F_Status_text = Value; break;
-            case 111: F_Translations = Value; break;
+            case 0: F_Alias = Value; return true;
+            case 6: F_local_caption = Value; return true;
+            case 25: F_menu_alias = Value; return true;
+            case 30: F_Current_column = Value; return true;
+            case 47: F_how_to_handle = Value; return true;
+            case 49: F_Alias_current_event = Value; return true;
+            case 59: F_Answer = Value; return true;
+            case 65: F_Ask_caption = Value; return true;
+            case 67: F_Hint = Value; return true;
+            case 109: F_Status_text = Value; return true;
+            case 111: F_Translations = Value; return true;
         }
         return false;
     }
