@@ -198,7 +198,7 @@ public override bool RTTI_object_set_real ( int index , double Value , int Index
 }
 
 /// <summary>
-/// Indexes 1 and 2 store the value, but every path still returns false.
+/// Indexes 1 and 2 store the value and return true; every other index returns false.
 /// </summary>
 public override bool RTTI_object_set_string ( int index , String Value , int Index_in_array )
 {
@@ -208,10 +208,10 @@ public override bool RTTI_object_set_string ( int index , String Value , int Ind
 			break;
 		case 1 :
 			F_Problem_logging=Value;
-			break;
+			return true;
 		case 2 :
 			F_log_path=Value;
-			break;
+			return true;
 		case 3 :
 			return false;
 			break;
