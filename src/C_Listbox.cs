@@ -384,20 +384,18 @@ namespace EvviTor {
         public override Boolean RTTI_object_set_string(Int32 index, String Value, Int32 Index_in_array) {
             switch(index) {
             case /*-1*/0 : return false; 
-            // String setters break and fall through to return false, so a successful set still
-            // reports false here, unlike the bool, int and real setters.
-            case /*-2*/1 : F_Alias = Value; break; 
+            case /*-2*/1 : F_Alias = Value; return true; 
             case /*-3*/2 : return false; 
-            case /*-4*/3 : F_Parent_column = Value; break; 
-            case /*-5*/4 : F_local_caption = Value; break; 
+            case /*-4*/3 : F_Parent_column = Value; return true; 
+            case /*-5*/4 : F_local_caption = Value; return true; 
             case /*-6*/5 : return false; 
             case /*-7*/6 : return false; 
             case /*-8*/7 : return false; 
             case /*-9*/8 : return false; 
             case /*-10*/9 : return false; 
-            case /*-11*/10 : F_local_font_face = Value; break; 
+            case /*-11*/10 : F_local_font_face = Value; return true; 
             case /*-12*/11 : return false; 
-            case /*-13*/12 : F_local_font_styles = Value; break; 
+            case /*-13*/12 : F_local_font_styles = Value; return true; 
             case /*-14*/13 : return false; 
             case /*-15*/14 : return false; 
             case /*-16*/15 : return false; 
