@@ -1329,7 +1329,7 @@ public class C_Long_operation : C_Form
       switch (index) {
       case 0:
          F_Alias = Value;
-         break;
+         return true;
       case 1: break;
       case 2: break;
       case 3: break;
@@ -1337,7 +1337,7 @@ public class C_Long_operation : C_Form
       case 5: break;
       case 6:
          F_local_caption = Value;
-         break;
+         return true;
       case 7: break;
       case 8: break;
       case 9: break;
@@ -1358,14 +1358,14 @@ public class C_Long_operation : C_Form
       case 24: break;
       case 25:
          F_menu_alias = Value;
-         break;
+         return true;
       case 26: break;
       case 27: break;
       case 28: break;
       case 29: break;
       case 30:
          F_Current_column = Value;
-         break;
+         return true;
       case 31: break;
       case 32: break;
       case 33: break;
@@ -1384,11 +1384,11 @@ public class C_Long_operation : C_Form
       case 46: break;
       case 47:
          F_how_to_handle = Value;
-         break;
+         return true;
       case 48: break;
       case 49:
          F_Alias_current_event = Value;
-         break;
+         return true;
       case 50: break;
       case 51: break;
       case 52: break;
@@ -1400,7 +1400,7 @@ public class C_Long_operation : C_Form
       case 58: break;
       case 59:
          F_Answer = Value;
-         break;
+         return true;
       case 60: break;
       case 61: break;
       case 62: break;
@@ -1408,11 +1408,11 @@ public class C_Long_operation : C_Form
       case 64: break;
       case 65:
          F_Ask_caption = Value;
-         break;
+         return true;
       case 66: break;
       case 67:
          F_Sender_alias = Value;
-         break;
+         return true;
       case 68: break;
       case 69: break;
       case 70: break;
