@@ -1621,13 +1621,12 @@ public class C_Non_modal_message : C_Form_common {
        return false ;
     }
     /// <summary>
-    /// For the string fields, the case assigns the value and then breaks, reaching the final return
-    /// false. So even a successful write reports false here, unlike the bool and int setters.
+    /// Returns true after storing a string field, false for any other index.
     /// </summary>
     public override bool RTTI_object_set_string ( int index , string Value , int Index_in_array ) {
        switch ( index ) {
         case 0 : // Alias
-          F_Alias = Value; break ;
+          F_Alias = Value; return true ;
         case 1 : // Child
           return false; break ;
         case 2 : // Handle
@@ -1639,7 +1638,7 @@ public class C_Non_modal_message : C_Form_common {
         case 5 : // local_window_handle
           return false; break ;
         case 6 : // local_caption
-          F_local_caption = Value; break ;
+          F_local_caption = Value; return true ;
         case 7 : // No_frame
           return false; break ;
         case 8 : // No_borders
@@ -1677,7 +1676,7 @@ public class C_Non_modal_message : C_Form_common {
         case 24 : // current_modal_dialog_
           return false; break ;
         case 25 : // menu_alias
-          F_menu_alias = Value; break ;
+          F_menu_alias = Value; return true ;
         case 26 : // tracking_menu_sel
           return false; break ;
         case 27 : // columns
@@ -1687,7 +1686,7 @@ public class C_Non_modal_message : C_Form_common {
         case 29 : // aligns
           return false; break ;
         case 30 : // Current_column
-          F_Current_column = Value; break ;
+          F_Current_column = Value; return true ;
         case 31 : // Default_button
           return false; break ;
         case 32 : // Cancel_button
@@ -1721,11 +1720,11 @@ public class C_Non_modal_message : C_Form_common {
         case 46 : // In_long_operation
           return false; break ;
         case 47 : // how_to_handle
-          F_how_to_handle = Value; break ;
+          F_how_to_handle = Value; return true ;
         case 48 : // Current_event
           return false; break ;
         case 49 : // Alias_current_event
-          F_Alias_current_event = Value; break ;
+          F_Alias_current_event = Value; return true ;
         case 50 : // stack_senders
           return false; break ;
         case 51 : // stack_kinds
@@ -1745,7 +1744,7 @@ public class C_Non_modal_message : C_Form_common {
         case 58 : // Ready
           return false; break ;
         case 59 : // Answer
-          F_Answer = Value; break ;
+          F_Answer = Value; return true ;
         case 60 : // total_adj
           return false; break ;
         case 61 : // last_c
@@ -1757,11 +1756,11 @@ public class C_Non_modal_message : C_Form_common {
         case 64 : // Ask_app_name
           return false; break ;
         case 65 : // Ask_caption
-          F_Ask_caption = Value; break ;
+          F_Ask_caption = Value; return true ;
         case 66 : // DATA
           return false; break ;
         case 67 : // Hint
-          F_Hint = Value; break ;
+          F_Hint = Value; return true ;
         case 68 : // on_wh
           return false; break ;
         case 69 : // reactivate
@@ -1782,7 +1781,7 @@ public class C_Non_modal_message : C_Form_common {
           return false; break ;
         // Sets the message text. The window is not redrawn by this call.
         case 77 : // Text
-          F_Text = Value; break ;
+          F_Text = Value; return true ;
         case 78 : // Want_bells
           return false; break ;
         case 79 : // last_bell
