@@ -1832,13 +1832,13 @@ namespace EvviTor
       public override bool RTTI_object_set_string (Int32 index , string Value,Int32 Index_in_array)  
       {
         switch (index) {
-          case 0: F_Alias=Value ; break; 
+          case 0: F_Alias=Value ; return true; 
           case 1: return false; 
           case 2: return false; 
           case 3: return false; 
           case 4: return false; 
           case 5: return false; 
-          case 6: F_local_caption=Value ; break; 
+          case 6: F_local_caption=Value ; return true; 
           case 7: return false; 
           case 8: return false; 
           case 9: return false; 
@@ -1857,12 +1857,12 @@ namespace EvviTor
           case 22: return false; 
           case 23: return false; 
           case 24: return false; 
-          case 25: F_menu_alias=Value ; break; 
+          case 25: F_menu_alias=Value ; return true; 
           case 26: return false; 
           case 27: return false; 
           case 28: return false; 
           case 29: return false; 
-          case 30: F_Current_column=Value ; break; 
+          case 30: F_Current_column=Value ; return true; 
           case 31: return false; 
           case 32: return false; 
           case 33: return false; 
@@ -1879,9 +1879,9 @@ namespace EvviTor
           case 44: return false; 
           case 45: return false; 
           case 46: return false; 
-          case 47: F_how_to_handle=Value ; break; 
+          case 47: F_how_to_handle=Value ; return true; 
           case 48: return false; 
-          case 49: F_Alias_current_event=Value ; break; 
+          case 49: F_Alias_current_event=Value ; return true; 
           case 50: return false; 
           case 51: return false; 
           case 52: return false; 
@@ -1891,17 +1891,17 @@ namespace EvviTor
           case 56: return false; 
           case 57: return false; 
           case 58: return false; 
-          case 59: F_Answer=Value ; break; 
+          case 59: F_Answer=Value ; return true; 
           case 60: return false; 
           case 61: return false; 
           case 62: return false; 
           case 63: return false; 
           case 64: return false; 
-          case 65: F_Ask_caption=Value ; break; 
+          case 65: F_Ask_caption=Value ; return true; 
           case 66: return false; 
           case 67: return false; 
           case 68: return false; 
-          case 69: F_Hint=Value ; break; 
+          case 69: F_Hint=Value ; return true; 
           case 70: return false; 
           case 71: return false; 
           case 72: return false; 
@@ -1937,13 +1937,13 @@ namespace EvviTor
           case 102: return false; 
           case 103: return false; 
           case 104: return false; 
-          case 105: F_Ext=Value ; break; 
-          case 106: F_Selected=Value ; break; 
-          case 107: F_Param=Value ; break; 
+          case 105: F_Ext=Value ; return true; 
+          case 106: F_Selected=Value ; return true; 
+          case 107: F_Param=Value ; return true; 
           case 108: return false; 
           case 109: return false; 
           case 110: return false; 
-          case 111: F_Path=Value ; break; 
+          case 111: F_Path=Value ; return true; 
           case 112: return false; 
           case 113: return false; 
           case 114: return false; 
