@@ -227,7 +227,7 @@ try{
                 case 3: return false; //Stopping
                 case 4: return false; //Terminating
                 case 5: return false; //DATA
-                case 6: F_Path = Value; break; //Path
+                case 6: F_Path = Value; return true; //Path
                 case 7: return false; //Is_directory
                 case 8: return false; //Ready
                 case 9: return false; //Reconnect
