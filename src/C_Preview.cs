@@ -322,9 +322,7 @@ namespace EvviTor
       switch (index) {
         default : return false; 
         case 0: return false; 
-        // Path is stored, but the method still returns false just like the unsupported indexes, so
-        // callers cannot rely on the result to tell success.
-        case 1: F_Path = Value; break;
+        case 1: F_Path = Value; return true;
         case 2: return false; 
         case 3: return false; 
         case 4: return false; 
