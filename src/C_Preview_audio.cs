@@ -647,7 +647,7 @@ namespace EvviTor
       switch (index)
       {
       case 0: return false;
-      case 1: F_Path = Value;break;
+      case 1: F_Path = Value;return true;
       case 2: return false;
       case 3: return false;
       case 4: return false;
