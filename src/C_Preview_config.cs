@@ -2184,14 +2184,14 @@ return false;
 default:return false;}}
 
 /// <summary>
-/// String indexes that take a value leave the switch by break and reach the closing return. All
-/// other indexes return false at once without any change.
+/// String indexes that take a value return true after storing it. All other indexes return
+/// false at once without any change.
 /// </summary>
 public override bool RTTI_object_set_string(int index ,string Value,int Index_in_array)
   {switch(index)
       {case 0:
 F_Alias=Value;
-break;
+return true;
 case 1:
 return false;
 case 2:
@@ -2204,7 +2204,7 @@ case 5:
 return false;
 case 6:
 F_local_caption=Value;
-break;
+return true;
 case 7:
 return false;
 case 8:
@@ -2243,7 +2243,7 @@ case 24:
 return false;
 case 25:
 F_menu_alias=Value;
-break;
+return true;
 case 26:
 return false;
 case 27:
@@ -2254,7 +2254,7 @@ case 29:
 return false;
 case 30:
 F_Current_column=Value;
-break;
+return true;
 case 31:
 return false;
 case 32:
@@ -2289,12 +2289,12 @@ case 46:
 return false;
 case 47:
 F_how_to_handle=Value;
-break;
+return true;
 case 48:
 return false;
 case 49:
 F_Alias_current_event=Value;
-break;
+return true;
 case 50:
 return false;
 case 51:
@@ -2315,7 +2315,7 @@ case 58:
 return false;
 case 59:
 F_Answer=Value;
-break;
+return true;
 case 60:
 return false;
 case 61:
@@ -2328,7 +2328,7 @@ case 64:
 return false;
 case 65:
 F_Ask_caption=Value;
-break;
+return true;
 case 66:
 return false;
 case 67:
@@ -2337,7 +2337,7 @@ case 68:
 return false;
 case 69:
 F_Hint=Value;
-break;
+return true;
 case 70:
 return false;
 case 71:
