@@ -621,7 +621,7 @@ public class C_Preview_video : C_Preview_image
          case 0: return  false;
          case 1: 
             this.F_Path = Value;
-            break;
+            return true;
          case 2: return  false;
          case 3: return  false;
          case 4: return  false;
@@ -636,10 +636,10 @@ public class C_Preview_video : C_Preview_image
          case 13: return  false;
          case 14: 
             this.F_pf = Value;
-            break;
+            return true;
          case 15: 
             this.F_ext = Value;
-            break;
+            return true;
          case 16: return  false;
       }
       return false;
