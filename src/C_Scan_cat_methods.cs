@@ -673,9 +673,7 @@ namespace EvviTor
 		    if(_i == 0) { return false; } //[Array index]
 		    if(_i == 1) { return false; } //[Array index]
 		    if(_i == 2) { return false; } //[Array index]
-		    // Unlike the other setters, this one assigns the path but still falls through to
-		    // return false.
-		    if(_i == 3) { F_Path = Value; } //[Array index] //[Array index]
+		    if(_i == 3) { F_Path = Value; return true; } //[Array index] //[Array index]
 		    if(_i == 4) { return false; } //[Array index]
 		    if(_i == 5) { return false; } //[Array index]
 		    if(_i == 6) { return false; } //[Array index]
