@@ -1008,18 +1008,17 @@ namespace EvviTor
 
 
 		/// <summary>
-		/// Writes the string fields at their indices, but returns false for every index, including
-		/// the ones it writes. The return value therefore does not tell whether a write took place.
+		/// Returns true after storing a string field, false for any other index.
 		/// </summary>
 		public override bool RTTI_object_set_string( int index , string Value , int Index_in_array )
 		{
-		if(index==0) {F_Alias=Value;return false;}//Alias
+		if(index==0) {F_Alias=Value;return true;}//Alias
 		if(index==1) return false;//Child
 		if(index==2) return false;//Handle
 		if(index==3) return false;//Screen_
 		if(index==4) return false;//in_construct
 		if(index==5) return false;//local_window_handle
-		if(index==6) {F_local_caption=Value;return false;}//local_caption
+		if(index==6) {F_local_caption=Value;return true;}//local_caption
 		if(index==7) return false;//No_frame
 		if(index==8) return false;//No_borders
 		if(index==9) return false;//Custom_colors
@@ -1038,12 +1037,12 @@ namespace EvviTor
 		if(index==22) return false;//is_closed
 		if(index==23) return false;//Closed
 		if(index==24) return false;//current_modal_dialog_
-		if(index==25) {F_menu_alias=Value;return false;}//menu_alias
+		if(index==25) {F_menu_alias=Value;return true;}//menu_alias
 		if(index==26) return false;//tracking_menu_sel
 		if(index==27) return false;//columns
 		if(index==28) return false;//aliases
 		if(index==29) return false;//aligns
-		if(index==30) {F_Current_column=Value;return false;}//Current_column
+		if(index==30) {F_Current_column=Value;return true;}//Current_column
 		if(index==31) return false;//Default_button
 		if(index==32) return false;//Cancel_button
 		if(index==33) return false;//r_vertical_wheel
@@ -1060,9 +1059,9 @@ namespace EvviTor
 		if(index==44) return false;//can_hide
 		if(index==45) return false;//Can_stop_long_operation
 		if(index==46) return false;//In_long_operation
-		if(index==47) {F_how_to_handle=Value;return false;}//how_to_handle
+		if(index==47) {F_how_to_handle=Value;return true;}//how_to_handle
 		if(index==48) return false;//Current_event
-		if(index==49) {F_Alias_current_event=Value;return false;}//Alias_current_event
+		if(index==49) {F_Alias_current_event=Value;return true;}//Alias_current_event
 		if(index==50) return false;//stack_senders
 		if(index==51) return false;//stack_kinds
 		if(index==52) return false;//queue_events
@@ -1072,17 +1071,17 @@ namespace EvviTor
 		if(index==56) return false;//in_process_count
 		if(index==57) return false;//parent_form_
 		if(index==58) return false;//Ready
-		if(index==59) {F_Answer=Value;return false;}//Answer
+		if(index==59) {F_Answer=Value;return true;}//Answer
 		if(index==60) return false;//total_adj
 		if(index==61) return false;//last_c
 		if(index==62) return false;//anchoring
 		if(index==63) return false;//Ask_size
 		if(index==64) return false;//Ask_app_name
-		if(index==65) {F_Ask_caption=Value;return false;}//Ask_caption
+		if(index==65) {F_Ask_caption=Value;return true;}//Ask_caption
 		if(index==66) return false;//DATA
 		if(index==67) return false;//Center
 		if(index==68) return false;//DATA
-		if(index==69) {F_Hint=Value;return false;}//Hint
+		if(index==69) {F_Hint=Value;return true;}//Hint
 		if(index==70) return false;//on_wh
 		if(index==71) return false;//reactivate
 		if(index==72) return false;//timer_reactivate
