@@ -2719,8 +2719,7 @@ namespace EvviTor
             }
         }
         /// <summary>
-        /// For the string fields that are assigned, the switch exits with break and execution
-        /// reaches the final return statement.
+        /// Returns true after storing a string field, false for any other index.
         /// </summary>
         public override bool RTTI_object_set_string (int index, string Value, int Index_in_array)
         {
@@ -2728,7 +2727,7 @@ namespace EvviTor
             {
                case 0:
                   F_Alias = Value;
-                  break;
+                  return true;
                case 1:
                   return false;
                case 2:
@@ -2741,7 +2740,7 @@ namespace EvviTor
                   return false;
                case 6:
                   F_local_caption = Value;
-                  break;
+                  return true;
                case 7:
                   return false;
                case 8:
@@ -2780,7 +2779,7 @@ namespace EvviTor
                   return false;
                case 25:
                   F_menu_alias = Value;
-                  break;
+                  return true;
                case 26:
                   return false;
                case 27:
@@ -2791,7 +2790,7 @@ namespace EvviTor
                   return false;
                case 30:
                   F_Current_column = Value;
-                  break;
+                  return true;
                case 31:
                   return false;
                case 32:
@@ -2826,12 +2825,12 @@ namespace EvviTor
                   return false;
                case 47:
                   F_how_to_handle = Value;
-                  break;
+                  return true;
                case 48:
                   return false;
                case 49:
                   F_Alias_current_event = Value;
-                  break;
+                  return true;
                case 50:
                   return false;
                case 51:
@@ -2852,7 +2851,7 @@ namespace EvviTor
                   return false;
                case 59:
                   F_Answer = Value;
-                  break;
+                  return true;
                case 60:
                   return false;
                case 61:
@@ -2865,7 +2864,7 @@ namespace EvviTor
                   return false;
                case 65:
                   F_Ask_caption = Value;
-                  break;
+                  return true;
                case 66:
                   return false;
                case 67:
@@ -2876,7 +2875,7 @@ namespace EvviTor
                   return false;
                case 70:
                   F_Extensions_now = Value;
-                  break;
+                  return true;
                case 71:
                   return false;
                case 72:
