@@ -1507,18 +1507,17 @@ case 93: { return false;}
 case 94: { return false;}}
 return false; }
 /// <summary>
-/// String fields break out of the switch and then fall through to the final return false. So a
-/// stored string still reports false, unlike the bool, int and real setters.
+/// Returns true after storing a string field, false for any other index.
 /// </summary>
 public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) {
 switch (index) {
-case 0: { F_Alias = Value; break;}
+case 0: { F_Alias = Value; return true;}
 case 1: { return false;}
 case 2: { return false;}
 case 3: { return false;}
 case 4: { return false;}
 case 5: { return false;}
-case 6: { F_local_caption = Value; break;}
+case 6: { F_local_caption = Value; return true;}
 case 7: { return false;}
 case 8: { return false;}
 case 9: { return false;}
@@ -1537,12 +1536,12 @@ case 21: { return false;}
 case 22: { return false;}
 case 23: { return false;}
 case 24: { return false;}
-case 25: { F_menu_alias = Value; break;}
+case 25: { F_menu_alias = Value; return true;}
 case 26: { return false;}
 case 27: { return false;}
 case 28: { return false;}
 case 29: { return false;}
-case 30: { F_Current_column = Value; break;}
+case 30: { F_Current_column = Value; return true;}
 case 31: { return false;}
 case 32: { return false;}
 case 33: { return false;}
@@ -1559,9 +1558,9 @@ case 43: { return false;}
 case 44: { return false;}
 case 45: { return false;}
 case 46: { return false;}
-case 47: { F_how_to_handle = Value; break;}
+case 47: { F_how_to_handle = Value; return true;}
 case 48: { return false;}
-case 49: { F_Alias_current_event = Value; break;}
+case 49: { F_Alias_current_event = Value; return true;}
 case 50: { return false;}
 case 51: { return false;}
 case 52: { return false;}
@@ -1571,13 +1570,13 @@ case 55: { return false;}
 case 56: { return false;}
 case 57: { return false;}
 case 58: { return false;}
-case 59: { F_Answer = Value; break;}
+case 59: { F_Answer = Value; return true;}
 case 60: { return false;}
 case 61: { return false;}
 case 62: { return false;}
 case 63: { return false;}
 case 64: { return false;}
-case 65: { F_Ask_caption = Value; break;}
+case 65: { F_Ask_caption = Value; return true;}
 case 66: { return false;}
 case 67: { return false;}
 case 68: { return false;}
