@@ -1091,19 +1091,18 @@ namespace EvviTor
 		}
 
 		/// <summary>
-		/// Unlike the other setters, this method assigns the string but still returns false in
-		/// every case. Callers cannot use the return value to tell whether an assignment happened.
+		/// Returns true after storing a string field, false for any other index.
 		/// </summary>
 		public override bool RTTI_object_set_string( int index, string Value, int Index_in_array )
 		{
 			switch(index) {
-				case 0: F_Alias = Value; break;
+				case 0: F_Alias = Value; return true;
 				case 1: break;
 				case 2: break;
 				case 3: break;
 				case 4: break;
 				case 5: break;
-				case 6: F_local_caption = Value; break;
+				case 6: F_local_caption = Value; return true;
 				case 7: break;
 				case 8: break;
 				case 9: break;
@@ -1122,12 +1121,12 @@ namespace EvviTor
 				case 22: break;
 				case 23: break;
 				case 24: break;
-				case 25: F_menu_alias = Value; break;
+				case 25: F_menu_alias = Value; return true;
 				case 26: break;
 				case 27: break;
 				case 28: break;
 				case 29: break;
-				case 30: F_Current_column = Value; break;
+				case 30: F_Current_column = Value; return true;
 				case 31: break;
 				case 32: break;
 				case 33: break;
@@ -1144,9 +1143,9 @@ namespace EvviTor
 				case 44: break;
 				case 45: break;
 				case 46: break;
-				case 47: F_how_to_handle = Value; break;
+				case 47: F_how_to_handle = Value; return true;
 				case 48: break;
-				case 49: F_Alias_current_event = Value; break;
+				case 49: F_Alias_current_event = Value; return true;
 				case 50: break;
 				case 51: break;
 				case 52: break;
@@ -1156,15 +1155,15 @@ namespace EvviTor
 				case 56: break;
 				case 57: break;
 				case 58: break;
-				case 59: F_Answer = Value; break;
+				case 59: F_Answer = Value; return true;
 				case 60: break;
 				case 61: break;
 				case 62: break;
 				case 63: break;
 				case 64: break;
-				case 65: F_Ask_caption = Value; break;
+				case 65: F_Ask_caption = Value; return true;
 				case 66: break;
-				case 67: F_Hint = Value; break;
+				case 67: F_Hint = Value; return true;
 				case 68: break;
 				case 69: break;
 				case 70: break;
