@@ -1103,13 +1103,13 @@ namespace EvviTor
         {
             switch (index)
             {
-                case 0: this.F_Alias = Value; break;
+                case 0: this.F_Alias = Value; return true;
                 case 1: return false;
                 case 2: return false;
                 case 3: return false;
                 case 4: return false;
                 case 5: return false;
-                case 6: this.F_local_caption = Value; break;
+                case 6: this.F_local_caption = Value; return true;
                 case 7: return false;
                 case 8: return false;
                 case 9: return false;
@@ -1128,12 +1128,12 @@ namespace EvviTor
                 case 22: return false;
                 case 23: return false;
                 case 24: return false;
-                case 25: this.F_menu_alias = Value; break;
+                case 25: this.F_menu_alias = Value; return true;
                 case 26: return false;
                 case 27: return false;
                 case 28: return false;
                 case 29: return false;
-                case 30: this.F_Current_column = Value; break;
+                case 30: this.F_Current_column = Value; return true;
                 case 31: return false;
                 case 32: return false;
                 case 33: return false;
@@ -1150,9 +1150,9 @@ namespace EvviTor
                 case 44: return false;
                 case 45: return false;
                 case 46: return false;
-                case 47: this.F_how_to_handle = Value; break;
+                case 47: this.F_how_to_handle = Value; return true;
                 case 48: return false;
-                case 49: this.F_Alias_current_event = Value; break;
+                case 49: this.F_Alias_current_event = Value; return true;
                 case 50: return false;
                 case 51: return false;
                 case 52: return false;
@@ -1162,15 +1162,15 @@ namespace EvviTor
                 case 56: return false;
                 case 57: return false;
                 case 58: return false;
-                case 59: this.F_Answer = Value; break;
+                case 59: this.F_Answer = Value; return true;
                 case 60: return false;
                 case 61: return false;
                 case 62: return false;
                 case 63: return false;
                 case 64: return false;
-                case 65: this.F_Ask_caption = Value; break;
+                case 65: this.F_Ask_caption = Value; return true;
                 case 66: return false;
-                case 67: this.F_Hint = Value; break;
+                case 67: this.F_Hint = Value; return true;
                 case 68: return false;
                 case 69: return false;
                 case 70: return false;
@@ -1196,7 +1196,7 @@ namespace EvviTor
                 case 90: return false;
                 case 91: return false;
                 case 92: return false;
-                case 93: this.F_File = Value; break;
+                case 93: this.F_File = Value; return true;
                 case 94: return false;
                 case 95: return false;
             }
