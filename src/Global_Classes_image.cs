@@ -349,7 +349,7 @@ return false;
 }
 case 1: { 
 F_Path = Value;
-break;
+return true;
 }
 case 2: { 
 return false;
