@@ -657,8 +657,7 @@ namespace EvviTor {
             }
         }
         /// <summary>
-        /// Path and From_descr are assigned but reach the final return, so this method returns
-        /// false even when the store happened; callers cannot use the result to tell success here.
+        /// Returns true after storing a string field, false for any other index.
         /// </summary>
         public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) {
             switch (index) {
@@ -666,7 +665,7 @@ namespace EvviTor {
                     return false;
                 case (1):
                     F_Path = Value;
-                    break;
+                    return true;
                 case (2):
                     return false;
                 case (3):
@@ -687,7 +686,7 @@ namespace EvviTor {
                     return false;
                 case (11):
                     F_From_descr = Value;
-                    break;
+                    return true;
                 case (12):
                     return false;
                 case (13):
