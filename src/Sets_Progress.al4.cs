@@ -146,14 +146,12 @@ namespace EvviTor
         {
             switch (index)
             {
-                case 1: F_Alias = Value; break;
-                case 3: F_Parent_column = Value; break;
-                case 4: F_local_caption = Value; break;
-                case 10: F_local_font_face = Value; break;
-                case 12: F_local_font_styles = Value; break;
+                case 1: F_Alias = Value; return true;
+                case 3: F_Parent_column = Value; return true;
+                case 4: F_local_caption = Value; return true;
+                case 10: F_local_font_face = Value; return true;
+                case 12: F_local_font_styles = Value; return true;
             }
-            // Unlike the other setters, this always returns false even when a string field was
-            // written, so callers cannot use the result to tell whether the index was recognised.
             return false;
         }
         public new C_Progress Write {get {return (C_Progress)this.write;} set {this.write = value;}}
