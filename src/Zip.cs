@@ -631,8 +631,7 @@ namespace EvviTor
     }
 
     /// <summary>
-    /// Path and waiting_file are assigned and then break to the final return, so this method
-    /// returns false even when a value was stored.
+    /// Returns true after storing a string field, false for any other index.
     /// </summary>
     public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
     {
@@ -642,7 +641,7 @@ namespace EvviTor
           return false;
         case 1: // Path
           F_Path = Value;
-          break;
+          return true;
         case 2: // Area
           return false;
         case 3: // Duration
@@ -673,7 +672,7 @@ namespace EvviTor
           return false;
         case 16: // waiting_file
           F_waiting_file = Value;
-          break;
+          return true;
         case 17: // detected_no_archiver
           return false;
         case 18: // tar_used
