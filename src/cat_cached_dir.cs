@@ -476,8 +476,7 @@ public class C_Cached_dir : AL4_object
    }
 
    /// <summary>
-   /// String fields are assigned here, yet the method still returns false for them as for the
-   /// refused indexes, so the result does not tell a caller whether a write happened.
+   /// Returns true after storing a string field, false for any other index.
    /// </summary>
    public override bool RTTI_object_set_string(int index,String Value,int Index_in_array)
    {
@@ -485,7 +484,7 @@ public class C_Cached_dir : AL4_object
        {
        case 0:
         F_Path = Value;
-        break;
+        return true;
        case 1: return false;
        case 2: return false;
        case 3: return false;
@@ -494,10 +493,10 @@ public class C_Cached_dir : AL4_object
        case 6: return false;
        case 7:
         F_cmd_f = Value;
-        break;
+        return true;
        case 8:
         F_output_f = Value;
-        break;
+        return true;
        case 9: return false;
        case 10: return false;
        case 11: return false;
@@ -507,10 +506,10 @@ public class C_Cached_dir : AL4_object
        case 15: return false;
        case 16:
         F_VBox_shared = Value;
-        break;
+        return true;
        case 17:
         F_Not_shared = Value;
-        break;
+        return true;
        case 18: return false;
        case 19: return false;
        }
