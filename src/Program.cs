@@ -184,7 +184,7 @@ namespace EvviTor {
                     v_fout=C_File_path.M_Change_ext(v_fout,"use.txt");
                 }
                 v_cmd.set_str(v_cmd.Count-1,v_cmd.get_str(v_cmd.Count-1)+" > "+'"'+C_File_path.M_Change_ext(v_fout,".txt")+'"');
-                v_cmd.Add("echo READY_1 > "+'"'+C_File_path.M_Change_ext(v_fout,".ok"));
+                v_cmd.Add("echo READY_1 > "+'"'+C_File_path.M_Change_ext(v_fout,".ok")+'"');
                 v_p=THIS.hard_link.Obj.F_cmd_f;
                 if ("use".Equals(X_command)) {
                     v_p=C_File_path.M_Change_ext(v_p,"use.bat");
