@@ -151,6 +151,23 @@ public class SystemTests : IDisposable
     }
 
     [Fact]
+    public void Cached_dir_lists_the_size_of_a_file_past_4_GiB()
+    {
+        using (var f = new FileStream(dir + "big.bin", FileMode.Create)) f.SetLength(5L << 30);
+
+        Ref_obj cd = C_Cached_dir.NoneObj_C_Cached_dir.hard_link;
+        AL4_object.Object_assign_hard(ref cd, C_Cached_dir.New().Obj);
+        var cached = (C_Cached_dir)cd.Obj;
+        cached.F_Path = dir;
+        cached.Do.M_Begin_scan();
+        for (int i = 0; i < 100 && !((C_Scan_cat)cached.F_Scanner.Obj).F_Finished; i++) cached.Do.M_Work();
+
+        int k = cached.F_Cat.IndexOf("big.bin");
+        Assert.True(k >= 0);
+        Assert.Equal((double)(5L << 30), ((C_File_path.St_file_detail)cached.F_Det.get_obj(k).Obj).f_Size);
+    }
+
+    [Fact]
     public void Rename_retry_through_the_short_path_renames_without_throwing()
     {
         File.WriteAllText(dir + "old name.txt", "x");
