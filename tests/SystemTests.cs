@@ -168,6 +168,23 @@ public class SystemTests : IDisposable
     }
 
     [Fact]
+    public void Cached_dir_lists_a_network_style_path_through_the_shell()
+    {
+        File.WriteAllText(dir + "five.txt", "12345");
+
+        // A path that starts with "//" is listed as a network folder: a script lists it and marks
+        // it ready, and M_Work reads the list once the mark is there.
+        Ref_obj cd = C_Cached_dir.NoneObj_C_Cached_dir.hard_link;
+        AL4_object.Object_assign_hard(ref cd, C_Cached_dir.New().Obj);
+        var cached = (C_Cached_dir)cd.Obj;
+        cached.F_Path = "/" + dir;
+        for (int i = 0; i < 100 && cached.F_Cat.IndexOf("five.txt") < 0; i++) { cached.Do.M_Work(); Thread.Sleep(100); }
+
+        Assert.True(cached.F_Cat.IndexOf("five.txt") >= 0);
+        Assert.True(cached.F_Cat.IndexOf("sub" + C_String_functions.M_Path_sep()) >= 0);
+    }
+
+    [Fact]
     public void Rename_retry_through_the_short_path_renames_without_throwing()
     {
         File.WriteAllText(dir + "old name.txt", "x");
