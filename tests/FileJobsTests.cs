@@ -189,6 +189,28 @@ public class FileJobsTests : IDisposable
     }
 
     [Fact]
+    public void Copy_over_a_leftover_part_of_another_file_starts_from_the_first_byte()
+    {
+        byte[] data = Enumerable.Range(0, 3 * 1048576).Select(i => (byte)(i % 251)).ToArray();
+        File.WriteAllBytes(from + "big.bin", data);
+        File.WriteAllBytes(to + "big.bin.part", Enumerable.Repeat((byte)0x55, 1048576).ToArray());
+        Program_start.Run_ui(() =>
+        {
+            // The copy worker as C_Copy_move joins it: the leftover cannot be continued, the user
+            // agrees to copy from the start.
+            Ref_obj copy = C_Copy_in_thread.NoneObj_C_Copy_in_thread.hard_link;
+            AL4_object.Object_assign_hard(ref copy, C_Copy_in_thread.New().Obj);
+            C_Copy_in_thread w = (C_Copy_in_thread)copy.Obj;
+            w.F_Source = from + "big.bin";
+            w.F_Dest = to + "big.bin";
+            w.Do.CONSTRUCT();
+            Assert.True(AL4_system.Is_none(w.Do.M_Can_continue(C_Stream.NoneObj_C_Stream.hard_link)));
+            Assert.True(w.Do.M_do_copy());
+            Assert.Equal(data, File.ReadAllBytes(to + "big.bin"));
+        });
+    }
+
+    [Fact]
     public void Del_puts_a_file_in_the_trash_and_shift_del_deletes_for_good()
     {
         File.WriteAllText(from + "r.txt", "recycled");
