@@ -417,10 +417,10 @@ void M_mouse_move1( Ref_obj X_M )
                   (int)(n )).Obj).
                   f_Width ));
             if ((bool)(n > 0 && C_Mathematics.M_abs( xxxx -
-             ((C_Geometry.St_point)X_M.Obj).f_X ) <= 2))
+             ((C_Geometry.St_point)mpp.Obj).f_X ) <= 2))
                THIS.hard_link.Obj.write.F_resizing_col = n - 1;
             else
-            if (C_Mathematics.M_abs( xxx - ((C_Geometry.St_point)X_M.Obj).f_X ) <= 2)
+            if (C_Mathematics.M_abs( xxx - ((C_Geometry.St_point)mpp.Obj).f_X ) <= 2)
                THIS.hard_link.Obj.write.F_resizing_col = n;
             if ((bool)(THIS.hard_link.Obj.F_resizing_col >= 0L))
                break;
@@ -446,7 +446,7 @@ void M_mouse_move1( Ref_obj X_M )
          {
             THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Set_column_width( n,
              C_Sorting.M_Minimum_of_two_values( C_Sorting.M_Maximum_of_two_values(
-             ((C_Geometry.St_point)X_M.Obj).f_X - xxxx, 10 ),
+             ((C_Geometry.St_point)mpp.Obj).f_X - xxxx, 10 ),
              THIS.hard_link.Obj.F_Edit_.Obj.Do.M_Width() ) );
             break;
          }
