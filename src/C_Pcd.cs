@@ -191,6 +191,9 @@ try{
                 {
                     AL4_object.Object_assign_hard(ref Result, B.Obj);
                 }
+#if !DEBUG
+                B.Ref_dec_hard();//free object variables
+#endif
                 return Result;
 #if DEBUG
             } //scope }
