@@ -514,7 +514,7 @@ namespace EvviTor
             break;
           }
         V_command.set_str(V_command.Count - 1, V_command.get_str(V_command.Count - 1) + " > " + '"' + ((C_Preview_zip)THIS.hard_link.Obj).F_waiting_file + '"');
-        V_command.Add("echo ok > " + C_File_path.M_Change_ext(((C_Preview_zip)THIS.hard_link.Obj).F_waiting_file, ".ok"));
+        V_command.Add("echo ok > " + '"' + C_File_path.M_Change_ext(((C_Preview_zip)THIS.hard_link.Obj).F_waiting_file, ".ok") + '"');
         V_str= C_File_path.M_Change_ext(((C_Preview_zip)THIS.hard_link.Obj).F_waiting_file, ".sh");
                 
         if (C_Preview_zip.M_clear_temp())
