@@ -388,4 +388,38 @@ public class FileJobsTests : IDisposable
             Assert.Equal("", bad);
         });
     }
+
+    [Fact]
+    public void Open_by_keeps_every_command_when_one_is_made_default()
+    {
+        File.WriteAllText(from + "a.txt", "text");
+        string ini = root + "config" + S + "ColorCommander" + S + "Associations.ini";
+        Directory.CreateDirectory(Path.GetDirectoryName(ini));
+        File.WriteAllText(ini, "[txt]\r\n(zed)=true\r\n(mid)=true\r\n(abc)=true\r\n");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            C_Directory d = Current(m);
+            Select(d, "a.txt");
+            // The open-by dialog shows the three commands; the second is clicked and made the default,
+            // saved, and the dialog cancelled.
+            WF.Timer t = new WF.Timer { Interval = 50 };
+            bool answered = false;
+            t.Tick += (o, e) =>
+            {
+                C_Open_by ob = WF.Application.OpenForms.OfType<C_Form.Native_window>().Select(f => f.Owner_obj).OfType<C_Open_by>().FirstOrDefault();
+                if (ob == null || answered || !ob.Do.M_Visible()) return;
+                answered = true;
+                ((C_Paint_table)ob.F_View.Obj).Do.M_Set_current_line(1);
+                ((WF.CheckBox)((C_Checkbox)ob.F_Default.Obj).Native).Checked = true;
+                Click(ob.F_Button_save);
+                Click(ob.F_Button_cancel);
+            };
+            t.Start();
+            try { d.Do.M_open_with(); } finally { t.Stop(); }
+            Assert.True(answered);
+        });
+        string[] lines = File.ReadAllLines(ini).Select(l => l.Trim()).Where(l => l != "").ToArray();
+        Assert.Equal(new[] { "[txt]", "*(mid)=\"true\"", "(abc)=\"true\"", "(zed)=\"true\"" }, lines);
+    }
 }
