@@ -22,8 +22,7 @@ namespace EvviTor
             long top_lin= 0;
             Ref_obj old_dir= C_Prototype.NoneObj_C_Prototype.hard_link;
             Ref_obj computer= C_Computer.NoneObj_C_Computer.hard_link;
-            // This is set true only on the computer branch. On the directory branch old_prot
-            // therefore stays in F_All.
+            // Set on both branches, since either one replaces old_prot, which then leaves F_All.
             bool is_new= false;
             Ref_obj old_splitted= C_Prototype.NoneObj_C_Prototype.hard_link;
             string path= "", path_2= "";
@@ -182,6 +181,7 @@ namespace EvviTor
                 else if (C_Path_is_dir.M_Path_is_dir(tokens.get_str(0 ))) 
                 {
                     ((C_Prototype)old_prot.Obj.write). F_No_more= true;
+                    is_new= true;
                     par1= 14*((C_Color_commander)THIS.hard_link.Obj). F_Scale ;
                     AL4.AL4_object.Object_assign_hard(ref directory,C_Directory.M_New_dir(THIS.hard_link,tokens.get_str(0 )).Obj );
                     ((C_Color_commander)THIS.hard_link.Obj). F_All.Add(directory ) ;
