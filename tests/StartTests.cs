@@ -236,6 +236,33 @@ public class StartTests : IDisposable
     }
 
     [Fact]
+    public void Saving_a_session_keeps_the_ten_newest_and_drops_the_oldest()
+    {
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(root);
+            string id = m.F_Session_ID;
+            // Ten sessions that other windows saved on 1 to 10 January 2001, each with its section
+            // and its entry in the root index; by name the newest comes first.
+            C_Config index = (C_Config)C_Config.M_New_write_config(m.Do.M_App(), 0, "").Obj;
+            for (int day = 1; day <= 10; day++)
+            {
+                ((C_Config)C_Config.M_New_write_config(m.Do.M_App(), 0, "old_" + (20 - day)).Obj).Do.M_Set_s("Name", "old " + day);
+                index.Do.M_Set_s("session old_" + (20 - day), "2001-01-" + day.ToString("00") + " 10:00:00");
+            }
+            m.Do.M_save_session();
+            // Eleven sessions: the one of 1 January (old_19) goes with its section, the others stay.
+            C_Config saved = (C_Config)C_Config.M_New_read_config(m.Do.M_App(), 0, "").Obj;
+            Assert.Equal("", saved.Do.M_Str("session old_19"));
+            DynAStr sections = new DynAStr();
+            saved.Do.M_List_subkeys(sections);
+            Assert.DoesNotContain("old_19", Enumerable.Range(0, sections.Count).Select(i => sections.get_str(i)));
+            Assert.NotEqual("", saved.Do.M_Str("session " + id));
+            for (int day = 2; day <= 10; day++) Assert.NotEqual("", saved.Do.M_Str("session old_" + (20 - day)));
+        });
+    }
+
+    [Fact]
     public void Journal_tab_lists_a_copy_from_the_operations_log()
     {
         Program_start.Run_ui(() =>
