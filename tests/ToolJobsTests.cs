@@ -325,4 +325,30 @@ public class ToolJobsTests : IDisposable
         Assert.Equal(dir, c.Do.M_Str("Dir0"));
         Assert.Equal(5, c.Do.M_Int("Color0"));
     }
+
+    [Fact]
+    public void Removing_the_last_folder_colour_keeps_the_other_folders_colour()
+    {
+        Directory.CreateDirectory(dir + "sub");
+        string sub = dir + "sub" + S;
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(dir);
+            WF.Timer t = On_modal<C_Set_dir_color>(w => { ((C_Combo)w.F_Select_color.Obj).Do.M_Select(5); Click(w.F_Button_ok); });
+            Menu(m, "SET_DIR_COLOR");
+            t.Stop();
+            Menu(m, "OPENDISK " + sub);
+            Assert.Equal(sub, Current(m).F_Path);
+            t = On_modal<C_Set_dir_color>(w => { ((C_Combo)w.F_Select_color.Obj).Do.M_Select(7); Click(w.F_Button_ok); });
+            Menu(m, "SET_DIR_COLOR");
+            t.Stop();
+            Assert.Equal(7, m.Do.M_Special_dir_color(sub));
+            // Remove takes the colour of the shown folder, the last entry, and leaves the first.
+            t = On_modal<C_Set_dir_color>(w => Click(w.F_Remove_spec));
+            Menu(m, "SET_DIR_COLOR");
+            t.Stop();
+            Assert.Equal(-1, m.Do.M_Special_dir_color(sub));
+            Assert.Equal(5, m.Do.M_Special_dir_color(dir));
+        });
+    }
 }
