@@ -303,6 +303,46 @@ public class FileJobsTests : IDisposable
         });
     }
 
+    [Fact]
+    public void Delete_older_files_without_recursion_keeps_the_files_in_subfolders()
+    {
+        Directory.CreateDirectory(from + "top" + S + "sub");
+        File.WriteAllText(from + "top" + S + "a.old", "a");
+        File.WriteAllText(from + "top" + S + "sub" + S + "b.old", "b");
+        File.SetLastWriteTime(from + "top" + S + "a.old", new DateTime(2000, 1, 1));
+        File.SetLastWriteTime(from + "top" + S + "sub" + S + "b.old", new DateTime(2000, 1, 1));
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            C_Directory d = Current(m);
+            Select(d, "top" + S);
+            // The "Files elder..." dialog answered as a person does: Recursive unchecked, then Start.
+            WF.Timer t = new WF.Timer { Interval = 50 };
+            t.Tick += (o, e) =>
+            {
+                if (AL4_system.Is_none(m.F_Dialog_del_by_age)) return;
+                C_Select_age a = (C_Select_age)m.F_Dialog_del_by_age.Obj;
+                if (!a.Do.M_Visible()) return;
+                t.Stop();
+                ((WF.CheckBox)((C_Checkbox)a.F_Recursive.Obj).Native).Checked = false;
+                Click(a.F_B_Start);
+            };
+            WF.Timer q = Answer_questions();
+            t.Start();
+            try
+            {
+                d.Do.M_Menu_item("DEL_OLD");
+                C_Select_age a = (C_Select_age)m.F_Dialog_del_by_age.Obj;
+                Assert.True(Pump(() => !a.Do.M_Visible() && !File.Exists(from + "top" + S + "a.old")));
+                // The delete window has had its time for whatever the scan queued.
+                Stopwatch w = Stopwatch.StartNew();
+                Pump(() => w.ElapsedMilliseconds > 2000);
+            }
+            finally { t.Stop(); q.Stop(); }
+            Assert.True(File.Exists(from + "top" + S + "sub" + S + "b.old"), "b.old in the subfolder was deleted");
+        });
+    }
+
     /// <summary>Options > Search duplicates... with its folder list as it opens, run to the end.</summary>
     static C_Search_dupes Search_dupes(C_Color_commander X_M)
     {
