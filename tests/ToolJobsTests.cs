@@ -118,6 +118,26 @@ public class ToolJobsTests : IDisposable
     }
 
     [Fact]
+    public void F3_finds_a_file_by_a_quoted_text_term()
+    {
+        File.WriteAllText(dir + "with.txt", "one needle here");
+        File.WriteAllText(dir + "without.txt", "only hay");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(dir);
+            Key(m, WF.Keys.F3);
+            C_Find f = (C_Find)m.F_Find.Obj;
+            ((C_Edit)f.F_File_name_pattern.Obj).Native.Text = "*.txt";
+            ((C_Checkbox)f.F_Containing_text.Obj).Do.M_Set_check(true);
+            ((C_Edit)f.F_Text_pattern.Obj).Native.Text = "\"needle\"";
+            Click(f.F_Button_search);
+            Assert.True(Pump(() => f.F_Results.Count > 0 && !f.F_in_search));
+            Assert.Equal(1, f.F_Results.Count);
+            Assert.Equal("with.txt", ((C_Find.St_row)f.F_Results.get_obj(0).Obj).f_Name);
+        });
+    }
+
+    [Fact]
     public void A_double_click_or_Enter_on_a_find_result_opens_that_rows_folder()
     {
         Directory.CreateDirectory(dir + "a");
