@@ -158,7 +158,7 @@ if ((THIS.hard_link.Obj.F_Selected.Count == 1) && C_String_functions.M_Ending(TH
    if (!"".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Handle_unfinished_torrent_files))
    {
     // Padding with spaces lets the lowercase extension be matched against a space separated list.
-    if ((" " + THIS.hard_link.Obj.F_Main_.Obj.F_Handle_unfinished_torrent_files + " ").IndexOf(C_String_functions.M_Lower(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str( (int) i)))) >= 0)
+    if (!"".Equals(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str( (int) i))) && (" " + THIS.hard_link.Obj.F_Main_.Obj.F_Handle_unfinished_torrent_files + " ").IndexOf(" " + C_String_functions.M_Lower(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str( (int) i))) + " ") >= 0)
     if (0 < THIS.hard_link.Obj.F_Open_commands.Count)
     {
      THIS.Do.M_press_command( 0 );  // Press first button which is usually the default
