@@ -1596,7 +1596,7 @@ namespace EvviTor
                 C_System_functions.M_Set_working_dir(C_File_path.M_Extract_path(record_path));
                 // Extensions listed in F_Handle_unfinished_torrent_files are stripped before the
                 // file is opened. The list is matched against the padded string " list ".
-                if (!"".Equals(((C_Color_commander) ((C_Search_dupes) THIS.hard_link.Obj).F_Main_.Obj).F_Handle_unfinished_torrent_files) && (" " + ((C_Color_commander) ((C_Search_dupes) THIS.hard_link.Obj).F_Main_.Obj).F_Handle_unfinished_torrent_files + " ").IndexOf(C_String_functions.M_Lower(C_File_path.M_Ext(record_path))) >= 0) record_path = C_File_path.M_Change_ext(record_path, "");
+                if (!"".Equals(((C_Color_commander) ((C_Search_dupes) THIS.hard_link.Obj).F_Main_.Obj).F_Handle_unfinished_torrent_files) && (" " + ((C_Color_commander) ((C_Search_dupes) THIS.hard_link.Obj).F_Main_.Obj).F_Handle_unfinished_torrent_files + " ").IndexOf(" " + C_String_functions.M_Lower(C_File_path.M_Ext(record_path)) + " ") >= 0) record_path = C_File_path.M_Change_ext(record_path, "");
                 AL4_object.Object_assign_hard(ref temp_process, C_Process.M_Create(record_path, "", true).Obj);
                 temp_process.Ref_dec_hard();
                 C_System_functions.M_Set_working_dir(first_cwd);
