@@ -225,7 +225,7 @@ namespace EvviTor
            // unfinished torrent files. Matching files go to the first open command instead of
            // being launched directly.
            if(!"".Equals(((C_Color_commander)(object)((C_Directory)(object)THIS.hard_link.Obj).F_Main_.Obj).F_Handle_unfinished_torrent_files)&&!"".Equals(C_File_path.M_Ext(((C_Directory)(object)THIS.hard_link.Obj).F_Cat.get_str((int)v_ind_of_i)))&&(" "+((C_Color_commander)(object)((C_Directory)(object)THIS.hard_link.Obj).F_Main_.Obj).F_Handle_unfinished_torrent_files+" ").IndexOf(" "+C_String_functions.M_Lower(C_File_path.M_Ext(((C_Directory)(object)THIS.hard_link.Obj).F_Cat.get_str((int)v_ind_of_i)))+" ")>=0&&0<((C_Directory)(object)THIS.hard_link.Obj).F_Open_commands.Count)
-            {THIS.Do.M_press_command(0L);v_b=true;}
+            {THIS.Do.M_press_command(0L);C_System_functions.M_Set_working_dir(v_pp);v_b=true;}
            if(!v_b)
             {
              v_run_pm=C_String_functions.M_Trailing_slash(((C_Directory)(object)THIS.hard_link.Obj).F_Path)+((C_Directory)(object)THIS.hard_link.Obj).F_Cat.get_str((int)v_ind_of_i);
