@@ -187,8 +187,7 @@ namespace EvviTor {
                                     break;
                                 }
                                 // The working directory is saved here and restored after the
-                                // launch. When a torrent-extension command is pressed instead, the
-                                // break leaves without restoring it.
+                                // launch, or after the torrent-extension command is pressed.
                                 Loc_path = C_System_functions.M_Get_working_dir();
                                 // A file whose full path matches the queued process is not
                                 // launched a second time. A notice is shown and the method
@@ -203,6 +202,7 @@ namespace EvviTor {
                                 // instead of launching it.
                                 if (!"".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Handle_unfinished_torrent_files) && !"".Equals(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str((int)Loc_in2))) && ((" " + THIS.hard_link.Obj.F_Main_.Obj.F_Handle_unfinished_torrent_files + " ").IndexOf(" " + C_String_functions.M_Lower(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str((int)Loc_in2))) + " ") >= 0) && THIS.hard_link.Obj.F_Open_commands.Count > 0L) {
                                     THIS.Do.M_press_command(0);
+                                    C_System_functions.M_Set_working_dir(Loc_path);
                                     Loc_command_recognized = true; // no just select
                                 }
                                 if (Loc_command_recognized) {
