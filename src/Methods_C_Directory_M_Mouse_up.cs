@@ -330,6 +330,7 @@ namespace EvviTor
               if (!"".Equals(((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj).F_Handle_unfinished_torrent_files) && !"".Equals(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str((int)L_23))) && (" " + ((C_Color_commander)THIS.hard_link.Obj.F_Main_.Obj).F_Handle_unfinished_torrent_files + " ").IndexOf(" " + C_String_functions.M_Lower(C_File_path.M_Ext(THIS.hard_link.Obj.F_Cat.get_str((int)L_23))) + " ") >= (long)0 && 0 < THIS.hard_link.Obj.F_Open_commands.Count)
               {
                 THIS.Do.M_press_command((long)0);
+                C_System_functions.M_Set_working_dir(L_22);
                 L_26 = true;
               }
               if (!L_26)
