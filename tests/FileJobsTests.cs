@@ -79,10 +79,10 @@ public class FileJobsTests : IDisposable
     static C_Directory Current(C_Color_commander X_M) { return (C_Directory)X_M.Do.M_Current_proto().Obj; }
 
     /// <summary>A key as the form hands it on: F_Key set, then M_do_key_down.</summary>
-    static void Key(C_Color_commander X_M, WF.Keys X_Code, bool X_Shift = false)
+    static void Key(C_Color_commander X_M, WF.Keys X_Code, bool X_Shift = false, bool X_Ctrl = false)
     {
         C_Form.St_key_info k = (C_Form.St_key_info)X_M.F_Key.Obj;
-        k.f_Special = (long)X_Code; k.f_Ctrl = false; k.f_Shift = X_Shift; k.f_Alt = false; k.f_Char = "";
+        k.f_Special = (long)X_Code; k.f_Ctrl = X_Ctrl; k.f_Shift = X_Shift; k.f_Alt = false; k.f_Char = "";
         X_M.Do.M_do_key_down();
     }
 
@@ -147,6 +147,25 @@ public class FileJobsTests : IDisposable
                 .First(b => b != null && b.F_Alias == "OVERWRITE");
             ((WF.Button)overwrite.Native).PerformClick();
             Assert.True(Pump(() => File.ReadAllText(to + "f.txt") == "new"));
+        });
+    }
+
+    [Fact]
+    public void Ctrl_V_pastes_a_copy_beside_its_original_and_a_file_from_another_folder_under_its_own_name()
+    {
+        File.WriteAllText(to + "a.txt", "a");
+        File.WriteAllText(from + "b.txt", "b");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(to);
+            DynAStr files = new DynAStr();
+            files.Add(to + "a.txt");
+            files.Add(from + "b.txt");
+            C_Clipboard.M_Files_to_clipboard(files, 0);
+            Key(m, WF.Keys.V, false, true);
+            Assert.True(Pump(() => File.Exists(to + "a (2).txt") && File.Exists(to + "b.txt")));
+            Assert.Equal("a", File.ReadAllText(to + "a (2).txt"));
+            Assert.Equal("b", File.ReadAllText(to + "b.txt"));
         });
     }
 
