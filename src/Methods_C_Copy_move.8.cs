@@ -220,7 +220,7 @@ public virtual void M_copy_dir(string X_source,long X_Insert_index,string X_targ
             P_target=C_String_functions.M_Trailing_slash(P_target);
             // A folder copied into its own parent gets a unique name instead of a clash prompt.
             if (C_File_path.M_Directory_exists(P_target+P_index)&&C_String_functions.M_Trailing_slash(P_target+P_index).Equals(C_String_functions.M_Trailing_slash(X_source))) {
-                P_index=C_Copy_move.M_make_unique_name(P_index);
+                P_index=C_File_path.M_Extract_file_name(C_Copy_move.M_make_unique_name(P_target+P_index));
             } else if (C_File_path.M_Directory_exists(P_target+P_index)) {
                 int P_choice;
                 // Maps the merge answer to an action. An empty answer means the user has not been
