@@ -47,7 +47,7 @@ public partial class Methods_C_Copy_move: Methods_C_Form_common {
         // time before the second check.
         if(!C_File_path.M_Directory_exists(X_t)) {
         
-        C_Copy_move.M_Provide_dir(X_t + C_File_path.M_Extract_file_name(X_source), X_source);
+        C_Copy_move.M_Provide_dir(C_String_functions.M_Trailing_slash(X_t) + C_File_path.M_Extract_file_name(X_source), X_source);
         
         C_System_functions.M_Sleep(5);
         if(!C_File_path.M_Directory_exists(X_t)) {
