@@ -143,6 +143,24 @@ public class AppTests : IDisposable
     }
 
     [Fact]
+    public void Copy_move_window_copies_a_folder_into_its_own_folder_under_a_new_name()
+    {
+        string from = dir + "from" + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(from + "sub");
+        File.WriteAllText(from + "sub" + Path.DirectorySeparatorChar + "g.txt", "inner");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window();
+            C_Directory d = Panel(m, from);
+            Select(d, "sub" + Path.DirectorySeparatorChar);
+            d.Do.M_copy_to(from, false);
+            Assert.True(Pump(() => File.Exists(from + "sub (2)" + Path.DirectorySeparatorChar + "g.txt")));
+            Assert.Equal("inner", File.ReadAllText(from + "sub (2)" + Path.DirectorySeparatorChar + "g.txt"));
+            Assert.Equal("inner", File.ReadAllText(from + "sub" + Path.DirectorySeparatorChar + "g.txt"));
+        });
+    }
+
+    [Fact]
     public void Delete_window_recycles_to_the_trash_and_deletes_for_good()
     {
         string old = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
