@@ -9,7 +9,7 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// The program's own classes (issue 9) through the panel's own commands: a folder panel lists a
+// The program's own classes through the panel's own commands: a folder panel lists a
 // folder and sorts it, copy and move go through the copy/move window (asking about a clash with
 // C_Ask_overwrite), and delete goes through the delete window to the trash or for good.
 public class AppTests : IDisposable

@@ -7,7 +7,7 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// The control classes (issue 7) inside a form of the program: the make-folder dialog's edit box and
+// The control classes inside a form of the program: the make-folder dialog's edit box and
 // buttons, and an owner-drawn table on it filled as the "open with" dialog fills its list.
 // Windows Forms under Mono takes one UI thread at a time: test classes that open windows share this collection.
 public class ControlTests

@@ -5,7 +5,7 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// Typing into a C_Dialog_common (issue 16): the keys go to the edit's window, the form takes them first
+// Typing into a C_Dialog_common: the keys go to the edit's window, the form takes them first
 // (KeyPreview) and its key_down/key_press handlers keep the focused control in F_on_wh.
 public class DialogTypingTests
 {

@@ -9,7 +9,7 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// The file operations from the main window (issue 13, jobs.md §2 B 11, 12, 14-16): F5 copy and F6 move
+// The file operations from the main window: F5 copy and F6 move
 // to the other tab through the target chooser (a clash asked with C_Ask_overwrite), Del to the trash and
 // Shift+Del for good, F2 rename and F7 make a folder, each by the main form's own key handler on tabs
 // that show folders the test makes, the dialogs answered as a person would.

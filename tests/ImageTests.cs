@@ -7,7 +7,7 @@ using AL4;
 using EvviTor;
 using Xunit;
 
-// The image classes and decoders (issue 8) through the preview's own loader, C_Preview_image.M_want_image:
+// The image classes and decoders through the preview's own loader, C_Preview_image.M_want_image:
 // PNG and JPEG through C_Image and their format classes, GIF through C_Bitmap.M_Load_gif and C_Gif.
 public class ImageTests
 {

@@ -8,7 +8,7 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// Keys as the main window takes them (issue 19): the text box's own key path (WM_KEYDOWN, WM_CHAR), which
+// Keys as the main window takes them: the text box's own key path (WM_KEYDOWN, WM_CHAR), which
 // passes each key by the form's KeyPreview first, and the form's On_key for the Ctrl keys.
 public class KeyRouteTests
 {

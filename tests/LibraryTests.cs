@@ -5,7 +5,7 @@ using AL4;
 using EvviTor;
 using Xunit;
 
-// The library classes (issue 4) through the program's own callers: the sorters of the find and
+// The library classes through the program's own callers: the sorters of the find and
 // duplicate lists, the file operations, the text files and the date formats.
 public class LibraryTests : IDisposable
 {

@@ -7,7 +7,7 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// A popup menu as the program opens it (issue 18): the main window's tab-strip menu, from a right-button
+// A popup menu as the program opens it: the main window's tab-strip menu, from a right-button
 // mouse-up on the tabs, through M_popup_menu; a click on "Restore closed tab" opens its submenu, and the
 // closed folder chosen there comes back as a tab.
 public class PopupMenuTests : IDisposable

@@ -8,8 +8,8 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// The previews in the right-hand area of the file list (jobs.md §2 E 35) and the disk monitor
-// (§2 H 45), each reached from the main form as a person reaches it: a tab on a folder the test
+// The previews in the right-hand area of the file list and the disk monitor,
+// each reached from the main form as a person reaches it: a tab on a folder the test
 // makes, the selection moved with keys, then what the form shows.
 public class PreviewJobsTests : IDisposable
 {

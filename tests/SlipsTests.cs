@@ -9,7 +9,7 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// The slips of issue 12 through the jobs they broke: the Make folder dialog keeps the controls its
+// Three slips, checked through the jobs they broke: the Make folder dialog keeps the controls its
 // CONSTRUCT assigns by ref, Find descends into subfolders, and the delete window gets back the
 // bounds it saved.
 public class SlipsTests : IDisposable

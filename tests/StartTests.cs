@@ -8,7 +8,7 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// The start and navigation from the main window (issue 13, jobs.md §1, §2 A and G): the window opens
+// The start and navigation from the main window: the window opens
 // on the drive list and later on the last closed session's folder, Enter opens a folder and Backspace /
 // LEVEL_UP go back, tabs switch, a saved session comes back and the session menu starts an instance on
 // it, the journal lists the operations log, About shows its dialog; each through the main form's own

@@ -6,7 +6,7 @@ using AL4;
 using EvviTor;
 using Xunit;
 
-// The built-in string table (issue 10) through the program's own dialog and language files: C_Make_dir
+// The built-in string table through the program's own dialog and language files: C_Make_dir
 // takes its texts from AL4_system.Localize_str, and C_Localize_str saves and loads them.
 public class StringTableTests
 {

@@ -7,7 +7,7 @@ using EvviTor;
 using Microsoft.Win32;
 using Xunit;
 
-// The system library (issue 5) and the host stand-ins of stubs/ (issue 11): the settings store,
+// The system library and the host stand-ins of stubs/: the settings store,
 // the language files, field access by name, the clipboard, the folder listing and the rename
 // fallback, through the program's own callers.
 public class SystemTests : IDisposable

@@ -8,7 +8,7 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// The tool jobs from the main window (issue 13, jobs.md §2 B 17-21 and D 31-34): find, the folder
+// The tool jobs from the main window: find, the folder
 // tree, catalog to text, attributes and colours, each started by the main form's own key or menu
 // handler on a tab that shows a folder the test makes.
 public class ToolJobsTests : IDisposable

@@ -7,7 +7,7 @@ using EvviTor;
 using Xunit;
 using WF = System.Windows.Forms;
 
-// The window classes (issue 6) through the program's own forms: the error dialog's buttons and answer,
+// The window classes through the program's own forms: the error dialog's buttons and answer,
 // the popup menu of the main form, and the window bounds kept in the settings.
 public class WindowTests
 {
