@@ -57,7 +57,7 @@ namespace EvviTor {
     virtual public void M_move_dir( string X_source, long X_Insert_index, string X_T, double X_unit, bool X_journal_it) {
       string Y_Target = "";
       string Y_Target_parent = "";
-      Ref_obj Y_issue = C_Copy_move.St_problem.New() ;
+      Ref_obj Y_move_problem = C_Copy_move.St_problem.New() ;
       string Y_rel_source = "";
       long Y_delta = 0;
       long Y_this_size = 0;
@@ -67,7 +67,7 @@ namespace EvviTor {
       string Y_merge_mode = "";
       string Y_target1 = "";
       Ref_obj Y_File_info_s = C_File_path.St_file_detail.New() ;
-      Ref_obj Y_issue1 = C_Copy_move.St_problem.New() ;
+      Ref_obj Y_merge_problem = C_Copy_move.St_problem.New() ;
       Ref_obj Y_File_info = C_File_path.St_file_detail.New() ;
       string Y_new_attrib = "";
       Ref_obj Y_Info = C_File_path.St_file_detail.New() ;
@@ -95,14 +95,14 @@ namespace EvviTor {
             // not, whatever M_Move_file reported. The problem is recorded with kind 5 and the
             // original target.
             if ((C_File_path.M_Directory_exists( X_source)) || !( C_File_path.M_Directory_exists( Y_Target_parent))) {
-              AL4_object.Object_assign_hard( ref Y_issue , C_Copy_move.St_problem.New().Obj) ;
-              AL4_object.Object_assign_hard( ref (( C_Copy_move.St_problem)Y_issue.Obj.write).f_Pair , C_Copy_move.St_copy_move_op.New().Obj) ;
-              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_issue.Obj).f_Pair.Obj.write).f_Source = X_source ;
-              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_issue.Obj).f_Pair.Obj.write).f_Dest = Y_Target ;
-              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_issue.Obj).f_Pair.Obj.write).f_Unit = X_unit ;
-              (( C_Copy_move.St_problem)Y_issue.Obj.write).f_Descr = AL4_system.Localize_str[79+C_Copy_move.First_localize_item_C_Copy_move ] ;
-              (( C_Copy_move.St_problem)Y_issue.Obj.write).f_Kind = 5 ;
-              THIS.hard_link.Obj.write.F_Error.Add( (( Structure_any)Y_issue.Obj ).Clone() ) ;
+              AL4_object.Object_assign_hard( ref Y_move_problem , C_Copy_move.St_problem.New().Obj) ;
+              AL4_object.Object_assign_hard( ref (( C_Copy_move.St_problem)Y_move_problem.Obj.write).f_Pair , C_Copy_move.St_copy_move_op.New().Obj) ;
+              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_move_problem.Obj).f_Pair.Obj.write).f_Source = X_source ;
+              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_move_problem.Obj).f_Pair.Obj.write).f_Dest = Y_Target ;
+              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_move_problem.Obj).f_Pair.Obj.write).f_Unit = X_unit ;
+              (( C_Copy_move.St_problem)Y_move_problem.Obj.write).f_Descr = AL4_system.Localize_str[79+C_Copy_move.First_localize_item_C_Copy_move ] ;
+              (( C_Copy_move.St_problem)Y_move_problem.Obj.write).f_Kind = 5 ;
+              THIS.hard_link.Obj.write.F_Error.Add( (( Structure_any)Y_move_problem.Obj ).Clone() ) ;
               if (THIS.hard_link.Obj.F_ASK_IMMEDIATELY ) {
                 THIS.Do.M_do_asks() ;
               }
@@ -159,21 +159,21 @@ namespace EvviTor {
           // problem and queues nothing now.
           case ""  : {
             if (Y_need_ask) {
-              AL4_object.Object_assign_hard( ref Y_issue1 , C_Copy_move.St_problem.New().Obj) ;
-              AL4_object.Object_assign_hard( ref (( C_Copy_move.St_problem)Y_issue1.Obj.write).f_Pair , C_Copy_move.St_copy_move_op.New().Obj) ;
-              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_issue1.Obj).f_Pair.Obj.write).f_Source = X_source ;
-              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_issue1.Obj).f_Pair.Obj.write).f_Dest = Y_Target_parent ;
-              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_issue1.Obj).f_Pair.Obj.write).f_Unit = AL4_system.Safe_div( X_unit , Y_this_size) ;
+              AL4_object.Object_assign_hard( ref Y_merge_problem , C_Copy_move.St_problem.New().Obj) ;
+              AL4_object.Object_assign_hard( ref (( C_Copy_move.St_problem)Y_merge_problem.Obj.write).f_Pair , C_Copy_move.St_copy_move_op.New().Obj) ;
+              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_merge_problem.Obj).f_Pair.Obj.write).f_Source = X_source ;
+              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_merge_problem.Obj).f_Pair.Obj.write).f_Dest = Y_Target_parent ;
+              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_merge_problem.Obj).f_Pair.Obj.write).f_Unit = AL4_system.Safe_div( X_unit , Y_this_size) ;
               AL4_object.Object_assign_hard( ref Y_File_info_s , C_File_path.M_File_detail( X_source).Obj) ;
               // The reference count is lowered right after assigning because Object_assign_hard
               // has already taken its own hold on the new object. The same pattern follows each
               // M_File_detail and M_Date_time result.
               Y_File_info_s.Ref_dec_hard() ;
-              AL4_object.Object_assign_hard( ref (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_issue1.Obj).f_Pair.Obj.write).f_Modified , C_Date_time.M_Date_time( (( C_File_path.St_file_detail)Y_File_info_s.Obj).f_Modified).Obj) ;
-              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_issue1.Obj).f_Pair.Obj).f_Modified.Ref_dec_hard() ;
-              (( C_Copy_move.St_problem)Y_issue1.Obj.write).f_Descr = "Target directory exists" ;
-              (( C_Copy_move.St_problem)Y_issue1.Obj.write).f_Kind = 2 ;
-              THIS.hard_link.Obj.write.F_Merge_problem.Add( (( Structure_any)Y_issue1.Obj ).Clone() ) ;
+              AL4_object.Object_assign_hard( ref (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_merge_problem.Obj).f_Pair.Obj.write).f_Modified , C_Date_time.M_Date_time( (( C_File_path.St_file_detail)Y_File_info_s.Obj).f_Modified).Obj) ;
+              (( C_Copy_move.St_copy_move_op)(( C_Copy_move.St_problem)Y_merge_problem.Obj).f_Pair.Obj).f_Modified.Ref_dec_hard() ;
+              (( C_Copy_move.St_problem)Y_merge_problem.Obj.write).f_Descr = "Target directory exists" ;
+              (( C_Copy_move.St_problem)Y_merge_problem.Obj.write).f_Kind = 2 ;
+              THIS.hard_link.Obj.write.F_Merge_problem.Add( (( Structure_any)Y_merge_problem.Obj ).Clone() ) ;
             }
             if ((Y_need_ask) && THIS.hard_link.Obj.F_ASK_IMMEDIATELY ) {
               THIS.Do.M_do_asks() ;
@@ -226,9 +226,9 @@ namespace EvviTor {
       }
       return ;
     } finally {
-      Y_issue.Discard_struct();
+      Y_move_problem.Discard_struct();
       Y_File_info_s.Discard_struct();
-      Y_issue1.Discard_struct();
+      Y_merge_problem.Discard_struct();
       Y_File_info.Discard_struct();
       Y_Info.Discard_struct();
       Y_Op.Discard_struct();
