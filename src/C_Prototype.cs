@@ -494,7 +494,7 @@ namespace EvviTor
       }
 
       /// <summary>
-      /// Full creation: the hard link is made with 1 as its second argument, the weak link with 0,
+      /// Full creation: the hard link is made with 0 as its second argument, the weak link with 1,
       /// and Do gets the weak link target before any field is set.
       /// </summary>
       public static AL4.Ref_obj New()
@@ -544,7 +544,7 @@ namespace EvviTor
 
       /// <summary>
       /// Bare creation: no field is initialised, so reference fields stay null and Path stays "".
-      /// The hard link gets 2 as its second argument, where New gives 1. Used to build the NONE and
+      /// The hard link gets 2 as its second argument, where New gives 0. Used to build the NONE and
       /// Dummy objects.
       /// </summary>
       public static AL4.Ref_obj New_nofields()
