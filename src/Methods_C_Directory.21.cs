@@ -117,10 +117,10 @@ namespace EvviTor {
                 if (!(((C_Copy_move)((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).F_Copy_progress.Obj).Do.M_Visible())) {
                   ((C_Copy_move)((C_Color_commander)((C_Prototype)THIS.hard_link.Obj).F_Main_.Obj).F_Copy_progress.Obj).Do.M_Show();
                 }
-              } catch (OutOfMemoryException perkele_4018) {
+              } catch (OutOfMemoryException exc) {
                 // Out-of-memory is reported and the method returns. When Recursion_counter is
                 // above 1, it is rethrown instead so the outer handler sees it.
-                AL4_system.Any_exception(perkele_4018);if (AL4.AL4_system.Recursion_counter>1) throw;return;
+                AL4_system.Any_exception(exc);if (AL4.AL4_system.Recursion_counter>1) throw;return;
               }
             } finally {
               rda_targets.Clear();
@@ -157,8 +157,8 @@ namespace EvviTor {
                 if (!(((C_Copy_move)((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).F_Move_progress.Obj).Do.M_Visible())) {
                   ((C_Copy_move)((C_Color_commander)((C_Prototype)THIS.hard_link.Obj).F_Main_.Obj).F_Move_progress.Obj).Do.M_Show();
                 }
-              } catch (OutOfMemoryException perkele_4565) {
-                AL4_system.Any_exception(perkele_4565);if (AL4.AL4_system.Recursion_counter>1) throw;return;
+              } catch (OutOfMemoryException exc) {
+                AL4_system.Any_exception(exc);if (AL4.AL4_system.Recursion_counter>1) throw;return;
               }
             } finally {
               rmt_new_task.Discard_struct();
@@ -287,8 +287,8 @@ namespace EvviTor {
                 if (rm_count_failed>0) {
                   ((C_Color_commander)((C_Prototype)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Message_OK(AL4.AL4_system.Localize_str[107+C_Directory.First_localize_item_C_Directory]+" "+AL4_system.Str(rm_count_ok)+'\r'+'\n'+AL4.AL4_system.Localize_str[108+C_Directory.First_localize_item_C_Directory]+" "+AL4_system.Str(rm_count_failed)+'\r'+'\n');
                 }
-              } catch (OutOfMemoryException perkele_4569) {
-                AL4_system.Any_exception(perkele_4569);if (AL4.AL4_system.Recursion_counter>1) throw;return;
+              } catch (OutOfMemoryException exc) {
+                AL4_system.Any_exception(exc);if (AL4.AL4_system.Recursion_counter>1) throw;return;
               }
             } finally {
               rda_renamed.Clear();
@@ -311,8 +311,8 @@ namespace EvviTor {
                 ((C_Journal_writer.St_journal_item)rmt_new_item.get_obj(write:true)).f_Source=X_S;
                 ((C_Journal_writer.St_journal_item)rmt_new_item.get_obj(write:true)).f_Dest=X_R;
                 ((C_Journal_writer)((C_Color_commander)((C_Prototype)THIS.hard_link.Obj).F_Main_.Obj).F_Journaller.Obj.write).F_Buffer.Add(((Structure_any)rmt_new_item.Obj).Clone());
-              } catch (OutOfMemoryException perkele_4572) {
-                AL4_system.Any_exception(perkele_4572);if (AL4.AL4_system.Recursion_counter>1) throw;return;
+              } catch (OutOfMemoryException exc) {
+                AL4_system.Any_exception(exc);if (AL4.AL4_system.Recursion_counter>1) throw;return;
               }
             } finally {
               rmt_new_item.Discard_struct();

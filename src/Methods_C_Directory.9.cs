@@ -355,13 +355,13 @@ public partial class Methods_C_Directory : Methods_C_Prototype {
         // xres is one pixel in the form's units. It is used to trim the height of the tag end
         // caps.
         double xres = C_AL4_form.M_Pixels(1),
-        cheps = edit().F_Line_height,
+        line_height = edit().F_Line_height,
         ypos = 0;
         long yr = 0;
         // In compact view, ypos starts one line higher because the loop adds a line height before
         // each row is drawn.
         if (THIS.Do.M_Columns_compact_view() > 0)
-          ypos = ypos - cheps;
+          ypos = ypos - line_height;
         double list_size = font().F_Size;
         try {
           font_w().F_Size = font().F_Size * 0.85;
@@ -372,13 +372,13 @@ public partial class Methods_C_Directory : Methods_C_Prototype {
             measured.Ref_dec_hard();
             // Each tag is as wide as its label in the reduced italic font, plus half a line height
             // for the rounded ends.
-            double dsre = ((C_Geometry.St_rect)measured.Obj).f_Width + AL4_system.Safe_div(cheps, 2);
+            double ronly_width = ((C_Geometry.St_rect)measured.Obj).f_Width + AL4_system.Safe_div(line_height, 2);
             AL4_object.Object_assign_hard(ref measured, cv().Do.M_Measure("Hidden").Obj);
             measured.Ref_dec_hard();
-            double dscar = ((C_Geometry.St_rect)measured.Obj).f_Width + AL4_system.Safe_div(cheps, 2);
+            double hidden_width = ((C_Geometry.St_rect)measured.Obj).f_Width + AL4_system.Safe_div(line_height, 2);
             AL4_object.Object_assign_hard(ref measured, cv().Do.M_Measure("System").Obj);
             measured.Ref_dec_hard();
-            double dscre = ((C_Geometry.St_rect)measured.Obj).f_Width + AL4_system.Safe_div(cheps, 2);
+            double system_width = ((C_Geometry.St_rect)measured.Obj).f_Width + AL4_system.Safe_div(line_height, 2);
             double tot = edit().F_Line_height;
             // l is the last line to process, inclusive. In compact view every filtered entry is
             // walked, because entries wrap into several side-by-side columns.
@@ -393,7 +393,7 @@ public partial class Methods_C_Directory : Methods_C_Prototype {
               if (li >= dir().F_Filtered.Count || main().F_Mouse_down_in_editor.get_bool(1) || main().F_Mouse_down_in_editor.get_bool(2))
                 break;
               long file = dir().F_Filtered.get_int(li);
-              ypos = ypos + cheps;
+              ypos = ypos + line_height;
               // In compact view, every Lines_p entries start a new column. yr counts the columns
               // and ypos goes back to the top, offset by the scrolled lines.
               if (THIS.Do.M_Columns_compact_view() > 0 && 0 < li && AL4_system.Safe_rest(li, THIS.Do.M_Lines_p()) == 0) {
@@ -476,15 +476,15 @@ public partial class Methods_C_Directory : Methods_C_Prototype {
               // Each tag that is drawn moves xpos left by its width plus one, so the tags stack
               // right to left.
               if ((((C_File_path.St_file_detail)dir().F_Det.get_obj((int)file).Obj).f_Attrib & 1) != 0) {
-                draw_tag(0, "R/only", xpos - dsre, ypos, dsre, tot, cheps, xres);
-                xpos = xpos - (dsre + 1);
+                draw_tag(0, "R/only", xpos - ronly_width, ypos, ronly_width, tot, line_height, xres);
+                xpos = xpos - (ronly_width + 1);
               }
               if ((((C_File_path.St_file_detail)dir().F_Det.get_obj((int)file).Obj).f_Attrib & 2) != 0) {
-                draw_tag(1, "Hidden", xpos - dscar, ypos, dscar, edit().F_Line_height, cheps, xres);
-                xpos = xpos - (dscar + 1);
+                draw_tag(1, "Hidden", xpos - hidden_width, ypos, hidden_width, edit().F_Line_height, line_height, xres);
+                xpos = xpos - (hidden_width + 1);
               }
               if ((((C_File_path.St_file_detail)dir().F_Det.get_obj((int)file).Obj).f_Attrib & 4) != 0)
-                draw_tag(2, "System", xpos - dscre, ypos, dscre, edit().F_Line_height, cheps, xres);
+                draw_tag(2, "System", xpos - system_width, ypos, system_width, edit().F_Line_height, line_height, xres);
             }
           } finally {
             font_w().F_Italic = ital;
@@ -670,25 +670,25 @@ public partial class Methods_C_Directory : Methods_C_Prototype {
         // With several entries selected, the preview follows the hovered selection.
         if (dir().F_Selected.Count > 1 && !dir().F_Disable_preview) {
           long direc = hovered_selection();
-          long pesci = main().Do.M_Want_preview(C_String_functions.M_Trailing_slash(dir().F_Path) + dir().F_Cat.get_str((int)direc), preview, main().F_All_preview);
-          AL4_object.Object_assign_hard(ref previewing_pos, main().F_All_preview.get_obj((int)pesci).Obj);
+          long preview_index = main().Do.M_Want_preview(C_String_functions.M_Trailing_slash(dir().F_Path) + dir().F_Cat.get_str((int)direc), preview, main().F_All_preview);
+          AL4_object.Object_assign_hard(ref previewing_pos, main().F_All_preview.get_obj((int)preview_index).Obj);
         } else if (C_String_functions.M_Ending(last_selected_name(), C_String_functions.M_Path_sep()) && !dir().F_Disable_preview) {
           AL4_object.Object_assign_hard(ref previewing_pos, main().Do.M_Is_preview_in_list(C_String_functions.M_Trailing_slash(dir().F_Path) + last_selected_name()).Obj);
           previewing_pos.Ref_dec_hard();
           if (AL4_system.Is_none(previewing_pos)) {
-            long pesci = main().Do.M_Want_preview(C_String_functions.M_Trailing_slash(dir().F_Path) + last_selected_name(), preview, main().F_All_preview);
-            AL4_object.Object_assign_hard(ref previewing_pos, main().F_All_preview.get_obj((int)pesci).Obj);
-            long nnptb = dir().F_Filtered.IndexOf(last_selected());
-            if (nnptb < dir().F_Filtered.Count - 1)
-              main().Do.M_Want_preview(C_String_functions.M_Trailing_slash(dir().F_Path) + dir().F_Cat.get_str((int)dir().F_Filtered.get_int((int)(nnptb + 1))), preview, main().F_All_preview);
+            long preview_index = main().Do.M_Want_preview(C_String_functions.M_Trailing_slash(dir().F_Path) + last_selected_name(), preview, main().F_All_preview);
+            AL4_object.Object_assign_hard(ref previewing_pos, main().F_All_preview.get_obj((int)preview_index).Obj);
+            long filtered_index = dir().F_Filtered.IndexOf(last_selected());
+            if (filtered_index < dir().F_Filtered.Count - 1)
+              main().Do.M_Want_preview(C_String_functions.M_Trailing_slash(dir().F_Path) + dir().F_Cat.get_str((int)dir().F_Filtered.get_int((int)(filtered_index + 1))), preview, main().F_All_preview);
           }
         }
         // This is the fallback when nothing was found above. It previews the hovered or last
         // selected entry.
         if (AL4_system.Is_none(previewing_pos) && dir().F_Selected.Count > 0 && !dir().F_Disable_preview) {
           long direc = hovered_selection();
-          long pesci = main().Do.M_Want_preview(C_String_functions.M_Trailing_slash(dir().F_Path) + dir().F_Cat.get_str((int)direc), preview, main().F_All_preview);
-          AL4_object.Object_assign_hard(ref previewing_pos, main().F_All_preview.get_obj((int)pesci).Obj);
+          long preview_index = main().Do.M_Want_preview(C_String_functions.M_Trailing_slash(dir().F_Path) + dir().F_Cat.get_str((int)direc), preview, main().F_All_preview);
+          AL4_object.Object_assign_hard(ref previewing_pos, main().F_All_preview.get_obj((int)preview_index).Obj);
         }
         // For a file with no preview yet, a sibling image with the same base name is tried. The
         // order is .jpg, then .gif, then .png, and the first that exists is used.
@@ -703,8 +703,8 @@ public partial class Methods_C_Directory : Methods_C_Prototype {
             AL4_object.Object_assign_hard(ref previewing_pos, main().Do.M_Is_preview_in_list(sresult).Obj);
             previewing_pos.Ref_dec_hard();
             if (AL4_system.Is_none(previewing_pos)) {
-              long pesci = main().Do.M_Want_preview(sresult, preview, main().F_All_preview);
-              AL4_object.Object_assign_hard(ref previewing_pos, main().F_All_preview.get_obj((int)pesci).Obj);
+              long preview_index = main().Do.M_Want_preview(sresult, preview, main().F_All_preview);
+              AL4_object.Object_assign_hard(ref previewing_pos, main().F_All_preview.get_obj((int)preview_index).Obj);
             }
           }
         }
