@@ -49,7 +49,7 @@ try {
 
 // F_in_construct is true only while the controls are being built. The finally block puts back the
 // previous value, even if construction throws.
-var lll1_in_construct = ((C_Adjust_hlight) THIS.hard_link.Obj).F_in_construct;
+var saved_in_construct = ((C_Adjust_hlight) THIS.hard_link.Obj).F_in_construct;
 try {
     ((C_Adjust_hlight) THIS.hard_link.Obj.write).F_in_construct = true;
     AL4_object.Object_assign_hard(ref o_Default_sizes, C_Form.M_DEFAULT_SIZES().Obj);
@@ -91,7 +91,7 @@ try {
     THIS.Do.M_after_CONSTRUCT();
 }
 finally {
-    ((C_Adjust_hlight) THIS.hard_link.Obj.write).F_in_construct = lll1_in_construct;
+    ((C_Adjust_hlight) THIS.hard_link.Obj.write).F_in_construct = saved_in_construct;
 };
 
 } // endtry
@@ -132,7 +132,7 @@ try {
 
 // The canvas background is saved here and restored in the finally block, so the themed colour
 // applies only to this rectangle and the shared canvas keeps its previous state.
-var lll1_Background = ((C_Canvas) o_can.Obj).F_Background;
+var saved_background = ((C_Canvas) o_can.Obj).F_Background;
 try {
       ((C_Canvas) o_can.Obj.write).F_Background = ((C_Color_commander) ((C_Adjust_hlight) THIS.hard_link.Obj).F_Main_.Obj).Do.M_Themed_fore(4278222848);
 
@@ -142,7 +142,7 @@ try {
       ((C_Canvas) o_can.Obj).Do.M_Rect(o_PB_bound);
 }
 finally {
-      ((C_Canvas) o_can.Obj.write).F_Background = lll1_Background;
+      ((C_Canvas) o_can.Obj.write).F_Background = saved_background;
 };
 
 

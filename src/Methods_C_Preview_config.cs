@@ -29,18 +29,18 @@ base.CONSTRUCT();//## $last_line
 // Each method here follows the same guard: refuse to go deeper than the maximum recursion depth,
 // count this call, and decrement in the finally. A too-deep exception is reported, rethrown while
 // outer calls remain, and swallowed only at the outermost level.
-if (AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep) throw new AL4.TooDeepRecursionException(); AL4.AL4_system.Recursion_counter++; AL4.Ref_obj KKK__sizes = C_Form.St_sizes_col.New(); try {
+if (AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep) throw new AL4.TooDeepRecursionException(); AL4.AL4_system.Recursion_counter++; AL4.Ref_obj L_sizes = C_Form.St_sizes_col.New(); try {
 THIS.Do.M_before_CONSTRUCT();
 /*QR*///                CONSTRUCT PARENT RET -29 PARS: -1
-var WWWaaa_X_in_CONSTRUCT = THIS.hard_link.Obj.F_in_construct; try {
+var saved_in_construct = THIS.hard_link.Obj.F_in_construct; try {
 THIS.hard_link.Obj.write.F_in_construct=true;
 //              sizes:=(GT(StSizesCol)).New
-/*QR*/AL4.AL4_object.Object_assign_hard(ref KKK__sizes, C_Form.M_DEFAULT_SIZES().Obj);
+/*QR*/AL4.AL4_object.Object_assign_hard(ref L_sizes, C_Form.M_DEFAULT_SIZES().Obj);
 // The temporary sizes object is released here after assignment; the finally discards it once the
 // column exists.
-KKK__sizes.Ref_dec_hard();
+L_sizes.Ref_dec_hard();
 //              columns(TEXT_VAL NUM_VAL sizes).#new_column("")
-/*QR*/THIS.Do.M_new_column("", 0, KKK__sizes);
+/*QR*/THIS.Do.M_new_column("", 0, L_sizes);
 //              chk_texts:=CAN_CAST(new_checkbox("CHK_TEXTS" localize[First_localize_item+0])->C_Checkbox HardObj)
 /*QR*/AL4.AL4_object.Object_assign_hard(ref ((C_Preview_config)THIS.hard_link.Obj.write).F_Chk_texts, C_Checkbox.M_New_checkbox(THIS.hard_link,//## line 31
  "CHK_TEXTS",//## paragraph C_Preview_config
@@ -106,8 +106,8 @@ THIS.hard_link.Obj.F_B_close.Ref_dec_hard();
 /*QR*/THIS.Do.M_after_CONSTRUCT();//## noindent
 //              #auto_height
 /*QR*/THIS.Do.M_Auto_height();
-} finally { THIS.hard_link.Obj.write.F_in_construct = WWWaaa_X_in_CONSTRUCT; }
-} catch (AL4.TooDeepRecursionException ex) { AL4.AL4_system.Any_exception(ex); if (AL4.AL4_system.Recursion_counter > 1) throw; return; } finally { AL4.AL4_system.Recursion_counter--; KKK__sizes.Discard_struct(); }//## break
+} finally { THIS.hard_link.Obj.write.F_in_construct = saved_in_construct; }
+} catch (AL4.TooDeepRecursionException ex) { AL4.AL4_system.Any_exception(ex); if (AL4.AL4_system.Recursion_counter > 1) throw; return; } finally { AL4.AL4_system.Recursion_counter--; L_sizes.Discard_struct(); }//## break
 }
 /// <summary>
 /// Hook for subclasses, called after the caption is set but before auto height, so controls added
@@ -119,7 +119,7 @@ public virtual void M_after_CONSTRUCT() {
 //## md 1105 MDM.BASE_V | METHD_RET_shown
 //## md 201 MDM.SOURCE v:"base.M_shown();" | METHD_RET_shown
 public override void M_shown() { //## mark 4 
-if (AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep) throw new AL4.TooDeepRecursionException(); AL4.AL4_system.Recursion_counter++; AL4.Ref_obj KKK__rect = C_Geometry.St_rect.New(); try {
+if (AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep) throw new AL4.TooDeepRecursionException(); AL4.AL4_system.Recursion_counter++; AL4.Ref_obj L_rect = C_Geometry.St_rect.New(); try {
 // Checkbox states are copied from the main window before the shown flag is set; otherwise each
 // set-check would raise a value change and write half-loaded states back.
 base.M_shown();//## line 15
@@ -140,13 +140,13 @@ base.M_shown();//## line 15
 //              shown_ok:=TRUE
 /*QR*/THIS.hard_link.Obj.write.F_shown_ok = true;
 //              .B_close.#bounds.Do:rect
-/*QR*/AL4.AL4_object.Object_assign_hard(ref KKK__rect, THIS.hard_link.Obj.F_B_close.Obj.Do.M_Bounds().Obj);
+/*QR*/AL4.AL4_object.Object_assign_hard(ref L_rect, THIS.hard_link.Obj.F_B_close.Obj.Do.M_Bounds().Obj);
 // The dialog's client height is fixed to the close button's bottom plus 2, so if the close button
 // sits at bottom 60 the client height becomes 62.
-KKK__rect.Ref_dec_hard();
+L_rect.Ref_dec_hard();
 //              #set_client_size(80 rect.bottom+2)
-/*QR*/THIS.Do.M_Set_client_size(80, C_Geometry.M_Bottom(KKK__rect) + 2, 2);
-} catch (AL4.TooDeepRecursionException ex) { AL4.AL4_system.Any_exception(ex); if (AL4.AL4_system.Recursion_counter > 1) throw; return; } finally { AL4.AL4_system.Recursion_counter--; KKK__rect.Discard_struct(); }//## break
+/*QR*/THIS.Do.M_Set_client_size(80, C_Geometry.M_Bottom(L_rect) + 2, 2);
+} catch (AL4.TooDeepRecursionException ex) { AL4.AL4_system.Any_exception(ex); if (AL4.AL4_system.Recursion_counter > 1) throw; return; } finally { AL4.AL4_system.Recursion_counter--; L_rect.Discard_struct(); }//## break
 }
 //## md 109 MDM.BASE_V | 0x11 in:"void" out:"void" o:"MY" METHD_RET_value_change
 //## md 1107 MDM.BASE_V | METHD_RET_value_change
@@ -159,7 +159,7 @@ if (AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep) throw 
 //## md 1110 MDM.BASE_V | METHD_RET_click
 //## md 201 MDM.SOURCE v:"\par alias:=sender(0)->$E Name_;\par switch (alias(0) CHAR)\par {\par case \qA\q\par 	if (alias(0)==\qALL_POSSIBLE\q(0)->$P ALL_POSSIBLE)\par 	{\par 		FOR(controls.#count)\par 		{\par 			control:=controls.\[_loop0_\].Do->$E HardObj$Obj\par 			if (control(0)->$E IS_NONE(0)->$D 0x1)\par 				TO(C_Checkbox)(0)->$E write_$R(0)->$E .#set_check(TRUE);\par 		}\par 		#apply_value_change;\par 	}\par 	else\par 	{\par 		#inherited;\par 	}\par 	\pardk\endash case \qN\q\par 	if (alias(0)==\qNONE\q(0)->$P NONE)\par 	{\par 		FOR(controls.#count)\par 		{\par 			control:=controls.\[_loop0_\].Do->$E HardObj$Obj\par 			if (control(0)->$E IS_NONE(0)->$D 0x2)\par 				TO(C_Checkbox)(0)->$E write_$R(0)->$E .#set_check(FALSE);\par 		}\par 		#apply_value_change;\par 	}\par 	else\par 	{\par 		#inherited;\par 	}\par 	\pardk\endash case \qB\q\par 	if (alias(0)==\qB_CLOSE\q(0)->$P B_CLOSE)\par 	{\par 		#ready(\qOK\q);	//\pardk Cannot just close, because it is modal\par 	}\par 	else\par 	{\par 		#inherited;\par 	}\par 	\pardk\endash default:\par 		#inherited;\par }" | METHD_RET_click
 public override void M_click() {
-if (AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep) throw new AL4.TooDeepRecursionException(); AL4.AL4_system.Recursion_counter++; AL4.Ref_obj KKK__control = C_Control.NoneObj_C_Control.hard_link; try {
+if (AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep) throw new AL4.TooDeepRecursionException(); AL4.AL4_system.Recursion_counter++; AL4.Ref_obj L_control = C_Control.NoneObj_C_Control.hard_link; try {
 // Appending a null character keeps indexing the first character valid when the sender alias is
 // empty; an empty alias then falls to the default case.
 switch ((/*QR*/THIS.Do.M_sender_alias() + '\0')[0])//## line 16
@@ -171,13 +171,13 @@ if (/*QR*/THIS.Do.M_sender_alias() == "ALL_POSSIBLE")//## line 17
 {
 // The child count is read once before the loop starts. Children that are not checkboxes cast to
 // the none object and are skipped.
-for (int _loop0_ = THIS.hard_link.Obj.F_Child.Count , WWWaaa_X_IPC__loop0_ = 0;WWWaaa_X_IPC__loop0_ < _loop0_;WWWaaa_X_IPC__loop0_++)//## line 18
+for (int _loop0_ = THIS.hard_link.Obj.F_Child.Count , i_child = 0;i_child < _loop0_;i_child++)//## line 18
 {
-/*QR*/AL4.AL4_object.Object_assign_hard(ref KKK__control, THIS.hard_link.Obj.F_Child.get_obj(WWWaaa_X_IPC__loop0_).Obj);
+/*QR*/AL4.AL4_object.Object_assign_hard(ref L_control, THIS.hard_link.Obj.F_Child.get_obj(i_child).Obj);
 //                      IF(control(0)->$E IS_NONE(0)->$D 0x1)
-if (!AL4.AL4_system.Is_none(AL4.AL4_system.As_obj(KKK__control, C_Checkbox.NoneObj_C_Checkbox.hard_link)))//## line 19
+if (!AL4.AL4_system.Is_none(AL4.AL4_system.As_obj(L_control, C_Checkbox.NoneObj_C_Checkbox.hard_link)))//## line 19
 {
-((C_Checkbox)AL4.AL4_system.As_obj(KKK__control, C_Checkbox.NoneObj_C_Checkbox.hard_link).Obj).Do.M_Set_check(true);
+((C_Checkbox)AL4.AL4_system.As_obj(L_control, C_Checkbox.NoneObj_C_Checkbox.hard_link).Obj).Do.M_Set_check(true);
 }
 }
 /*QR*/THIS.Do.M_apply_value_change();
@@ -193,13 +193,13 @@ break;
 case 'N'://## mark 6 
 if (/*QR*/THIS.Do.M_sender_alias() == "NONE")//## line 27
 {
-for (int _loop0_ = THIS.hard_link.Obj.F_Child.Count , WWWaaa_X_IPC__loop0_ = 0;WWWaaa_X_IPC__loop0_ < _loop0_;WWWaaa_X_IPC__loop0_++)//## line 28
+for (int _loop0_ = THIS.hard_link.Obj.F_Child.Count , i_child = 0;i_child < _loop0_;i_child++)//## line 28
 {
-/*QR*/AL4.AL4_object.Object_assign_hard(ref KKK__control, THIS.hard_link.Obj.F_Child.get_obj(WWWaaa_X_IPC__loop0_).Obj);
+/*QR*/AL4.AL4_object.Object_assign_hard(ref L_control, THIS.hard_link.Obj.F_Child.get_obj(i_child).Obj);
 //                      IF(control(0)->$E IS_NONE(0)->$D 0x2)
-if (!AL4.AL4_system.Is_none(AL4.AL4_system.As_obj(KKK__control, C_Checkbox.NoneObj_C_Checkbox.hard_link)))//## line 29
+if (!AL4.AL4_system.Is_none(AL4.AL4_system.As_obj(L_control, C_Checkbox.NoneObj_C_Checkbox.hard_link)))//## line 29
 {
-((C_Checkbox)AL4.AL4_system.As_obj(KKK__control, C_Checkbox.NoneObj_C_Checkbox.hard_link).Obj).Do.M_Set_check(false);
+((C_Checkbox)AL4.AL4_system.As_obj(L_control, C_Checkbox.NoneObj_C_Checkbox.hard_link).Obj).Do.M_Set_check(false);
 }
 }
 /*QR*/THIS.Do.M_apply_value_change();
@@ -227,7 +227,7 @@ default  ://## mark 8
 /*QR*/base.M_click();
 break;
 }
-} catch (AL4.TooDeepRecursionException ex) { AL4.AL4_system.Any_exception(ex); if (AL4.AL4_system.Recursion_counter > 1) throw; return; } finally { AL4.AL4_system.Recursion_counter--; KKK__control.Ref_dec_hard(); }//## break
+} catch (AL4.TooDeepRecursionException ex) { AL4.AL4_system.Any_exception(ex); if (AL4.AL4_system.Recursion_counter > 1) throw; return; } finally { AL4.AL4_system.Recursion_counter--; L_control.Ref_dec_hard(); }//## break
 }
 //## md 86 MDM.MY | 0x3 v:"apply_value_change" in:"" out:"" o:"" METHD_RET_apply_value_change
 //## md 1097 MDM.PARENT | METHD_RET_apply_value_change >> METHD_RET_apply_value_change
