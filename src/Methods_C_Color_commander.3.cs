@@ -14,17 +14,17 @@ public partial class Methods_C_Color_commander : Methods_C_Form_common {
   }
   public virtual Ref_obj M_Create_computer() {
     var X_C = C_Computer.NoneObj_C_Computer.hard_link;
-    var akw_temp136= C_Computer.NoneObj_C_Computer.hard_link;;
+    var new_computer= C_Computer.NoneObj_C_Computer.hard_link;;
     try {
       {
         // Creates the computer view and links it weakly to this window and its editor before
         // CONSTRUCT, so construction can reach both.
-        AL4_object.Object_assign_hard(ref akw_temp136,( C_Computer.New().Obj));
-        AL4_object.Object_assign_weak(ref ((C_Computer)(object)akw_temp136.Obj.write).F_Main_,THIS.hard_link.Obj);
-        AL4_object.Object_assign_weak(ref ((C_Computer)(object)akw_temp136.Obj.write).F_Edit_,((C_Color_commander)(object)THIS.hard_link.Obj).F_Editor.Obj);
-        ((C_Computer)(object)akw_temp136.Obj).Do.CONSTRUCT();
-        ((C_Color_commander)(object)THIS.hard_link.Obj).F_All.Add(akw_temp136);
-        AL4_object.Object_assign_hard(ref X_C,( akw_temp136.Obj));
+        AL4_object.Object_assign_hard(ref new_computer,( C_Computer.New().Obj));
+        AL4_object.Object_assign_weak(ref ((C_Computer)(object)new_computer.Obj.write).F_Main_,THIS.hard_link.Obj);
+        AL4_object.Object_assign_weak(ref ((C_Computer)(object)new_computer.Obj.write).F_Edit_,((C_Color_commander)(object)THIS.hard_link.Obj).F_Editor.Obj);
+        ((C_Computer)(object)new_computer.Obj).Do.CONSTRUCT();
+        ((C_Color_commander)(object)THIS.hard_link.Obj).F_All.Add(new_computer);
+        AL4_object.Object_assign_hard(ref X_C,( new_computer.Obj));
         return X_C;
       }
     } catch (OutOfMemoryException excp0) {
@@ -36,7 +36,7 @@ public partial class Methods_C_Color_commander : Methods_C_Form_common {
       {
         // Releases the temporary hard reference; the returned X_C and F_All keep their own
         // references.
-        akw_temp136.Ref_dec_hard();
+        new_computer.Ref_dec_hard();
       }
     }
   }

@@ -22,7 +22,7 @@ namespace EvviTor
 	      string boc_selected_ext = "";
 	      long ifnd = 0;
 	      string File_assoc_filename = "";
-	      string comexpl = "";
+	      string open_with_label = "";
 	      AL4.Ref_obj Curli_open = C_Directory.St_open_with_button.New();
 	      long pen_thick = 0;
 	      double title_width = 0;
@@ -175,10 +175,10 @@ namespace EvviTor
 	         }
 	         
 	         AL4.AL4_object.Object_assign_hard(ref Curli_open, C_Directory.St_open_with_button.New().Obj);
-	         comexpl=AL4.AL4_system.Localize_str[C_Directory.First_localize_item_C_Directory + 14];
+	         open_with_label=AL4.AL4_system.Localize_str[C_Directory.First_localize_item_C_Directory + 14];
 	         if (THIS.hard_link.Obj.F_Compact_view)
 	         {
-	            comexpl=AL4.AL4_system.Localize_str[C_Directory.First_localize_item_C_Directory + 15];
+	            open_with_label=AL4.AL4_system.Localize_str[C_Directory.First_localize_item_C_Directory + 15];
 	         }
 	         
 	         curli_hei_more=THIS.hard_link.Obj.F_Edit_.Obj.F_Line_height + 2.0;
@@ -234,7 +234,7 @@ namespace EvviTor
 	                     // offset by one pixel.
 	                     AL4.AL4_object.Object_assign_hard(ref P_text, C_Geometry.M_Pt(x + 25.0, 0.0).Obj);
 	                     P_text.Ref_dec_hard();
-	                     X_c.Obj.Do.M_Text(P_text, comexpl);
+	                     X_c.Obj.Do.M_Text(P_text, open_with_label);
 	                     long old_b8=X_c.Obj.F_Background;
 	                     try
 	                     {
@@ -255,7 +255,7 @@ namespace EvviTor
 	                              X_c.Obj.write.F_Foreground=THIS.hard_link.Obj.F_Main_.Obj.Do.M_Themed_fore(4278190080L);
 	                              AL4.AL4_object.Object_assign_hard(ref P1, C_Geometry.M_Pt(x + 26.0 - cmd_inc, 1.0 - cmd_inc).Obj);
 	                              P1.Ref_dec_hard();
-	                              X_c.Obj.Do.M_Text(P1, comexpl);
+	                              X_c.Obj.Do.M_Text(P1, open_with_label);
 	                           }
 	                           finally
 	                           {
@@ -263,7 +263,7 @@ namespace EvviTor
 	                           }
 	                           AL4.AL4_object.Object_assign_hard(ref P1b, C_Geometry.M_Pt(x + 25.0 - cmd_inc, 0.0 - cmd_inc).Obj);
 	                           P1b.Ref_dec_hard();
-	                           X_c.Obj.Do.M_Text(P1b, comexpl);
+	                           X_c.Obj.Do.M_Text(P1b, open_with_label);
 	                        }
 	                        finally
 	                        {
@@ -424,7 +424,7 @@ namespace EvviTor
 	                              X_c.Obj.F_Font.Obj.write.F_Italic=true;
 	                              AL4.AL4_object.Object_assign_hard(ref P_text, C_Geometry.M_Pt(x + 25.0, 0.0).Obj);
 	                              P_text.Ref_dec_hard();
-	                              X_c.Obj.Do.M_Text(P_text, comexpl);
+	                              X_c.Obj.Do.M_Text(P_text, open_with_label);
 	                              long old_b28=X_c.Obj.F_Background;
 	                              try
 	                              {
@@ -445,7 +445,7 @@ namespace EvviTor
 	                                       X_c.Obj.write.F_Foreground=THIS.hard_link.Obj.F_Main_.Obj.Do.M_Themed_fore(4278190080L);
 	                                       AL4.AL4_object.Object_assign_hard(ref zoov4, C_Geometry.M_Pt(x + 26.0 - cmd_inc, 1.0 - cmd_inc).Obj);
 	                                       zoov4.Ref_dec_hard();
-	                                       X_c.Obj.Do.M_Text(zoov4, comexpl);
+	                                       X_c.Obj.Do.M_Text(zoov4, open_with_label);
 	                                    }
 	                                    finally
 	                                    {
@@ -453,7 +453,7 @@ namespace EvviTor
 	                                    }
 	                                    AL4.AL4_object.Object_assign_hard(ref zoov5, C_Geometry.M_Pt(x + 25.0 - cmd_inc, 0.0 - cmd_inc).Obj);
 	                                    zoov5.Ref_dec_hard();
-	                                    X_c.Obj.Do.M_Text(zoov5, comexpl);
+	                                    X_c.Obj.Do.M_Text(zoov5, open_with_label);
 	                                 }
 	                                 finally
 	                                 {

@@ -281,7 +281,7 @@ public virtual void M_Change_attr()
     }
 }
 public virtual void M_Collect_descr()
-{string description_full_path_ = ""; string description_ext_full_path_ = ""; DynAStr existards_ = new DynAStr(); long i__ = 0; string full_path_  = ""; DynAStr parts_of_directory_ = new DynAStr(); string comment_file_name_ = ""; string image_file_name_  = "";
+{string description_full_path_ = ""; string description_ext_full_path_ = ""; DynAStr existing_lines_ = new DynAStr(); long i__ = 0; string full_path_  = ""; DynAStr parts_of_directory_ = new DynAStr(); string comment_file_name_ = ""; string image_file_name_  = "";
  string short_name_  = ""; string item_ = ""; string name_without_ext_ = ""; DynAStr description_file_lines_ = new DynAStr(); string file_line_ = ""; bool updated_ = false;
  // descript.ion takes priority; a language-specific description file is used only when it is
  // missing and the language is set and is not EN.
@@ -295,14 +295,14 @@ public virtual void M_Collect_descr()
             description_full_path_ = description_ext_full_path_;
     }
     if (C_File_path.M_Exists(description_full_path_))
-    {existards_.Delete_range(0, 2147483647);
-        C_Text_file.M_From_text_file(existards_, description_full_path_, 2);
+    {existing_lines_.Delete_range(0, 2147483647);
+        C_Text_file.M_From_text_file(existing_lines_, description_full_path_, 2);
     }
     for (int ci__ = 0, ci_lim__ = THIS.hard_link.Obj.F_Selected.Count; ci__ < ci_lim__; ci__++)
     {i__ = THIS.hard_link.Obj.F_Selected.get_int(ci__);
         // Entries already listed in the description file are skipped, so existing descriptions are
         // never duplicated.
-        if (C_Directory.M_already_present(THIS.hard_link.Obj.F_Cat.get_str((int) i__), existards_)) continue;
+        if (C_Directory.M_already_present(THIS.hard_link.Obj.F_Cat.get_str((int) i__), existing_lines_)) continue;
         full_path_ = THIS.hard_link.Obj.F_Path + THIS.hard_link.Obj.F_Cat.get_str((int) i__);
         // Only directories are described; files have no trailing separator.
         if (!C_String_functions.M_Path_sep().Equals(AL4_system.Single_symbol(full_path_, full_path_.Length - 1)))
@@ -349,18 +349,18 @@ public virtual void M_Collect_descr()
         }
         // Each new entry starts after a blank line, with the first text line on the name line and
         // the remaining nonblank lines indented below.
-        existards_.Add("");
-        existards_.Add(short_name_ + " = " + description_file_lines_.get_str(0));
+        existing_lines_.Add("");
+        existing_lines_.Add(short_name_ + " = " + description_file_lines_.get_str(0));
         for (int ck__ = (int) AL4_system.imax(1, 0), ck_lim__ = description_file_lines_.Count; ck__ < ck_lim__; ck__++)
         {file_line_ = description_file_lines_.get_str(ck__);
             if (!"".Equals(C_String_functions.M_Trim(file_line_)))
-                existards_.Add(" " + C_String_functions.M_Trim(file_line_));
+                existing_lines_.Add(" " + C_String_functions.M_Trim(file_line_));
         }
         if (!"".Equals(image_file_name_))
         {
             // The picture is stored on a tab-indented line as a path relative to the current
             // directory.
-            existards_.Add('\t' + "" + '\t' + C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Cat.get_str((int) i__)) + image_file_name_);
+            existing_lines_.Add('\t' + "" + '\t' + C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Cat.get_str((int) i__)) + image_file_name_);
         }
         updated_ = true;
     }
@@ -368,7 +368,7 @@ public virtual void M_Collect_descr()
     // touched.
     if (updated_)
     {
-        C_Text_file.M_To_text_file(existards_, description_full_path_, 2);
+        C_Text_file.M_To_text_file(existing_lines_, description_full_path_, 2);
     }
  }
  catch(OutOfMemoryException except_)
@@ -376,7 +376,7 @@ public virtual void M_Collect_descr()
   if (AL4_system.Recursion_counter > 1) throw;
   return;
  }
- finally{existards_.Clear();parts_of_directory_.Clear();description_file_lines_.Clear();}
+ finally{existing_lines_.Clear();parts_of_directory_.Clear();description_file_lines_.Clear();}
 }
 public virtual long M_Columns_compact_view()
 {long R_ = 0;

@@ -495,14 +495,14 @@ namespace EvviTor
             string dir_path = "";
             DynAStr another_list = new DynAStr();
             string item = "";
-            Ref_obj temp_studt = C_Date_time.St_date_time.New(),
+            Ref_obj now_time = C_Date_time.St_date_time.New(),
                     temp_size = C_File_path.St_file_detail.New(),
                     sfItem = C_Sorted_files.St_file.New(),
                     temp_time = C_Date_time.St_date_time.New(),
                     last_group = C_Sorted_files.NoneObj_C_Sorted_files.hard_link,
                     next_hash = C_Date_time.St_date_time.New(),
                     store_found = C_Sorted_files.St_file.New(),
-                    temp_studt2 = C_Date_time.St_date_time.New();
+                    now_time2 = C_Date_time.St_date_time.New();
             long next_percentage = default, j = default;
             bool equal_names = default;
             try
@@ -533,12 +533,12 @@ namespace EvviTor
                         // here. Folders were already gathered by M_collect_dirs.
                         if (!C_String_functions.M_Path_sep().Equals(AL4_system.Single_symbol(item, item.Length - 1)))
                         {
-                            AL4_object.Object_assign_hard(ref temp_studt, C_Date_time.M_Now().Obj);
-                            temp_studt.Ref_dec_hard();
+                            AL4_object.Object_assign_hard(ref now_time, C_Date_time.M_Now().Obj);
+                            now_time.Ref_dec_hard();
                             // About every 100 ms the long-operation indicator runs, which lets UI
                             // events such as Cancel be handled. The cancel flag is checked only at
                             // that point.
-                            if (C_Date_time.M_Milliseconds_diff(temp_studt, ((C_Search_dupes) THIS.hard_link.Obj).F_last_time_process) > 100)
+                            if (C_Date_time.M_Milliseconds_diff(now_time, ((C_Search_dupes) THIS.hard_link.Obj).F_last_time_process) > 100)
                             {
                                 ((C_Long_operation) THIS.Do.M_Long_operation().Obj).Do.M_Indicate(true);
                                 if (((C_Search_dupes) THIS.hard_link.Obj).F_cancelled) return;
@@ -660,11 +660,11 @@ namespace EvviTor
                             long m_last = ((C_Sorted_files) last_group.Obj).F_Files.Count - 1, m = 0;
                             for (m_last++; m < m_last; m++)
                                 ((C_Search_dupes) THIS.hard_link.Obj.write).F_found.Add(((Structure_any) ((Structure_any) ((C_Sorted_files) last_group.Obj).F_Files.get_obj((int) m).Obj).Clone().Obj).Clone());
-                            AL4_object.Object_assign_hard(ref temp_studt2, C_Date_time.M_Now().Obj);
-                            temp_studt2.Ref_dec_hard();
+                            AL4_object.Object_assign_hard(ref now_time2, C_Date_time.M_Now().Obj);
+                            now_time2.Ref_dec_hard();
                             // Row count is refreshed during the search at most about every 100 ms.
                             // The final count is set after the loop.
-                            if (C_Date_time.M_Milliseconds_diff(temp_studt2, ((C_Search_dupes) THIS.hard_link.Obj).F_last_time_process) > 100) ((C_Paint_table) ((C_Search_dupes) THIS.hard_link.Obj).F_Table_found.Obj).Do.M_Set_lines_count(((C_Search_dupes) THIS.hard_link.Obj).F_found.Count);
+                            if (C_Date_time.M_Milliseconds_diff(now_time2, ((C_Search_dupes) THIS.hard_link.Obj).F_last_time_process) > 100) ((C_Paint_table) ((C_Search_dupes) THIS.hard_link.Obj).F_Table_found.Obj).Do.M_Set_lines_count(((C_Search_dupes) THIS.hard_link.Obj).F_found.Count);
                         }
                     }
                 }
@@ -688,14 +688,14 @@ namespace EvviTor
             {
                 temp_dirs.Clear();
                 another_list.Clear();
-                temp_studt.Discard_struct();
+                now_time.Discard_struct();
                 temp_size.Discard_struct();
                 sfItem.Discard_struct();
                 temp_time.Discard_struct();
                 last_group.Ref_dec_hard();
                 next_hash.Discard_struct();
                 store_found.Discard_struct();
-                temp_studt2.Discard_struct();
+                now_time2.Discard_struct();
             }
         }
 
@@ -729,7 +729,7 @@ namespace EvviTor
             AL4_system.Recursion_counter++;
             DynAStr dir_list = new DynAStr();
             string item = "";
-            Ref_obj temp_studt = C_Date_time.St_date_time.New();
+            Ref_obj now_time = C_Date_time.St_date_time.New();
             try
             {
                 // Skips a recycle bin at the root of any drive letter, such as "C:\$RECYCLE.BIN\".
@@ -741,9 +741,9 @@ namespace EvviTor
                 for (llast = dir_list.Count, ll = 0; ll < llast; ll++)
                 {
                     item = dir_list.get_str(ll);
-                    AL4_object.Object_assign_hard(ref temp_studt, C_Date_time.M_Now().Obj);
-                    temp_studt.Ref_dec_hard();
-                    if (C_Date_time.M_Milliseconds_diff(temp_studt, ((C_Search_dupes) THIS.hard_link.Obj).F_last_time_process) > 100)
+                    AL4_object.Object_assign_hard(ref now_time, C_Date_time.M_Now().Obj);
+                    now_time.Ref_dec_hard();
+                    if (C_Date_time.M_Milliseconds_diff(now_time, ((C_Search_dupes) THIS.hard_link.Obj).F_last_time_process) > 100)
                     {
                         ((C_Long_operation) THIS.Do.M_Long_operation().Obj).Do.M_Indicate(true);
                         if (((C_Search_dupes) THIS.hard_link.Obj).F_cancelled) return;
@@ -768,7 +768,7 @@ namespace EvviTor
             {
                 AL4_system.Recursion_counter--;
                 dir_list.Clear();
-                temp_studt.Discard_struct();
+                now_time.Discard_struct();
             }
         }
 
