@@ -53,7 +53,7 @@ namespace EvviTor
 	      AL4.Ref_obj r0_1 = C_Geometry.St_rect.New();
 	      AL4.Ref_obj r0_2 = C_Geometry.St_rect.New();
 	      AL4.Ref_obj r0_3 = C_Geometry.St_rect.New();
-	      AL4.Ref_obj Zx1 = C_Directory.St_launch_process.New();
+	      AL4.Ref_obj next_process = C_Directory.St_launch_process.New();
 	      bool Y_possible_selected = false;
 	      AL4.Ref_obj zoov2 = C_Geometry.St_rect.New();
 	      AL4.Ref_obj zoov3 = C_Geometry.St_rect.New();
@@ -887,12 +887,12 @@ namespace EvviTor
 	            
 	            // Status 1 on the queued process means it is shown and gets its rectangle stored.
 	            // Otherwise, a single selected non-folder file with nothing launched and nothing
-	            // queued becomes a possible launch with status 2. In every other case both Zx1 and
+	            // queued becomes a possible launch with status 2. In every other case both next_process and
 	            // F_Possible_process are reset to empty.
 	            if (!"".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Queued_process.Obj.f_Path) && (THIS.hard_link.Obj.F_Main_.Obj.F_Queued_process.Obj.f_Status == 1L))
 	            {
-	               AL4.AL4_object.Object_assign_hard(ref Zx1, THIS.hard_link.Obj.F_Main_.Obj.F_Queued_process.Obj.Clone().Obj);
-	               Zx1.Ref_dec_hard();
+	               AL4.AL4_object.Object_assign_hard(ref next_process, THIS.hard_link.Obj.F_Main_.Obj.F_Queued_process.Obj.Clone().Obj);
+	               next_process.Ref_dec_hard();
 	               Y_possible_selected=true;
 	            }
 	            else if ((THIS.hard_link.Obj.F_Main_.Obj.F_Launched_process.Obj.f_Status == 0L) && (THIS.hard_link.Obj.F_Selected.Count == 1) && !C_String_functions.M_Ending(THIS.hard_link.Obj.F_Cat.get_str(((int)(THIS.hard_link.Obj.F_Selected.get_int(0)))), C_String_functions.M_Path_sep()) && "".Equals(THIS.hard_link.Obj.F_Main_.Obj.F_Queued_process.Obj.f_Path))
@@ -900,18 +900,18 @@ namespace EvviTor
 	               AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_Possible_process, C_Directory.St_launch_process.New().Obj);
 	               THIS.hard_link.Obj.F_Possible_process.Obj.write.f_Path=C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Path) + THIS.hard_link.Obj.F_Cat.get_str(((int)(THIS.hard_link.Obj.F_Selected.get_int(0))));
 	               THIS.hard_link.Obj.F_Possible_process.Obj.write.f_Status=2L;
-	               AL4.AL4_object.Object_assign_hard(ref Zx1, THIS.hard_link.Obj.F_Possible_process.Obj.Clone().Obj);
-	               Zx1.Ref_dec_hard();
+	               AL4.AL4_object.Object_assign_hard(ref next_process, THIS.hard_link.Obj.F_Possible_process.Obj.Clone().Obj);
+	               next_process.Ref_dec_hard();
 	            }
 	            else
 	            {
-	               AL4.AL4_object.Object_assign_hard(ref Zx1, C_Directory.St_launch_process.New().Obj);
+	               AL4.AL4_object.Object_assign_hard(ref next_process, C_Directory.St_launch_process.New().Obj);
 	               AL4.AL4_object.Object_assign_hard(ref ((C_Directory)THIS.hard_link.Obj.write).F_Possible_process, C_Directory.St_launch_process.New().Obj);
 	            }
 	            
-	            if (!"".Equals(Zx1.Obj.f_Path))
+	            if (!"".Equals(next_process.Obj.f_Path))
 	            {
-	               May_exist=Zx1.Obj.f_Path;
+	               May_exist=next_process.Obj.f_Path;
 	               XsolidX=true;
 	               cmd_i++;
 	               if (THIS.hard_link.Obj.F_launch_y < 0.0)
@@ -999,7 +999,7 @@ namespace EvviTor
 	                     try
 	                     {
 	                        X_c.Obj.write.F_Background=C_Canvas.M_Mix(THIS.hard_link.Obj.F_Main_.Obj.Do.M_Themed_back(4294967295L), X_c.Obj.F_Background);
-	                        THIS.Do.M_draw_back_process(Zx1, r0_1);
+	                        THIS.Do.M_draw_back_process(next_process, r0_1);
 	                        long old_f51=X_c.Obj.F_Foreground;
 	                        try
 	                        {
@@ -1155,7 +1155,7 @@ namespace EvviTor
 	         r0_1.Discard_struct();
 	         r0_2.Discard_struct();
 	         r0_3.Discard_struct();
-	         Zx1.Discard_struct();
+	         next_process.Discard_struct();
 	         zoov2.Discard_struct();
 	         zoov3.Discard_struct();
 	         zoov4.Discard_struct();
