@@ -9,7 +9,7 @@ using Xunit;
 // does not take windows opened on several threads at once: one test runs at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Starts every class as Main does (src/C_Color_commander.4.cs): init_class_AL4_object,
+/// <summary>Starts every class as Main does (src/C_Color_commander.Main.cs): init_class_AL4_object,
 /// then each init_class_*, then the fields of the NONE and dummy objects.</summary>
 static class Program_start
 {
