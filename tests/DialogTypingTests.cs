@@ -14,7 +14,7 @@ public class DialogTypingTests
 	{
 		Program_start.Run_ui(() =>
 		{
-			// As Methods_C_Color_commander.9.cs opens it for MAX_SIZE_IMG_TO_PREVIEW.
+			// As Methods_C_Color_commander.Do_menu_item.cs opens it for MAX_SIZE_IMG_TO_PREVIEW.
 			Ref_obj screen = C_Screen.NoneObj_C_Screen.hard_link, dialog = C_Set_max_size_image.NoneObj_C_Set_max_size_image.hard_link;
 			AL4_object.Object_assign_hard(ref screen, C_Screen.New().Obj);
 			((C_Screen)screen.Obj).Do.CONSTRUCT();

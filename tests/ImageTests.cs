@@ -61,7 +61,7 @@ public class ImageTests
         try
         {
             Assert.True(AL4_system.Is_none(Previewed(path).F_Image));
-            // The preview's format gate (Methods_C_Color_commander.19) offers pictures only.
+            // The preview's format gate (Methods_C_Color_commander.Preview) offers pictures only.
             Assert.True(C_Bitmap.M_Can_load_format("jpg"));
             Assert.False(C_Bitmap.M_Can_load_format("txt"));
         }

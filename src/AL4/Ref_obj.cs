@@ -81,7 +81,7 @@ namespace AL4
         }
 
         public T As<T>() { return (T)Obj; }
-        /// <summary>The object's As_obj&lt;T&gt; (Methods_C_Color_commander.15.cs calls it on the link).</summary>
+        /// <summary>The object's As_obj&lt;T&gt; (Methods_C_Color_commander.Do_key_down_open_places.cs calls it on the link).</summary>
         public Ref_obj As_obj<T>() { AL4_object o = Obj as AL4_object; return o == null ? AL4_object.None_link_of(typeof(T)) : o.As_obj<T>(); }
         public dynamic Dereference() { return Obj; }
         public dynamic Unconst { get { return Obj; } }
