@@ -4,21 +4,21 @@ namespace EvviTor
 {
 public partial class Methods_C_Color_commander: Methods_C_Form_common
 {
-public virtual void M_load_session(/*xuc64*/String X_what)
+public virtual void M_load_session(String X_what)
 {
 AL4.Ref_obj/*yyysC_Config*/V_Config = C_Config.NoneObj_C_Config.hard_link;
 
-double/*xvj13*/V_Scale = (double)0;
+double V_Scale = (double)0;
 
 /*yyyrxString*/ String V_Time = "";
 
-AL4.DynAStr/*xrbt96*/V_Selected_pos = new AL4.DynAStr();
+AL4.DynAStr V_Selected_pos = new AL4.DynAStr();
 
 AL4.Ref_obj/*yyysC_Date_time.St_date_time*/V_Result = C_Date_time.St_date_time.New();
 
 AL4.Ref_obj/*yyysC_Date_time.St_date_time*/V_From = C_Date_time.St_date_time.New();
 
-/*xg42*/long/*xrpnt88*/V_TabI = (long)0;
+long V_TabI = (long)0;
 
 /*yyyrxString*/ String V_Tab = "";
 
@@ -28,13 +28,13 @@ AL4.Ref_obj/*yyysC_Directory*/V_Tmpd = C_Directory.NoneObj_C_Directory.hard_link
 
 /*yyyrxString*/ String V_S = "";
 
-AL4.DynAStr/*xrbt96*/V_Filter_and_sort = new AL4.DynAStr();
+AL4.DynAStr V_Filter_and_sort = new AL4.DynAStr();
 
 AL4.Ref_obj/*yyysC_Text_file*/V_Favorites2 = C_Text_file.NoneObj_C_Text_file.hard_link;
 
-/*xgbb1*/bool/*xrxnt88*/V_ok = false;
+bool V_ok = false;
 
-double/*xvj13*/V_Position = (double)0;
+double V_Position = (double)0;
 
 AL4.Ref_obj/*yyysC_Directory*/V_Act_dir = C_Directory.NoneObj_C_Directory.hard_link;
 
@@ -48,7 +48,7 @@ if(((C_Color_commander)(object)THIS.hard_link.Obj).F_loading_session)
  {
 return;
  /*SPlace*/}
-/*xgbb1*/bool/*xrpbb88*/V_Old_loading = ((C_Color_commander)(object)THIS.hard_link.Obj).F_loading_session;
+bool V_Old_loading = ((C_Color_commander)(object)THIS.hard_link.Obj).F_loading_session;
 
 try {
 ((C_Color_commander)(object)THIS.hard_link.Obj.write).F_loading_session=true;
@@ -148,8 +148,8 @@ AL4.AL4_object.Object_assign_hard(ref V_Result, C_Date_time.M_Add_seconds(V_Resu
 V_Result.Ref_dec_hard();
 ((C_Paint_tabs)(object)((C_Color_commander)(object)THIS.hard_link.Obj).F_Tabs.Obj).Do.M_Clear();
 ((C_Color_commander)(object)THIS.hard_link.Obj).F_All.Clear();
-/*xrpnt88*/V_TabI=(long)0;
-/*xf42*/long V_Temp_long;
+V_TabI=(long)0;
+long V_Temp_long;
 // The limit works out to 100, so tabs Tab_0 to Tab_99 can be restored.
 V_Temp_long= 99;
 V_Temp_long++;
@@ -186,7 +186,7 @@ if(((C_Config)(object)V_Config.Obj).Do.M_Present(V_S))
 V_S = ((C_Config)(object)V_Config.Obj).Do.M_Str(V_S);
 V_Filter_and_sort.Delete_range(0,2147483647);
 C_String_functions.M_Split(V_Filter_and_sort, V_S, ",");
-/*xe63*/int V_Temp_int;
+int V_Temp_int;
 V_Temp_int=-1;
 // Quotes are stripped so both 'BY_NAME' and BY_NAME match. Appending '\0' lets an empty value be
 // switched on without an index error. Any unknown name leaves -1, which matches no case, so the
@@ -246,7 +246,7 @@ break;
  {
 ((C_Prototype)(object)AL4.AL4_system.As_obj(((C_Paint_tabs)(object)((C_Color_commander)(object)THIS.hard_link.Obj).F_Tabs.Obj).F_Data_.get_obj(((C_Paint_tabs)(object)((C_Color_commander)(object)THIS.hard_link.Obj).F_Tabs.Obj).F_Data_.Count- 1), C_Prototype.NoneObj_C_Prototype.hard_link).Obj.write).F_Descendant=true;
  /*SPlace*/}
-/*~Sort tab*/ /*xp8*/ }
+/*~Sort tab*/ }
 // The _compact value is both a flag and the column count: its presence turns compact view on, and
 // its number becomes F_Columns.
 if(((C_Config)(object)V_Config.Obj).Do.M_Present("Tab_"+AL4.AL4_system.Str((double)V_TabI)+"_compact"))
@@ -255,7 +255,7 @@ if(((C_Config)(object)V_Config.Obj).Do.M_Present("Tab_"+AL4.AL4_system.Str((doub
 ((C_Directory)(object)AL4.AL4_system.As_obj(((C_Paint_tabs)(object)((C_Color_commander)(object)THIS.hard_link.Obj).F_Tabs.Obj).F_Data_.get_obj(((C_Paint_tabs)(object)((C_Color_commander)(object)THIS.hard_link.Obj).F_Tabs.Obj).F_Data_.Count- 1), C_Directory.NoneObj_C_Directory.hard_link).Obj.write).F_Columns=((C_Config)(object)V_Config.Obj).Do.M_Int("Tab_"+AL4.AL4_system.Str((double)V_TabI)+"_compact");
  /*SPlace*/}
 THIS.Do.M_restore_columns(V_TabI);
-/*~Tabs*/ /*xip8*/ }
+/*~Tabs*/ }
 // Selection happens after all tabs exist, so Current_tab can refer to any restored index.
 THIS.Do.M_Select_tab(((C_Config)(object)V_Config.Obj).Do.M_Int("Current_tab"));
 V_S = C_String_functions.M_Trailing_slash(C_System_functions.M_Get_special_dir((long)26))+"ColorCommander";
@@ -271,8 +271,8 @@ AL4.AL4_object.Object_assign_hard(ref V_Favorites2, C_Text_file.New().Obj);
 ((C_Text_file)(object)V_Favorites2.Obj.write).F_Path=V_S;
 ((C_Text_file)(object)V_Favorites2.Obj.write).F_Encoding=2;
 ((C_Text_file)(object)V_Favorites2.Obj).Do.M_Load(((C_Color_commander)(object)THIS.hard_link.Obj).F_favorites1);
-/*xrpnt88*/V_TabI=(long)1;
-/*xf42*/long V_Temp_long2;
+V_TabI=(long)1;
+long V_Temp_long2;
 V_Temp_long2=C_System_functions.M_Count_param();
 V_Temp_long2++;
 // Parameters are scanned from index 1 up to M_Count_param(). A "/session:" argument means this
@@ -285,7 +285,7 @@ if(C_String_functions.M_Starting(C_System_functions.M_Parameter(V_TabI), "/sessi
 V_ok=true;
 break;
  /*SPlace*/}
-/*~For2*/ /*xip8*/ }
+/*~For2*/ }
 if(!V_ok)
  {
 // V_Result still holds this session's saved time from the parse above.
@@ -296,8 +296,8 @@ V_Config.Ref_dec_hard();
 // The player section stores the last file played and the position to resume from.
 V_S = ((C_Config)(object)V_Config.Obj).Do.M_Str("Playfile");
 V_Position = ((C_Config)(object)V_Config.Obj).Do.M_Real("Position");
-/*xrpnt88*/V_TabI=(long)0;
-/*xf42*/long V_Temp_long3;
+V_TabI=(long)0;
+long V_Temp_long3;
 V_Temp_long3=((C_Paint_tabs)(object)((C_Color_commander)(object)THIS.hard_link.Obj).F_Tabs.Obj).Do.M_Count()- 1;
 V_Temp_long3++;
 for(;V_TabI<V_Temp_long3;V_TabI++)
@@ -324,7 +324,7 @@ if(((C_Directory)(object)V_Act_dir.Obj).F_Selected.Count == (long)0)
 // abandoned.
 break;
  /*SPlace*/}
-/*xg42*/long V_Index;
+long V_Index;
 V_Index=THIS.Do.M_Want_preview(V_S, C_Geometry.St_rect.New(), ((C_Color_commander)(object)THIS.hard_link.Obj).F_All_preview);
 AL4.AL4_object.Object_assign_hard(ref V_Auv, AL4.AL4_system.As_obj(((C_Color_commander)(object)THIS.hard_link.Obj).F_All_preview.get_obj((int)V_Index), C_Preview_audio.NoneObj_C_Preview_audio.hard_link).Obj);
 ((C_Preview_audio)(object)V_Auv.Obj).Do.M_Play_from(0);
@@ -334,8 +334,8 @@ AL4.AL4_object.Object_assign_hard(ref V_Auv, AL4.AL4_system.As_obj(((C_Color_com
 // Only the first matching tab resumes playback.
 break;
 /*~F5113*/}
-/*~For3*/ /*xip8*/ }
-/*~Play*/ /*xp8*/ }
+/*~For3*/ }
+/*~Play*/ }
 finally {
 ((C_Color_commander)(object)THIS.hard_link.Obj.write).F_loading_session=V_Old_loading;
 }
@@ -375,7 +375,7 @@ public virtual void M_restore_nearest_sessions(AL4.Ref_obj/*yyysC_Date_time.St_d
 {
 AL4.Ref_obj/*yyysC_Config*/V_Config = C_Config.NoneObj_C_Config.hard_link;
 
-AL4.DynAStr/*xrbt145*/V_All = new AL4.DynAStr();
+AL4.DynAStr V_All = new AL4.DynAStr();
 
 /*yyyrxString*/ String V_S = "";
 
@@ -383,7 +383,7 @@ AL4.Ref_obj/*yyysC_Config*/V_Cur = C_Config.NoneObj_C_Config.hard_link;
 
 /*yyyrxString*/ String V_Time = "";
 
-AL4.DynAStr/*xrbt211*/V_Selected_pos = new AL4.DynAStr();
+AL4.DynAStr V_Selected_pos = new AL4.DynAStr();
 
 AL4.Ref_obj/*yyysC_Date_time.St_date_time*/V_Result = C_Date_time.St_date_time.New();
 
@@ -398,9 +398,9 @@ V_All.Delete_range(0,2147483647);
 // The main config is released once its value list has been copied into V_All.
 AL4.AL4_object.Object_assign_hard(ref V_Config, C_Config.NoneObj_C_Config.hard_link.Obj);
 
-/*xe4*/int V_Temp_int;
+int V_Temp_int;
 V_Temp_int = V_All.Count;
-for(/*xg63*/int V_I=0;V_I<V_Temp_int;V_I++)
+for(int V_I=0;V_I<V_Temp_int;V_I++)
 {
 V_S = V_All.get_str((long)V_I);
 // The text after "session " is used as the session ID and config section name.
@@ -499,7 +499,7 @@ case "ADDRESS_2":
 if(!((C_Color_commander)(object)THIS.hard_link.Obj).F_updating_addr)
 
 /*XF5117*/ {
-/*xgbb1*/bool/*xrpbb221*/V_Old_updating = ((C_Color_commander)(object)THIS.hard_link.Obj).F_updating_2;
+bool V_Old_updating = ((C_Color_commander)(object)THIS.hard_link.Obj).F_updating_2;
 try {
 ((C_Color_commander)(object)THIS.hard_link.Obj.write).F_updating_2=true;
 AL4.Ref_obj/*yyysC_Paint_table*/V_Old_editor = C_Paint_table.NoneObj_C_Paint_table.hard_link;
