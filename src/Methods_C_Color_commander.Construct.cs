@@ -10,9 +10,8 @@ namespace EvviTor
         {
             base.CONSTRUCT();
             // Guard against runaway nested construction: the shared counter is checked before it
-            // is incremented, so an exception thrown here never reaches a matching decrement
-            // mismatch; the outer finally still decrements because the try has not started yet
-            // only after line 20, so this throw happens before any increment.
+            // is incremented and before the try starts, so this throw leaves the counter as it was
+            // and no finally runs for it.
             if (AL4_system.Recursion_counter > AL4_system.Max_recursion_deep)
             {
                 throw new TooDeepRecursionException();
