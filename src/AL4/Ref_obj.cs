@@ -90,7 +90,7 @@ namespace AL4
         public static explicit operator AL4_object(Ref_obj r) { return r == null ? null : (AL4_object)r.Obj; }
     }
 
-    /// <summary>A typed view of a Ref_obj (one generator variant, Methods_C_Copy_move.11.cs).</summary>
+    /// <summary>A typed view of a Ref_obj (one generator variant, Methods_C_Copy_move.Move_file.cs).</summary>
     public class Ref_obj<T> where T : AL4_object
     {
         public Ref_obj Link;
