@@ -242,7 +242,7 @@ public class Noneclass_C_NATIVE_Thread: Methods_C_NATIVE_Thread
 }
 //--------------------------------------------------
 /// <summary>
-/// A native thread of a C_Thread: the thread machinery of WELREVIK_thread (SyviRio/global_defs.cs)
+/// A native thread of a C_Thread: the thread machinery of WELREVIK_thread (global_defs.cs)
 /// under the name the AL4 code uses. A C_Thread's F_Handle is its 1-based index in All_threads.
 /// </summary>
 public class AL4_thread : WELREVIK_thread

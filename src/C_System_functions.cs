@@ -5,7 +5,7 @@ using AL4;
 using System.Runtime.InteropServices;
 /// <summary>
 /// OS services: special, temporary and working folders, starting programs, parameters, sleep,
-/// sound and platform information. The work that System_functions (SyviRio/global_defs.cs)
+/// sound and platform information. The work that System_functions (global_defs.cs)
 /// already does is called there.
 /// </summary>
 public class C_System_functions : AL4.AL4_object

@@ -36,7 +36,7 @@ namespace AL4
     }
 
     /// <summary>
-    /// The object model as the thread code in src/SyviRio/global_defs.cs names it (`WELREVIK` there is an
+    /// The object model as the thread code in src/global_defs.cs names it (`WELREVIK` there is an
     /// alias of this namespace): the two links, the NONE instance and the counted assignments.
     /// </summary>
     public class WELREVIK_object : A_obj

@@ -13,7 +13,7 @@ namespace AL4
         /// <summary>The referenced object; dynamic, since callers use both the cast and the uncast forms.</summary>
         public dynamic Obj;
         public int Count;
-        /// <summary>Thread migration bookkeeping (src/SyviRio/global_defs.cs).</summary>
+        /// <summary>Thread migration bookkeeping (src/global_defs.cs).</summary>
         public Ref_obj Parent_ref;
         public Ref_obj Migrated_ref;
         public int Thread_handle;
