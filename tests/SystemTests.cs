@@ -188,7 +188,7 @@ public class SystemTests : IDisposable
     public void Rename_retry_through_the_short_path_renames_without_throwing()
     {
         File.WriteAllText(dir + "old name.txt", "x");
-        // The panel's rename retries with the short form of the old path (Methods_C_Directory.21.cs).
+        // The panel's rename retries with the short form of the old path (Methods_C_Directory.Copy_move_rename.cs).
         C_File_path.M_Rename(C_System_functions.M_Short_path(dir + "old name.txt"), dir + "new name.txt");
         Assert.True(File.Exists(dir + "new name.txt"));
         Assert.False(File.Exists(dir + "old name.txt"));
