@@ -95,7 +95,7 @@ double x_result = 0;
 
 double x_gap;
 Ref_obj line_rect = C_Geometry.St_rect.New();
-long _w7; bool x_pressed; Ref_obj sh_rect = C_Geometry.St_rect.New();/// shadow
+long press_sign; bool x_pressed; Ref_obj sh_rect = C_Geometry.St_rect.New();/// shadow
 Ref_obj norm_rect = C_Geometry.St_rect.New(); /// normal rectangle
 Ref_obj pt = C_Geometry.St_point.New();
 try
@@ -143,11 +143,11 @@ try
               
         } // new block
         // Shadow of button...
-        _w7 = 1L; if (((C_Directory)THIS.hard_link.Obj).F_pressing_command == ((C_Directory)THIS.hard_link.Obj).F_Open_commands.Count - 1)
-        { _w7 = -1L; }
-        // Only the last command index counts as pressed. Then _w7 is -1, which swaps the offsets
+        press_sign = 1L; if (((C_Directory)THIS.hard_link.Obj).F_pressing_command == ((C_Directory)THIS.hard_link.Obj).F_Open_commands.Count - 1)
+        { press_sign = -1L; }
+        // Only the last command index counts as pressed. Then press_sign is -1, which swaps the offsets
         // of the shadow and the face so the button looks sunk.
-        x_pressed = _w7 < 0L;
+        x_pressed = press_sign < 0L;
         if (x_pressed)
         {
         ((C_Canvas)X_c.Obj.write).F_Background = C_Canvas.M_Mix(((C_Canvas)X_c.Obj).F_Background, ((C_Canvas)X_c.Obj).F_Foreground);
@@ -157,11 +157,11 @@ try
           { ((C_Canvas)X_c.Obj.write).F_Foreground = ((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Themed_fore(0xFFFFFFFFL);
             // When not pressed, the light shadow is shifted up-left by one gap and the face
             // down-right by one gap. Pressing reverses both.
-            Object_assign_hard(ref sh_rect, C_Geometry.M_Offset_rect (((C_Directory.St_open_with_button)X_b.Obj).f_Drawn, -x_gap * _w7, -x_gap * _w7).Obj); sh_rect.Ref_dec_hard();
+            Object_assign_hard(ref sh_rect, C_Geometry.M_Offset_rect (((C_Directory.St_open_with_button)X_b.Obj).f_Drawn, -x_gap * press_sign, -x_gap * press_sign).Obj); sh_rect.Ref_dec_hard();
             ((C_Canvas)X_c.Obj).Do.M_Rect(sh_rect); }
           finally
             { ((C_Canvas)X_c.Obj.write).F_Foreground = sav_fore2; }
-        Object_assign_hard(ref norm_rect, C_Geometry.M_Offset_rect (((C_Directory.St_open_with_button)X_b.Obj).f_Drawn, x_gap * _w7, x_gap * _w7).Obj); norm_rect.Ref_dec_hard();
+        Object_assign_hard(ref norm_rect, C_Geometry.M_Offset_rect (((C_Directory.St_open_with_button)X_b.Obj).f_Drawn, x_gap * press_sign, x_gap * press_sign).Obj); norm_rect.Ref_dec_hard();
         ((C_Canvas)X_c.Obj).Do.M_Rect(norm_rect);
         long sav_fore3 = ((C_Canvas)X_c.Obj).F_Foreground;
         try
@@ -212,7 +212,7 @@ public virtual void
   { // Clip to the clipping rectangle...
     Ref_obj canvas = C_Canvas.NoneObj_C_Canvas.hard_link;
     long x_step = 0L;
-    long _w22 = 0L;
+    long x_offset = 0L;
     Ref_obj pt1 = C_Geometry.St_point.New();
     Ref_obj pt2 = C_Geometry.St_point.New();
     try
@@ -242,16 +242,16 @@ public virtual void
                     // The loop starts at minus the current frame offset, so each call shifts every
                     // line sideways and the hatch appears to move. It ends at width plus twice the
                     // height, so lines that start left of the box still cross it.
-                    long _w23 = -(long)Math.Truncate(((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).F_Frame_process); long _w24 = C_AL4_form.M_Points (((C_Geometry.St_rect)X_dr.Obj).f_Width + ((C_Geometry.St_rect)X_dr.Obj).f_Height * 2); ++_w24;
-                    for (_w22 = _w23; _w22 < _w24; _w22++)
+                    long x_from = -(long)Math.Truncate(((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).F_Frame_process); long x_to = C_AL4_form.M_Points (((C_Geometry.St_rect)X_dr.Obj).f_Width + ((C_Geometry.St_rect)X_dr.Obj).f_Height * 2); ++x_to;
+                    for (x_offset = x_from; x_offset < x_to; x_offset++)
                     { ++x_step;
                       // x_step starts at 1 on the first pass, so a line is drawn on every 16th
                       // step only, giving one line per 16 points.
                       if (Safe_rest (x_step, 16) == 0)
-                      { Object_assign_hard(ref pt1, C_Geometry.M_Pt (C_AL4_form.M_Points (C_Geometry.M_Left(X_dr) - ((C_Geometry.St_rect)X_dr.Obj).f_Height) + _w22, C_AL4_form.M_Points (C_Geometry.M_Bottom(X_dr))).Obj);
+                      { Object_assign_hard(ref pt1, C_Geometry.M_Pt (C_AL4_form.M_Points (C_Geometry.M_Left(X_dr) - ((C_Geometry.St_rect)X_dr.Obj).f_Height) + x_offset, C_AL4_form.M_Points (C_Geometry.M_Bottom(X_dr))).Obj);
                         
                         pt1.Ref_dec_hard();
-                        Object_assign_hard(ref pt2, C_Geometry.M_Pt (C_AL4_form.M_Points (C_Geometry.M_Left(X_dr)) + _w22, C_AL4_form.M_Points (C_Geometry.M_Top(X_dr))).Obj);
+                        Object_assign_hard(ref pt2, C_Geometry.M_Pt (C_AL4_form.M_Points (C_Geometry.M_Left(X_dr)) + x_offset, C_AL4_form.M_Points (C_Geometry.M_Top(X_dr))).Obj);
                         pt2.Ref_dec_hard();
                         ((C_Canvas)canvas.Obj).Do.M_Line(pt1, pt2); }
                     } // for
@@ -414,8 +414,8 @@ Ref_obj o_p = C_Process.NoneObj_C_Process.hard_link;
     // Index 0 is already in param1, so the other selected entries are appended from index 1,
     // separated by spaces.
     ix = imax (1, 0);
-    for (int _w33 = (int)ix; _w33 < ((C_Directory)THIS.hard_link.Obj).F_Selected.Count; ++_w33)
-    { file_name = C_String_functions.M_Trailing_slash (((C_Directory)THIS.hard_link.Obj).F_Path) + ((C_Directory)THIS.hard_link.Obj).F_Cat.get_str((int)(((C_Directory)THIS.hard_link.Obj).F_Selected.get_int(_w33))); //May have '\'...
+    for (int sel_i = (int)ix; sel_i < ((C_Directory)THIS.hard_link.Obj).F_Selected.Count; ++sel_i)
+    { file_name = C_String_functions.M_Trailing_slash (((C_Directory)THIS.hard_link.Obj).F_Path) + ((C_Directory)THIS.hard_link.Obj).F_Cat.get_str((int)(((C_Directory)THIS.hard_link.Obj).F_Selected.get_int(sel_i))); //May have '\'...
       if ((" ".Length > 0) && (file_name.IndexOf(" ") >= 0) && ((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Is_windows())
         { file_name = '"'.ToString()[0] + file_name + '"'.ToString()[0]; }
       
