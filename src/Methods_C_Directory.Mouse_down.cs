@@ -10,7 +10,7 @@ public  override void M_Mouse_down( AL4.Ref_obj /* C_Geometry.St_point */ X_M, b
   // every early return below still balances it.
   if (AL4_system.Recursion_counter > AL4_system.Max_recursion_deep) throw new TooDeepRecursionException();
   AL4_system.Recursion_counter++;
-var F_Selected_M_Mouse_down_993 = default( long);
+var V_was_selected_id = default( long);
 var V_pt = C_Geometry.St_point.New();
 var V_r3 = C_Geometry.St_rect.New();
 var V_r = C_Geometry.St_rect.New();
@@ -32,14 +32,14 @@ var V_r3m = C_Geometry.St_rect.New();
 var V_pv = C_Preview.NoneObj_C_Preview.hard_link /* C_Preview */ ;
 var V_from = default( long);
 var V_to = default( long);
-var V_site5 = default( long);
+var V_pos = default( long);
 var V_v1 = C_Geometry.St_point.New();
 var V_a3 = C_Geometry.St_rect.New();
 var V_a4 = C_Geometry.St_rect.New();
-var V_site6 = C_Geometry.St_rect.New();
-var V_site7 = C_Geometry.St_rect.New();
-var V_site8 = C_Geometry.St_rect.New();
-var V_site9 = C_Geometry.St_point.New();
+var V_status_left_box = C_Geometry.St_rect.New();
+var V_status_top_box = C_Geometry.St_rect.New();
+var V_rlclick_box = C_Geometry.St_rect.New();
+var V_mouse_now = C_Geometry.St_point.New();
 var V_rlclick = C_Geometry.St_rect.New();
 var V_mouse = C_Geometry.St_point.New();
 try { try { ((C_Directory)THIS.hard_link.Obj/* C_Directory */ .write).F_button = X_B;
@@ -49,8 +49,8 @@ try { try { ((C_Directory)THIS.hard_link.Obj/* C_Directory */ .write).F_button =
     // Keeps a copy of the selection as it was before this click, because the code below edits
     // F_Selected in place.
     for (var i_was_Selected = 0; i_was_Selected < ((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Selected.Count; i_was_Selected++) // index per var f_i...
-     { F_Selected_M_Mouse_down_993 = ((long)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Selected.get_int((int)(i_was_Selected) /* 0.1 */)) /* 0.2 */;
-     ((C_Directory)THIS.hard_link.Obj/* C_Directory */ .write).F_was_Selected.Add((long)(F_Selected_M_Mouse_down_993));
+     { V_was_selected_id = ((long)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Selected.get_int((int)(i_was_Selected) /* 0.1 */)) /* 0.2 */;
+     ((C_Directory)THIS.hard_link.Obj/* C_Directory */ .write).F_was_Selected.Add((long)(V_was_selected_id));
     }
      // for
    //////// панель с файлами /////////////////////////
@@ -194,16 +194,16 @@ try { try { ((C_Directory)THIS.hard_link.Obj/* C_Directory */ .write).F_button =
     AL4.AL4_object.Object_assign_hard(ref V_b, V_pt3.Obj);
     try
       { if (!THIS.Do.M_Right_commands())
-     { AL4.AL4_object.Object_assign_hard(ref V_site6, ((C_Paintbox)((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */
+     { AL4.AL4_object.Object_assign_hard(ref V_status_left_box, ((C_Paintbox)((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */
     ).F_Paint_status.Obj).Do.M_Bounds().Obj);
-     V_site6.Ref_dec_hard();
-     AL4.AL4_object.Object_assign_hard(ref V_site7, ((C_Paintbox)((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */
+     V_status_left_box.Ref_dec_hard();
+     AL4.AL4_object.Object_assign_hard(ref V_status_top_box, ((C_Paintbox)((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */
     ).F_Paint_status.Obj).Do.M_Bounds().Obj);
-     V_site7.Ref_dec_hard();
+     V_status_top_box.Ref_dec_hard();
      // When the buttons are below the table, their f_Drawn rectangles are in status-panel
      // coordinates, so the click is re-based onto that panel.
-     AL4.AL4_object.Object_assign_hard(ref V_pt3, C_Geometry.M_Offset_pt(X_M, (-C_Geometry.M_Left(V_site6)),
-    (-C_Geometry.M_Top(V_site7))).Obj);
+     AL4.AL4_object.Object_assign_hard(ref V_pt3, C_Geometry.M_Offset_pt(X_M, (-C_Geometry.M_Left(V_status_left_box)),
+    (-C_Geometry.M_Top(V_status_top_box))).Obj);
      V_pt3.Ref_dec_hard();}
      // if
     for (V_k = 0; V_k < ((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Open_commands.Count; V_k++) // index per var f_i...
@@ -277,16 +277,16 @@ try { try { ((C_Directory)THIS.hard_link.Obj/* C_Directory */ .write).F_button =
      // if
     if (V_line < V_from)
      {    // above
-     for (V_site5 = V_line; V_site5 < V_from - 1 + 1; V_site5++) // index per var f_i...
-     THIS.Do.M_select_item(((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Filtered.get_int((int)(V_site5) /* 0.1 */));}
+     for (V_pos = V_line; V_pos < V_from - 1 + 1; V_pos++) // index per var f_i...
+     THIS.Do.M_select_item(((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Filtered.get_int((int)(V_pos) /* 0.1 */));}
     else if (V_line > V_to)
      {    // under
-     for (V_site5 = V_to + 1; V_site5 < V_line + 1; V_site5++) // index per var f_i...
-     THIS.Do.M_select_item(((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Filtered.get_int((int)(V_site5) /* 0.1 */));}
+     for (V_pos = V_to + 1; V_pos < V_line + 1; V_pos++) // index per var f_i...
+     THIS.Do.M_select_item(((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Filtered.get_int((int)(V_pos) /* 0.1 */));}
     else
      {    // between
-     for (V_site5 = V_line + 1; V_site5 < V_to + 1; V_site5++) // index per var f_i...
-     ((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Selected.Remove((long)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Filtered.get_int((int)(V_site5) /* 0.1 */
+     for (V_pos = V_line + 1; V_pos < V_to + 1; V_pos++) // index per var f_i...
+     ((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Selected.Remove((long)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Filtered.get_int((int)(V_pos) /* 0.1 */
     ));}
      // if
      ((C_Color_commander)((C_Prototype)THIS.hard_link.Obj/* Video.I_Video */ ).F_Main_.Obj/* C_Prototype */ ).Do.M_Refresh_attr();}
@@ -309,17 +309,17 @@ try { try { ((C_Directory)THIS.hard_link.Obj/* C_Directory */ .write).F_button =
    // process click somewhere on message - there may be context menu
      AL4.AL4_object.Object_assign_hard(ref V_a4, ((C_Paintbox)((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */ ).F_Paint_status.Obj).Do.M_Bounds().Obj);
      V_a4.Ref_dec_hard();
-     AL4.AL4_object.Object_assign_hard(ref V_site8, ((C_Paint_turtle)((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */
+     AL4.AL4_object.Object_assign_hard(ref V_rlclick_box, ((C_Paint_turtle)((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */
     ).F_Status_rlclick.Obj).Do.M_Bounds().Obj);
-     V_site8.Ref_dec_hard();
-     AL4.AL4_object.Object_assign_hard(ref V_site9, ((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */ ).Do.M_Mouse_position().Obj);
-     V_site9.Ref_dec_hard();
+     V_rlclick_box.Ref_dec_hard();
+     AL4.AL4_object.Object_assign_hard(ref V_mouse_now, ((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */ ).Do.M_Mouse_position().Obj);
+     V_mouse_now.Ref_dec_hard();
      AL4.AL4_object.Object_assign_hard(ref V_rlclick, ((C_Paint_turtle)((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */
     ).F_Status_rlclick.Obj).Do.M_Bounds().Obj);
      V_rlclick.Ref_dec_hard();
     // The status context menu opens on a click in the status panel, on its right-click area, or
     // anywhere at or below the top of that area.
-    if (C_Geometry.M_Contains(V_a4, X_M) || C_Geometry.M_Contains(V_site8, X_M) || ((C_Geometry.St_point)V_site9.Obj).f_Y >= C_Geometry.M_Top(V_rlclick))
+    if (C_Geometry.M_Contains(V_a4, X_M) || C_Geometry.M_Contains(V_rlclick_box, X_M) || ((C_Geometry.St_point)V_mouse_now.Obj).f_Y >= C_Geometry.M_Top(V_rlclick))
      { AL4.AL4_object.Object_assign_hard(ref V_mouse, ((C_Color_commander)((C_Directory)THIS.hard_link.Obj/* C_Directory */ ).F_Main_.Obj/* C_Prototype */ ).Do.M_Mouse_position().Obj);
      V_mouse.Ref_dec_hard();
     // The rightmost fifth of the window opens the log menu instead. Example: in a 1000-wide window
@@ -354,7 +354,7 @@ try { try { ((C_Directory)THIS.hard_link.Obj/* C_Directory */ .write).F_button =
     ((C_Timer)((C_Color_commander)((C_Prototype)THIS.hard_link.Obj/* Video.I_Video */ ).F_Main_.Obj/* C_Prototype */ ).F_Timer_invalidate.Obj).Do.M_Set_active(true);}
      catch (OutOfMemoryException _x_42) { AL4_system.Any_exception( _x_42);if (AL4_system.Recursion_counter > 1 ) throw;}
      catch(TooDeepRecursionException _x_42) { AL4_system.Any_exception(_x_42);if (AL4_system.Recursion_counter >1 ) throw;} 
-  }finally{AL4_system.Recursion_counter--;V_pt.Discard_struct();V_r3.Discard_struct();V_r.Discard_struct();V_pt3.Discard_struct();V_r3a.Discard_struct();V_r1.Discard_struct();V_rc2.Discard_struct();V_r3m.Discard_struct();V_v1.Discard_struct();V_a3.Discard_struct();V_a4.Discard_struct();V_site6.Discard_struct();V_site7.Discard_struct();V_site8.Discard_struct();V_site9.Discard_struct();V_rlclick.Discard_struct();V_mouse.Discard_struct();V_pv.Ref_dec_hard();}}
+  }finally{AL4_system.Recursion_counter--;V_pt.Discard_struct();V_r3.Discard_struct();V_r.Discard_struct();V_pt3.Discard_struct();V_r3a.Discard_struct();V_r1.Discard_struct();V_rc2.Discard_struct();V_r3m.Discard_struct();V_v1.Discard_struct();V_a3.Discard_struct();V_a4.Discard_struct();V_status_left_box.Discard_struct();V_status_top_box.Discard_struct();V_rlclick_box.Discard_struct();V_mouse_now.Discard_struct();V_rlclick.Discard_struct();V_mouse.Discard_struct();V_pv.Ref_dec_hard();}}
 //
 
 
