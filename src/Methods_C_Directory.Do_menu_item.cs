@@ -104,59 +104,59 @@ namespace EvviTor
        // Each item string maps to a case number first. Several delete items share case 15, because
        // M_delete_selected receives the original item text and tells the delete modes apart by it.
        // An item that matches nothing leaves -1 and goes to the view switch under default.
-       long case_913=-1L;string case_num913=X_Item;
-       switch(case_num913){
-        case "IGNORE_ION":case_913=0L;break;
-        case "OPEN_NEW":case_913=1L;break;
-        case "SHOW_TREE":case_913=2L;break;
-        case "OPENWITH":case_913=3L;break;
-        case "RUN":case_913=4L;break;
-        case "LISTCAT":case_913=5L;break;
-        case "COPYPATH":case_913=6L;break;
-        case "COPY":case_913=7L;break;
-        case "CUT":case_913=8L;break;
-        case "PASTE":case_913=9L;break;
-        case "MKDIR":case_913=10L;break;
-        case "MKFILE":case_913=11L;break;
-        case "MYCOMP":case_913=12L;break;
-        case "CONSOLE":case_913=13L;break;
-        case "EXPLORE":case_913=14L;break;
-        case "DEL_OLD":case_913=15L;break;
-        case "PERMANENT_DEL":case_913=15L;break;
-        case "WIPE":case_913=15L;break;
-        case "NULLIFY":case_913=15L;break;
-        case "RECYCLE":case_913=15L;break;
-        case "DEL_UNFINISHED":case_913=16L;break;
-        case "DEL_EMPTY_SUBIRS":case_913=17L;break;
-        case "GOTO_LINK":case_913=18L;break;
-        case "MAKE_LINK":case_913=19L;break;
-        case "MARK":case_913=20L;break;
-        case "SETCOLOR":case_913=21L;break;
-        case "FIND":case_913=22L;break;
-        case "RENAME":case_913=23L;break;
-        case "SELALL":case_913=24L;break;
-        case "SEL_NO":case_913=25L;break;
-        case "SELINV":case_913=26L;break;
-        case "SELALLMARKERED":case_913=27L;break;
-        case "SEL1MARKERED":case_913=28L;break;
-        case "SEL2MARKERED":case_913=29L;break;
-        case "SEL3MARKERED":case_913=30L;break;
-        case "RESETMARKED":case_913=31L;break;
-        case "CLEARALL":case_913=32L;break;
-        case "SHOW_LOG_MESSAGES":case_913=33L;break;
-        case "EJECT":case_913=34L;break;
-        case "SKIPTEMP":case_913=35L;break;
-        case "PROCESS_TERMINATE":case_913=36L;break;
-        case "REMOVE_FROM_QUEUE":case_913=37L;break;
-        case "LAUNCH_QUEUED":case_913=38L;break;
-        case "PROCESS_STOP_WAITING":case_913=39L;break;
-        case "LAUNCH_PROCESS":case_913=40L;break;
-        case "QUEUE_PROCESS":case_913=41L;break;
-        case "COPY_TO_SEL":case_913=42L;break;
-        case "MOVE_TO_SEL":case_913=43L;break;
+       long item_case=-1L;string item_text=X_Item;
+       switch(item_text){
+        case "IGNORE_ION":item_case=0L;break;
+        case "OPEN_NEW":item_case=1L;break;
+        case "SHOW_TREE":item_case=2L;break;
+        case "OPENWITH":item_case=3L;break;
+        case "RUN":item_case=4L;break;
+        case "LISTCAT":item_case=5L;break;
+        case "COPYPATH":item_case=6L;break;
+        case "COPY":item_case=7L;break;
+        case "CUT":item_case=8L;break;
+        case "PASTE":item_case=9L;break;
+        case "MKDIR":item_case=10L;break;
+        case "MKFILE":item_case=11L;break;
+        case "MYCOMP":item_case=12L;break;
+        case "CONSOLE":item_case=13L;break;
+        case "EXPLORE":item_case=14L;break;
+        case "DEL_OLD":item_case=15L;break;
+        case "PERMANENT_DEL":item_case=15L;break;
+        case "WIPE":item_case=15L;break;
+        case "NULLIFY":item_case=15L;break;
+        case "RECYCLE":item_case=15L;break;
+        case "DEL_UNFINISHED":item_case=16L;break;
+        case "DEL_EMPTY_SUBIRS":item_case=17L;break;
+        case "GOTO_LINK":item_case=18L;break;
+        case "MAKE_LINK":item_case=19L;break;
+        case "MARK":item_case=20L;break;
+        case "SETCOLOR":item_case=21L;break;
+        case "FIND":item_case=22L;break;
+        case "RENAME":item_case=23L;break;
+        case "SELALL":item_case=24L;break;
+        case "SEL_NO":item_case=25L;break;
+        case "SELINV":item_case=26L;break;
+        case "SELALLMARKERED":item_case=27L;break;
+        case "SEL1MARKERED":item_case=28L;break;
+        case "SEL2MARKERED":item_case=29L;break;
+        case "SEL3MARKERED":item_case=30L;break;
+        case "RESETMARKED":item_case=31L;break;
+        case "CLEARALL":item_case=32L;break;
+        case "SHOW_LOG_MESSAGES":item_case=33L;break;
+        case "EJECT":item_case=34L;break;
+        case "SKIPTEMP":item_case=35L;break;
+        case "PROCESS_TERMINATE":item_case=36L;break;
+        case "REMOVE_FROM_QUEUE":item_case=37L;break;
+        case "LAUNCH_QUEUED":item_case=38L;break;
+        case "PROCESS_STOP_WAITING":item_case=39L;break;
+        case "LAUNCH_PROCESS":item_case=40L;break;
+        case "QUEUE_PROCESS":item_case=41L;break;
+        case "COPY_TO_SEL":item_case=42L;break;
+        case "MOVE_TO_SEL":item_case=43L;break;
        }
 
-       switch(case_913){
+       switch(item_case){
         case 0L:
          ((C_Color_commander)(object)((C_Directory)(object)THIS.hard_link.Obj).F_Main_.Obj.write).F_Ignore_descript_ion=!((C_Color_commander)(object)((C_Directory)(object)THIS.hard_link.Obj).F_Main_.Obj).F_Ignore_descript_ion;
          ((C_Color_commander)(object)((C_Directory)(object)THIS.hard_link.Obj).F_Main_.Obj).F_All_preview.Clear();
@@ -607,15 +607,15 @@ namespace EvviTor
 
         default:
          {
-          long case_934=-1L;string case_num934=X_Item;
-          switch(case_num934){
-           case "DETAILED":case_934=0L;break;
-           case "COMPACT":case_934=1L;break;
-           case "INC_COL":case_934=2L;break;
-           case "DEC_COL":case_934=3L;break;
+          long view_case=-1L;string view_item=X_Item;
+          switch(view_item){
+           case "DETAILED":view_case=0L;break;
+           case "COMPACT":view_case=1L;break;
+           case "INC_COL":view_case=2L;break;
+           case "DEC_COL":view_case=3L;break;
           }
 
-          switch(case_934){
+          switch(view_case){
            case 0L:
             // The previous F_switching value is saved and restored in finally, so a nested switch
             // keeps its own flag even if adjusting throws an exception.
