@@ -172,7 +172,7 @@ namespace EvviTor {
         /// names are queued for reselection.
         /// </summary>
         public virtual void M_rename_selected() {
-            List<ArrayAny> tmp_112009 = ArrayAny.allocate_list_temps();
+            List<ArrayAny> temps = ArrayAny.allocate_list_temps();
             long rm_sel=0;
             string rr_S="";
             long rm_sel_rename=0;
@@ -201,7 +201,7 @@ namespace EvviTor {
                 ((C_Rename)((C_Color_commander)((C_Prototype)THIS.hard_link.Obj).F_Main_.Obj).F_Rename.Obj.write).F_Path=((C_Directory)THIS.hard_link.Obj).F_Path;
                 // The selected indices are sorted in place, so the dialog lists the files in
                 // catalog order and not in the order they were clicked.
-                C_Sorting.M_Sort_int(FixAInt.new_FixAInt(tmp_112009,((C_Directory)THIS.hard_link.Obj).F_Selected,0,((C_Directory)THIS.hard_link.Obj).F_Selected.Count-1));
+                C_Sorting.M_Sort_int(FixAInt.new_FixAInt(temps,((C_Directory)THIS.hard_link.Obj).F_Selected,0,((C_Directory)THIS.hard_link.Obj).F_Selected.Count-1));
                 // For more than 1000 entries the user must confirm. Declining cancels the whole
                 // rename.
                 if (((C_Directory)THIS.hard_link.Obj).F_Selected.Count>1000 && !(((C_Color_commander)((C_Directory)THIS.hard_link.Obj).F_Main_.Obj).Do.M_ask(AL4.AL4_system.Localize_str[106+C_Directory.First_localize_item_C_Directory]))) {
@@ -280,7 +280,7 @@ namespace EvviTor {
                 // The new names are joined using a double quote as the separator, to reselect them
                 // after the refresh.
                 if (rda_renamed.Count>0) {
-                  ((C_Directory)THIS.hard_link.Obj.write).F_want_select=C_String_functions.M_Merge1(FixAStr.new_FixAStr(tmp_112009,rda_renamed,0,rda_renamed.Count-1),'"'+"");
+                  ((C_Directory)THIS.hard_link.Obj.write).F_want_select=C_String_functions.M_Merge1(FixAStr.new_FixAStr(temps,rda_renamed,0,rda_renamed.Count-1),'"'+"");
                 }
                 // A summary of successes and failures is shown only when at least one rename
                 // failed.
@@ -292,7 +292,7 @@ namespace EvviTor {
               }
             } finally {
               rda_renamed.Clear();
-              ArrayAny.release_temp_lists(tmp_112009);
+              ArrayAny.release_temp_lists(temps);
             }
         }
         /// <summary>
