@@ -54,13 +54,13 @@ namespace EvviTor {
               try {
                 v_cv.Obj.write.F_Pen_style = 0;
                 v_x = C_Geometry.M_Left(v_cliprect);
-                long v_t_000 = 0L;
+                long v_from = 0L;
                 // One line every 10 units across the width plus 16, plus one more. For example,
                 // width 84 gives Truncate(100/10)+1 = 11 lines, so the 12-unit slant still covers
                 // the right edge.
                 long v_t1_000 = (long)System.Math.Truncate(AL4_system.Safe_div((v_cliprect.Obj as C_Geometry.St_rect).f_Width + 16.0, 10.0));
                 v_t1_000++;
-                v_i = v_t_000;
+                v_i = v_from;
                 for (; v_i < v_t1_000; v_i++) {
                   if (X_Forw) {
                     // Endpoints extend 3 units past the top and bottom edges, so the clipped line
@@ -116,9 +116,9 @@ namespace EvviTor {
       long v_color = 0L;
       string v_n = "";
       string v_fchars = "";
-      long v_t_000 = THIS.hard_link.Obj.F_Cat.Count;
+      long v_count = THIS.hard_link.Obj.F_Cat.Count;
       long v_i = 0;
-      for (; v_i < v_t_000; v_i++) {
+      for (; v_i < v_count; v_i++) {
         v_n = THIS.hard_link.Obj.F_Cat.get_str(checked((int)(v_i)));
         v_n = C_String_functions.M_Upper(v_n);
         v_fchars = THIS.Do.M_first_letter(v_n);
@@ -145,9 +145,9 @@ namespace EvviTor {
       long v_color = 0L;
       string v_n = "";
       double v_sz = 0.0;
-      long v_t_000 = THIS.hard_link.Obj.F_Cat.Count;
+      long v_count = THIS.hard_link.Obj.F_Cat.Count;
       long v_i = 0;
-      for (; v_i < v_t_000; v_i++) {
+      for (; v_i < v_count; v_i++) {
         v_n = THIS.hard_link.Obj.F_Cat.get_str(checked((int)(v_i)));
         v_sz = (THIS.hard_link.Obj.F_Det.get_obj(checked((int)(v_i))).Obj as C_File_path.St_file_detail).f_Size;
         if (!(v_sz <= 0.0)) {
@@ -194,12 +194,12 @@ namespace EvviTor {
       string v_eg = "";
       string v_fch = "";
       string v_fstr = "";
-      long v_t_000 = 0L;
+      long v_from = 0L;
       long v_k = 0L;
       Ref_obj v_fr = C_Directory.St_filter_drawn.New();
       Ref_obj v_fn = C_Directory.St_filter_drawn.New();
       string v_field = "";
-      Ref_obj v_ff_000 = C_Directory.St_filter_drawn.New();
+      Ref_obj v_filter_drawn = C_Directory.St_filter_drawn.New();
       byte v_m = 0;
       Ref_obj v_fm = C_Directory.St_filter_drawn.New();
       bool v_b = false;
@@ -212,10 +212,10 @@ namespace EvviTor {
         AL4_object.Object_assign_hard(ref v_date,C_Date_time.M_Now().Obj);
         v_date.Ref_dec_hard();
         v_l = THIS.hard_link.Obj.F_Active_filters.Count;
-        v_t_000 = 0;
+        v_from = 0;
         long v_t1_000 = THIS.hard_link.Obj.F_All_filters.Count - 1;
         v_t1_000++;
-        v_j = v_t_000;
+        v_j = v_from;
         // Snapshot of the previous chips, taken before F_All_filters is cleared, so the comparison
         // at the end can tell whether a repaint is needed.
         for (; v_j < v_t1_000; v_j++) {
@@ -276,10 +276,10 @@ namespace EvviTor {
           }
         }
         v_fstr = "";
-        v_t_000 = 0L;
+        v_from = 0L;
         long v_t1_000_000_000 = v_fpir.Length - 1;
         v_t1_000_000_000++;
-        v_k = v_t_000;
+        v_k = v_from;
         // Selection sort of the letters: each pass moves the smallest remaining character into
         // v_fstr and cuts it out of v_fpir, so "CAB" becomes "ABC". The pass count is the starting
         // length of v_fpir.
@@ -307,10 +307,10 @@ namespace EvviTor {
         }
         // A single initial letter gives no letter chips, because it would not narrow the listing.
         if (v_fstr.Length > 1) {
-          v_t_000 = 0L;
+          v_from = 0L;
           v_t1_000 = v_fstr.Length - 1;
           v_t1_000++;
-          v_j = v_t_000;
+          v_j = v_from;
           for (; v_j < v_t1_000; v_j++) {
             AL4_object.Object_assign_hard(ref v_fn,C_Directory.St_filter_drawn.New().Obj);
             (v_fn.Obj.write as C_Directory.St_filter_drawn).f_Value = AL4_system.Single_symbol(v_fstr,checked((int)(v_j)));
@@ -322,10 +322,10 @@ namespace EvviTor {
         long v_t2_000_000_000_000 = 0;
         for (; v_t2_000_000_000_000 < v_t1_000_000_000_000_000; v_t2_000_000_000_000++) {
           v_field = v_fp.get_str(checked((int)(v_t2_000_000_000_000)));
-          AL4_object.Object_assign_hard(ref v_ff_000,C_Directory.St_filter_drawn.New().Obj);
-          (v_ff_000.Obj.write as C_Directory.St_filter_drawn).f_Value = v_field;
-          (v_ff_000.Obj.write as C_Directory.St_filter_drawn).f_Kind = 2;
-          THIS.hard_link.Obj.write.F_All_filters.Add((v_ff_000.Obj as Structure_any).Clone());
+          AL4_object.Object_assign_hard(ref v_filter_drawn,C_Directory.St_filter_drawn.New().Obj);
+          (v_filter_drawn.Obj.write as C_Directory.St_filter_drawn).f_Value = v_field;
+          (v_filter_drawn.Obj.write as C_Directory.St_filter_drawn).f_Kind = 2;
+          THIS.hard_link.Obj.write.F_All_filters.Add((v_filter_drawn.Obj as Structure_any).Clone());
         }
         // A band group with only one populated band is cleared, since one band alone filters
         // nothing. The same rule applies to the age bands below.
@@ -343,10 +343,10 @@ namespace EvviTor {
         }
         // Walks flags 0 through 10; only 3 to 10 can be set here, and each set flag becomes a chip
         // whose kind is the flag index and whose value is empty.
-        v_t_000 = 0L;
+        v_from = 0L;
         v_t1_000 = 10;
         v_t1_000++;
-        v_m = (byte) v_t_000;
+        v_m = (byte) v_from;
         for (; v_m < (byte) v_t1_000; v_m++) {
           if (v_ff.get_bool(v_m)) {
             AL4_object.Object_assign_hard(ref v_fm,C_Directory.St_filter_drawn.New().Obj);
@@ -451,7 +451,7 @@ namespace EvviTor {
         v_mMon12.Discard_struct();
         v_fr.Discard_struct();
         v_fn.Discard_struct();
-        v_ff_000.Discard_struct();
+        v_filter_drawn.Discard_struct();
         v_fm.Discard_struct();
         ArrayAny.release_temp_lists(temps);
       }
@@ -464,10 +464,10 @@ namespace EvviTor {
       long v_k = 0L;
       Ref_obj v_f = C_Directory.St_filter_drawn.New();
       try {
-        long v_t_000 = 0L;
+        long v_from = 0L;
         long v_t1_000 = THIS.hard_link.Obj.F_Active_filters.Count - 1;
         v_t1_000++;
-        v_k = v_t_000;
+        v_k = v_from;
         for (; v_k < v_t1_000; v_k++) {
           AL4_object.Object_assign_hard(ref v_f,(THIS.hard_link.Obj.F_Active_filters.get_obj(checked((int)(v_k))).Obj as Structure_any).Clone().Obj);
           v_f.Ref_dec_hard();
@@ -489,10 +489,10 @@ namespace EvviTor {
       long v_k = 0L;
       Ref_obj v_f = C_Directory.St_filter_drawn.New();
       try {
-        long v_t_000 = 0L;
+        long v_from = 0L;
         long v_t1_000 = THIS.hard_link.Obj.F_All_filters.Count - 1;
         v_t1_000++;
-        v_k = v_t_000;
+        v_k = v_from;
         for (; v_k < v_t1_000; v_k++) {
           AL4_object.Object_assign_hard(ref v_f,(THIS.hard_link.Obj.F_All_filters.get_obj(checked((int)(v_k))).Obj as Structure_any).Clone().Obj);
           v_f.Ref_dec_hard();
