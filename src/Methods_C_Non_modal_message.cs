@@ -114,14 +114,15 @@ public class Methods_C_Non_modal_message : Methods_C_Form_common
 				// Closes only when a positive time limit is set; F_Max_show_time of zero or less
 				// keeps the window open until the user dismisses it.
 				if (C_Date_time.M_Seconds_diff(Now_C_Date_time, ((C_Non_modal_message)(THIS.hard_link.Obj)).F_start) >= ((C_Non_modal_message)(THIS.hard_link.Obj)).F_Max_show_time && ((C_Non_modal_message)(THIS.hard_link.Obj)).F_Max_show_time > 0) {
-					((C_Timer)((C_Non_modal_message)(THIS.hard_link.Obj)).F_Timer_1.Obj).Do.M_Set_active(false);
 					AL4_object.Object_assign_hard(ref Bounds_C_Geometry, THIS.Do.M_Bounds().Obj);
 					Bounds_C_Geometry.Ref_dec_hard();
 					AL4_object.Object_assign_hard(ref Mouse_cur_C_Geometry, C_Form.M_Mouse_cur().Obj);
 					Mouse_cur_C_Geometry.Ref_dec_hard();
 					// With the mouse over the window, break skips the close and also the caption
-					// and bell updates below for this tick.
+					// and bell updates below for this tick; the timer runs on, so a later tick
+					// closes the window once the mouse has left it.
 					if (C_Geometry.M_Contains(Bounds_C_Geometry, Mouse_cur_C_Geometry)) break;
+					((C_Timer)((C_Non_modal_message)(THIS.hard_link.Obj)).F_Timer_1.Obj).Do.M_Set_active(false);
 					THIS.Do.M_Close();
 				}
 				S_C_Non_modal_message = AL4_system.Localize_str[1 + C_Non_modal_message.First_localize_item_C_Non_modal_message];

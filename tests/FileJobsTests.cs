@@ -193,6 +193,30 @@ public class FileJobsTests : IDisposable
     }
 
     [Fact]
+    public void End_message_whose_time_ran_out_under_the_mouse_closes_once_the_mouse_leaves()
+    {
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            Ref_obj r = C_Non_modal_message.NoneObj_C_Non_modal_message.hard_link;
+            AL4_object.Object_assign_hard(ref r, C_Non_modal_message.New().Obj);
+            C_Non_modal_message msg = (C_Non_modal_message)r.Obj;
+            msg.F_Text = "Operation finished";
+            AL4_object.Object_assign_weak(ref msg.F_Screen_, m.F_Screen_.Obj);
+            msg.F_Max_show_time = 1;
+            msg.Do.CONSTRUCT();
+            msg.Do.M_Show();
+            WF.Form w = msg.native_;
+            WF.Cursor.Position = new System.Drawing.Point(w.Left + w.Width / 2, w.Top + w.Height / 2);
+            Stopwatch t = Stopwatch.StartNew();
+            Pump(() => t.ElapsedMilliseconds > 2000);
+            Assert.True(msg.Do.M_Visible());
+            WF.Cursor.Position = new System.Drawing.Point(w.Right + 50, w.Bottom + 50);
+            Assert.True(Pump(() => !msg.Do.M_Visible()));
+        });
+    }
+
+    [Fact]
     public void F6_moves_a_folder_to_the_other_tab()
     {
         Directory.CreateDirectory(from + "sub");
