@@ -139,9 +139,9 @@ namespace EvviTor
 		    try{
 		    if(THIS.hard_link.Obj.F_Copy_progress.Obj.Do.M_Visible() || THIS.hard_link.Obj.F_Move_progress.Obj.Do.M_Visible()){
 		      if(!THIS.Do.M_ask(AL4_system.Localize_str[93+C_Color_commander.First_localize_item_C_Color_commander])){
+		        v_=1;
 		        return v_;
 		      }
-		      v_=1;
 		    }
 		    if(!AL4_system.Is_none(THIS.hard_link.Obj.F_Search_dupes_dlg)){
 		      THIS.hard_link.Obj.F_Search_dupes_dlg.Obj.write.F_cancelled=true;

@@ -313,17 +313,36 @@ public class FileJobsTests : IDisposable
     }
 
     /// <summary>A timer that presses the default button (Yes, OK) of each question or message M_ask and
-    /// M_message show, as a person answers them.</summary>
-    static WF.Timer Answer_questions()
+    /// M_message show, as a person answers them; with X_No, the cancel button (No) instead.</summary>
+    static WF.Timer Answer_questions(bool X_No = false)
     {
         WF.Timer t = new WF.Timer { Interval = 50 };
         t.Tick += (o, e) =>
         {
             foreach (C_Form.Native_window f in WF.Application.OpenForms.OfType<C_Form.Native_window>().ToList())
-                if (f.Visible && f.Owner_obj is C_Dialog_common && f.AcceptButton != null) ((WF.Button)f.AcceptButton).PerformClick();
+                if (f.Visible && f.Owner_obj is C_Dialog_common && f.AcceptButton != null) ((WF.Button)(X_No ? f.CancelButton : f.AcceptButton)).PerformClick();
         };
         t.Start();
         return t;
+    }
+
+    [Fact]
+    public void Closing_the_main_window_during_a_copy_stays_open_on_No_and_closes_on_Yes()
+    {
+        File.WriteAllText(from + "g.txt", "other");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(to, from);
+            C_Directory d = Current(m);
+            Select(d, "g.txt");
+            d.Do.M_copy_to(to, true);
+            Assert.True(m.F_Copy_progress.Obj.Do.M_Visible());
+            WF.Timer t = Answer_questions(true);
+            try { m.Do.M_Close(); } finally { t.Stop(); }
+            Assert.False(m.F_is_closed);
+            t = Answer_questions();
+            try { m.Do.M_Close(); Assert.True(Pump(() => m.F_is_closed)); } finally { t.Stop(); }
+        });
     }
 
     [Fact]
