@@ -467,7 +467,10 @@ public class Methods_C_Delete:Methods_C_Form_common
 				}
 				if(" ".Equals(AL4_system.Single_symbol(loc_file, 0))) {
 					if(!C_Color_commander.M_Any_exists(AL4_system.Substring(loc_file, 1, loc_file.Length - 1))) {
+						// The next item shifts into this index, so it is visited next.
 						loc_children.Delete((int)(loc_i));
+						loc_i -= 1;
+						i__limit__17 -= 1;
 						continue;
 					}
 					for(loc_j = loc_i - 1;

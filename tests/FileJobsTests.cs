@@ -277,6 +277,26 @@ public class FileJobsTests : IDisposable
     }
 
     [Fact]
+    public void Del_of_two_files_one_gone_meanwhile_still_trashes_the_other()
+    {
+        File.WriteAllText(from + "a.txt", "a");
+        File.WriteAllText(from + "b.txt", "b");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            C_Directory d = Current(m);
+            d.Do.M_Want_select("a.txt\"b.txt");
+            d.Do.M_apply_wanted();
+            Key(m, WF.Keys.Delete);
+            // The selection is queued last first: b.txt, which goes meanwhile, then a.txt.
+            File.Delete(from + "b.txt");
+            C_Delete w = (C_Delete)m.F_Delete_progress.Obj;
+            Assert.True(Pump(() => !w.Do.M_Visible()));
+            Assert.False(File.Exists(from + "a.txt"));
+        });
+    }
+
+    [Fact]
     public void F2_renames_the_selected_file()
     {
         File.WriteAllText(from + "a.txt", "text");
