@@ -773,7 +773,7 @@ public class Methods_C_Delete:Methods_C_Form_common
 			(Link_obj.F_Queue.Count>0)) {
 				((C_Timer)Link_obj.F_Timer.Obj).Do.M_Set_active(false);
 				THIS.Do.M_delete_queue();
-				((C_Timer)Link_obj.F_Timer.Obj).Do.M_Set_active(true);
+				((C_Timer)Link_obj.F_Timer.Obj).Do.M_Set_active(!Link_obj.F_Paused);
 			}
 			if(((((THIS.Do.M_Visible())&&
 			(Link_obj.F_Queue.Count==0))&&

@@ -297,6 +297,29 @@ public class FileJobsTests : IDisposable
     }
 
     [Fact]
+    public void Pause_in_a_delete_run_keeps_the_timer_off_until_continue()
+    {
+        File.WriteAllText(from + "a.txt", "a");
+        File.WriteAllText(from + "b.txt", "b");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(from);
+            C_Directory d = Current(m);
+            d.Do.M_Want_select("a.txt\"b.txt");
+            d.Do.M_apply_wanted();
+            Key(m, WF.Keys.Delete);
+            C_Delete w = (C_Delete)m.F_Delete_progress.Obj;
+            // Pause is clicked while the run's first item is under way.
+            w.Native.BeginInvoke((Action)(() => Click(w.F_Button_pause)));
+            w.Do.M_timer();
+            Assert.True(w.F_Paused);
+            Assert.False(((C_Timer)w.F_Timer.Obj).Do.M_Active());
+            Click(w.F_Button_continue);
+            Assert.True(Pump(() => !File.Exists(from + "a.txt") && !File.Exists(from + "b.txt")));
+        });
+    }
+
+    [Fact]
     public void F2_renames_the_selected_file()
     {
         File.WriteAllText(from + "a.txt", "text");
