@@ -370,8 +370,8 @@ public class Methods_C_Canvas: Methods_AL4_object
    
    public virtual void M_Offset_neg(Ref_obj X_P)
    {
-    // Only the X component is negated; Y is passed through unchanged.
-    THIS.Do.M_Offset( - ((C_Geometry.St_point) (X_P.Obj)).f_X,((C_Geometry.St_point) (X_P.Obj)).f_Y);
+    // Both components are negated, so this undoes M_Offset_pt of the same point.
+    THIS.Do.M_Offset( - ((C_Geometry.St_point) (X_P.Obj)).f_X, - ((C_Geometry.St_point) (X_P.Obj)).f_Y);
    }
    
    public virtual void M_Rotate(double X_Angle)

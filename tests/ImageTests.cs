@@ -67,4 +67,20 @@ public class ImageTests
         }
         finally { File.Delete(path); }
     }
+
+    [Fact]
+    public void A_negative_offset_undoes_the_offset_of_the_same_point_on_a_bitmap_canvas()
+    {
+        Program_start.Init_classes();
+        Ref_obj b = C_Bitmap.M_New_bitmap(20, 20, 0);
+        C_Canvas canvas = (C_Canvas)((C_Bitmap)b.Obj).Do.M_Canvas().Obj;
+        Ref_obj p = C_Geometry.M_Pt(5, 7);
+        canvas.Do.M_Offset_pt(p);
+        canvas.Do.M_Offset_neg(p);
+        canvas.Do.M_Rect(C_Geometry.Rect(0, 0, 3, 3));
+        canvas.Do.M_End_paint();
+        Bitmap image = C_AL4_drawing.M_Bitmap_image(((C_Bitmap)b.Obj).F_Handle);
+        Assert.NotEqual(0, image.GetPixel(1, 1).A);
+        Assert.Equal(0, image.GetPixel(1, 15).A);
+    }
 }
