@@ -47,10 +47,10 @@ namespace EvviTor
     {
       double temp=0;
 
-      // Treats X_Value as a percent from 0 to 100 and maps it linearly onto the range, e.g. 25
-      // with range 200..600 gives 0.25*400+200 = 300; an empty or reversed range passes the value
-      // through unchanged.
-      if (THIS.F_Range_min < THIS.F_Range_max) temp = AL4_system.Safe_div(X_Value, 100) * (THIS.F_Range_max - THIS.F_Range_min) + THIS.F_Range_min; // Interval 0..100
+      // Maps X_Value linearly from the range onto the bar's 0 to 100, e.g. 300 with range 200..600
+      // gives (300-200)/400*100 = 25; an empty or reversed range passes the value through
+      // unchanged.
+      if (THIS.F_Range_min < THIS.F_Range_max) temp = AL4_system.Safe_div(X_Value - THIS.F_Range_min, THIS.F_Range_max - THIS.F_Range_min) * 100; // Interval 0..100
       else temp = X_Value;
 
       C_AL4_form.M_Set_progress_bar_value(THIS.F_Handle, temp);
@@ -71,14 +71,14 @@ namespace EvviTor
     }
 
     /// <summary>
-    /// Stores the range that M_Set_progress maps percents onto and moves the bar to its start; the
+    /// Stores the range that M_Set_progress maps onto percents and moves the bar to its start; the
     /// native maximum is not changed here.
     /// </summary>
     public virtual void M_Set_range(double X_From, double X_To)
     {
       THIS.Write.F_Range_min = X_From;
       THIS.Write.F_Range_max = X_To;
-      C_AL4_form.M_Set_progress_bar_value(THIS.F_Handle, X_From);
+      THIS.Do.M_Set_progress(X_From);
     }
   }
 }

@@ -107,4 +107,17 @@ public class ControlTests
 			Assert.Equal(2, table.Do.M_Current());
 		});
 	}
+
+	[Fact]
+	public void Progress_bar_shows_a_value_of_its_range_as_the_percent_it_reaches()
+	{
+		With_make_dir((d, dialog) =>
+		{
+			C_Progress bar = (C_Progress)C_Progress.M_New_progress(dialog, "PROGRESS").Obj;
+			bar.Do.M_Set_range(200, 600);
+			Assert.Equal(0, bar.Do.M_Progress());
+			bar.Do.M_Set_progress(300);
+			Assert.Equal(25, bar.Do.M_Progress());
+		});
+	}
 }
