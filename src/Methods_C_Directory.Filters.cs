@@ -244,15 +244,14 @@ namespace EvviTor {
             }
             AL4_object.Object_assign_hard(ref v_mtime,C_Date_time.M_Date_time((THIS.hard_link.Obj.F_Det.get_obj(checked((int)(v_t2_000))).Obj as C_File_path.St_file_detail).f_Modified).Obj);
             v_mtime.Ref_dec_hard();
-            AL4_object.Object_assign_hard(ref v_modpop,C_Date_time.M_Add_days(v_mtime,1.0).Obj);
+            AL4_object.Object_assign_hard(ref v_modpop,C_Date_time.M_Add_days(v_mtime,7.0).Obj);
             v_modpop.Ref_dec_hard();
             AL4_object.Object_assign_hard(ref v_mMon1,C_Date_time.M_Add_months(v_mtime,1L).Obj);
             v_mMon1.Ref_dec_hard();
             AL4_object.Object_assign_hard(ref v_mMon12,C_Date_time.M_Add_months(v_mtime,12L).Obj);
             v_mMon12.Ref_dec_hard();
-            // Age bands relative to now: within 24 hours is kind 7, within one day past the
-            // modified date kind 8, within a month kind 9, within a year kind 10. Older files set
-            // no flag.
+            // Age bands relative to now: within 24 hours is kind 7, within a week kind 8, within
+            // a month kind 9, within a year kind 10. Older files set no flag.
             if (C_Date_time.M_Hours_diff(v_date,v_mtime) <= 24.0) {
               v_ff.set_bool(7,true);
             } else if (C_Date_time.M_DT(v_date) <= C_Date_time.M_DT(v_modpop)) {

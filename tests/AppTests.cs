@@ -102,6 +102,23 @@ public class AppTests : IDisposable
     }
 
     [Fact]
+    public void Filter_chips_hold_the_week_band_for_a_file_three_days_old()
+    {
+        File.WriteAllText(dir + "new.txt", "n");
+        File.WriteAllText(dir + "week.txt", "w");
+        File.WriteAllText(dir + "month.txt", "m");
+        File.SetLastWriteTime(dir + "week.txt", DateTime.Now.AddDays(-3));
+        File.SetLastWriteTime(dir + "month.txt", DateTime.Now.AddDays(-20));
+        Program_start.Run_ui(() =>
+        {
+            C_Directory d = Panel(Main_window(), dir);
+            d.Do.M_Rebuild_filters(true);
+            int[] kinds = Enumerable.Range(0, d.F_All_filters.Count).Select(i => (int)((C_Directory.St_filter_drawn)d.F_All_filters.get_obj(i).Obj).f_Kind).ToArray();
+            Assert.Equal(new[] { 7, 8, 9 }, kinds.Where(k => k >= 7));
+        });
+    }
+
+    [Fact]
     public void Copy_move_window_copies_and_moves_and_asks_before_overwriting()
     {
         string from = dir + "from" + Path.DirectorySeparatorChar, to = dir + "to" + Path.DirectorySeparatorChar;
