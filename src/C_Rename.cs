@@ -2496,8 +2496,8 @@ public class C_Rename: C_Dialog {
     public new Methods_C_Rename Do { get { return (Methods_C_Rename) DO; } }
     /// <summary>
     /// Folds a string into a 12-bit value. Each step rotates the running value left by 12 bits,
-    /// XORs in the code of the next character, and then masks with 4095. The result is therefore
-    /// always in 0..4095, whatever the length of the string.
+    /// XORs in the code of the next character, and folds the bits above the low 12 back in, so
+    /// every character counts. The result is always in 0..4095, whatever the length of the string.
     /// </summary>
     public static long M_hash_12(String X_S) {
       var Result = 0L;
@@ -2515,12 +2515,12 @@ public class C_Rename: C_Dialog {
       {
         // The rotation happens before the XOR, so earlier characters are shifted before the next
         // code is mixed in. For "A", the first step gives 0 rotated, then XOR 65, which is 65, and
-        // the mask keeps 65.
+        // the fold keeps 65.
         Result = AL4_system.RotateLeft(Result, 12) ^ C_String_functions.M_Ord(AL4_system.Single_symbol(S, (int) I));
-        // The mask is applied on every pass, not once at the end. This keeps the value fed into
-        // the next rotation below 4096. Because of that, the outcome depends on how RotateLeft
-        // treats a value that fits in 12 bits.
-        Result = ((long) (Result & 4095));
+        // The fold is applied on every pass, not once at the end: the bits above bit 11 (those
+        // the rotation moved out) come back at the bottom, which makes it a 12-bit rotation, and
+        // the value fed into the next rotation stays below 4096.
+        Result = ((long) ((Result ^ (Result >> 12)) & 4095));
       }
       return Result;
     }

@@ -340,6 +340,12 @@ public class FileJobsTests : IDisposable
     }
 
     [Fact]
+    public void Rename_name_hash_tells_apart_names_that_end_alike()
+    {
+        Assert.NotEqual(C_Rename.M_hash_12("a.txt"), C_Rename.M_hash_12("b.txt"));
+    }
+
+    [Fact]
     public void F7_makes_the_folder_typed_in()
     {
         Program_start.Run_ui(() =>
