@@ -119,7 +119,7 @@ namespace EvviTor {
 					// and items were handled, or when at least 100 items were handled, or when no
 					// bytes were written.
 					if (THIS.hard_link.Obj.F_Main_.Obj.Do.M_Is_windows() && THIS.Do.M_Visible() && C_Alien_windows.M_Window_foreground() != THIS.Do.M_Window_handle() && THIS.hard_link.Obj.F_handled_items_count > 0 || (THIS.hard_link.Obj.F_handled_items_count >= 100 || THIS.hard_link.Obj.F_bytes_handled <= 0)) {
-						Ref_wantfire = false;
+						Ref_wantfire = true;
 						if (THIS.hard_link.Obj.F_bytes_handled > 0) {
 							Ref_smsg = AL4_system.Localize_str[25 + C_Copy_move.First_localize_item_C_Copy_move];
 							Ref_smsg = Ref_smsg + ". " + AL4_system.Str((double)THIS.hard_link.Obj.F_handled_items_count) + " " + AL4_system.Localize_str[26 + C_Copy_move.First_localize_item_C_Copy_move] + " ";
@@ -184,8 +184,8 @@ namespace EvviTor {
 								THIS.hard_link.Obj.F_Main_.Obj.write.F_Store_fire = Store_fire_move;
 							}
 						}
-					// The non-modal message is shown when a bell is requested as the on-end
-					// action, unless the run is silent.
+					// The non-modal message is shown when a report was built above or a bell is
+					// requested as the on-end action, unless the run is silent.
 					if ((Ref_wantfire || "BELL".Equals(THIS.hard_link.Obj.F_on_end.get_str(0))) && !THIS.hard_link.Obj.F_Silent_total) {
 						AL4_object.Object_assign_hard(ref ref_nmm, C_Non_modal_message.New().Obj);
 						ref_nmm.Obj.write.F_Text = Ref_smsg;

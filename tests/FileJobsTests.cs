@@ -217,6 +217,26 @@ public class FileJobsTests : IDisposable
     }
 
     [Fact]
+    public void Copy_of_a_hundred_files_ends_with_the_done_report()
+    {
+        Directory.CreateDirectory(from + "many");
+        for (int i = 0; i < 100; i++) File.WriteAllText(from + "many" + S + i + ".txt", "x");
+        Program_start.Run_ui(() =>
+        {
+            C_Color_commander m = Main_window(to, from);
+            C_Directory d = Current(m);
+            d.Do.M_provide_copy_progress();
+            C_Copy_move copy = (C_Copy_move)m.F_Copy_progress.Obj;
+            Select(d, "many" + S);
+            Key_with_dialog(m, WF.Keys.F5, () => m.F_Select_target, f => Choose_target(f, to), f => ((C_Target)f).F_Button_cancel);
+            Assert.True(Pump(() => File.Exists(to + "many" + S + "99.txt") && !copy.Do.M_Visible()));
+            for (int i = 0; i < 20; i++) { WF.Application.DoEvents(); Thread.Sleep(10); }
+            C_Non_modal_message report = WF.Application.OpenForms.OfType<C_Form.Native_window>().Select(f => f.Owner_obj).OfType<C_Non_modal_message>().Single();
+            Assert.StartsWith("Done. 10", report.F_Text);
+        });
+    }
+
+    [Fact]
     public void F6_moves_a_folder_to_the_other_tab()
     {
         Directory.CreateDirectory(from + "sub");
