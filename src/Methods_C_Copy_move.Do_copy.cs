@@ -46,24 +46,24 @@ namespace EvviTor
             {
                 AL4.AL4_object.Object_assign_hard(ref v_v_dest, C_File_path.M_File_detail(X_dest + ".part").Obj);
                 v_v_dest.Ref_dec_hard();
-                // A ".part" file whose size nearly equals the source size means an earlier stream
-                // copy got most of the way, so only the remaining bytes are counted against free
+                // A ".part" file no larger than the source is left by an earlier stream copy, which
+                // the copy continues, so only the remaining bytes are counted against free
                 // space. For example, a 900 MB source with an 800 MB ".part" needs only 100 MB
                 // free.
                 double _v_point_67 = (((C_File_path.St_file_detail)v_v_dest.Obj).f_Size - ((C_File_path.St_file_detail)v_v.Obj).f_Size);
                 double _v_point_68 = 0;
-                // The size used by the checks that follow is reduced here and never restored. The
-                // later size tests in this method, and the size handed to the copy, use the
-                // reduced value.
-                if (C_Mathematics.M_Near(_v_point_67, _v_point_68))
+                // Only the free-space test and its message use the reduced size. The FAT limit,
+                // the size tests below and the size handed to the copy use the source's own size.
+                double v_needed_space = ((C_File_path.St_file_detail)v_v.Obj).f_Size;
+                if ((_v_point_67 <= _v_point_68))
                 {
                     AL4.AL4_object.Object_assign_hard(ref v_v_dest_part, C_File_path.M_File_detail(X_dest + ".part").Obj);
                     v_v_dest_part.Ref_dec_hard();
-                    ((C_File_path.St_file_detail)v_v.Obj.write).f_Size = (((C_File_path.St_file_detail)v_v.Obj).f_Size - ((C_File_path.St_file_detail)v_v_dest_part.Obj).f_Size);
+                    v_needed_space = (v_needed_space - ((C_File_path.St_file_detail)v_v_dest_part.Obj).f_Size);
                 }
                 v_free_space = C_Hardware.M_Get_drive_free_space(X_dest);
                 double _v_point_71 = v_free_space;
-                double _v_point_72 = ((C_File_path.St_file_detail)v_v.Obj).f_Size;
+                double _v_point_72 = v_needed_space;
                 // With too little space, a kind 8 problem is queued for the user and the method
                 // returns false without touching the destination. The problem holds the
                 // destination folder, not the full file path.
@@ -74,7 +74,7 @@ namespace EvviTor
                     ((C_Copy_move.St_copy_move_op)((C_Copy_move.St_problem)v_problem.Obj).f_Pair.Obj.write).f_Source = X_source;
                     ((C_Copy_move.St_copy_move_op)((C_Copy_move.St_problem)v_problem.Obj).f_Pair.Obj.write).f_Dest = C_File_path.M_Extract_path(X_dest);
                     ((C_Copy_move.St_copy_move_op)((C_Copy_move.St_problem)v_problem.Obj).f_Pair.Obj.write).f_Unit = X_unit;
-                    ((C_Copy_move.St_problem)v_problem.Obj.write).f_Descr = ((((((((((((AL4.AL4_system.Localize_str[71 + C_Copy_move.First_localize_item_C_Copy_move] + " ") + AL4.AL4_system.Substring(X_dest, 0, 1)) + " ") + AL4.AL4_system.Localize_str[72 + C_Copy_move.First_localize_item_C_Copy_move]) + ": ") + C_File_path.M_Extract_file_name(X_source)) + " [") + C_Directory.M_Size_short_format(((C_File_path.St_file_detail)v_v.Obj).f_Size)) + "], ") + AL4.AL4_system.Localize_str[73 + C_Copy_move.First_localize_item_C_Copy_move]) + " ") + C_Directory.M_Size_short_format(v_free_space));
+                    ((C_Copy_move.St_problem)v_problem.Obj.write).f_Descr = ((((((((((((AL4.AL4_system.Localize_str[71 + C_Copy_move.First_localize_item_C_Copy_move] + " ") + AL4.AL4_system.Substring(X_dest, 0, 1)) + " ") + AL4.AL4_system.Localize_str[72 + C_Copy_move.First_localize_item_C_Copy_move]) + ": ") + C_File_path.M_Extract_file_name(X_source)) + " [") + C_Directory.M_Size_short_format(v_needed_space)) + "], ") + AL4.AL4_system.Localize_str[73 + C_Copy_move.First_localize_item_C_Copy_move]) + " ") + C_Directory.M_Size_short_format(v_free_space));
                     ((C_Copy_move.St_problem)v_problem.Obj.write).f_Kind = 8;
                     ((C_Copy_move)THIS.hard_link.Obj.write).F_Error.Add(((AL4.Structure_any)v_problem.Obj).Clone());
                     if (((C_Copy_move)THIS.hard_link.Obj).F_ASK_IMMEDIATELY)
