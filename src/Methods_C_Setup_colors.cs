@@ -136,6 +136,11 @@ namespace EvviTor {
             try {
                 THIS.Do.M_Set_caption(AL4_system.Localize_str[8 + C_Setup_colors.First_localize_item_C_Setup_colors]);
                 THIS.Do.M_Set_colors(THIS.Do.M_themed_fore(0xff000000),THIS.Do.M_themed_back(0xffffffff));
+                // The colors are read on their first use, as M_Color_by_ext does, when no file row
+                // has been painted yet, so that the dialog shows and keeps the saved scheme.
+                if (((C_Color_commander)((C_Setup_colors)THIS.hard_link.Obj).F_Main_.Obj).F_Colors.Count==0) {
+                    ((C_Color_commander)((C_Setup_colors)THIS.hard_link.Obj).F_Main_.Obj).Do.M_Load_colors();
+                }
                 {
                     bool temp_88_18 = ((C_Setup_colors)THIS.hard_link.Obj).F_no_edit;
                     try {
@@ -252,9 +257,8 @@ namespace EvviTor {
             long int_19_17 = 0; //local direct or null object
             try {
                 // Only one trailing slot without extensions is kept. If the last slot already has
-                // none, nothing is added. This reads the last entry of F_Labels, so the list must
-                // have at least one slot.
-                if (((C_Setup_colors.St_colored_lab)((C_Setup_colors)THIS.hard_link.Obj).F_Labels.get_obj((int)(((C_Setup_colors)THIS.hard_link.Obj).F_Labels.Count - 1)).Obj).f_Ext.Count==0) {
+                // none, nothing is added. With no slots at all, the first one is added.
+                if (((C_Setup_colors)THIS.hard_link.Obj).F_Labels.Count > 0 && ((C_Setup_colors.St_colored_lab)((C_Setup_colors)THIS.hard_link.Obj).F_Labels.get_obj((int)(((C_Setup_colors)THIS.hard_link.Obj).F_Labels.Count - 1)).Obj).f_Ext.Count==0) {
                     return;
                 }
                 THIS.Do.M_Set_current_column("COL_EXTENTIONS");
