@@ -442,13 +442,9 @@ namespace EvviTor {
                         return;
                     }
                     if (((C_Setup_colors)THIS.hard_link.Obj).F_Cur >= 0 || ((C_Setup_colors)THIS.hard_link.Obj).F_Dir) {
-                        // The old slot is left first. If that hid a slot, the clicked index is
-                        // moved down by one when it lies at or after the old position.
-                        if (THIS.Do.M_leave_slot(((C_Setup_colors)THIS.hard_link.Obj).F_Cur)) {
-                            if (int_10_17 >= ((C_Setup_colors)THIS.hard_link.Obj).F_Cur) {
-                                int_10_17--;
-                            }
-                        }
+                        // The old slot is left first. A slot that this hides keeps its place in
+                        // F_Labels, so the clicked index needs no change.
+                        THIS.Do.M_leave_slot(((C_Setup_colors)THIS.hard_link.Obj).F_Cur);
                     }
                     ((C_Setup_colors)THIS.hard_link.Obj.write).F_Cur=int_10_17;
                     THIS.Do.M_enter_slot();

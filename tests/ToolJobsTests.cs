@@ -348,6 +348,39 @@ public class ToolJobsTests : IDisposable
         Assert.Contains("FF112233 abc", File.ReadAllLines(ccc));
     }
 
+    /// <summary>F9 in a folder of folders, Colors.ccc holding the folder colour FF0000FF and X_Colors: X_Act on
+    /// the dialog, then OK.</summary>
+    C_Color_commander F9_on(string[] X_Colors, Action<C_Setup_colors> X_Act)
+    {
+        Directory.CreateDirectory(dir + "sub");
+        Directory.CreateDirectory(home + ".config" + S + "ColorCommander");
+        File.WriteAllLines(home + ".config" + S + "ColorCommander" + S + "Colors.ccc", new[] { "[Color commander colors]", "FF0000FF True <DIR>" }.Concat(X_Colors));
+        C_Color_commander m = null;
+        Program_start.Run_ui(() =>
+        {
+            m = Main_window(dir);
+            WF.Timer t = On_modal<C_Setup_colors>(w => { X_Act(w); Click(w.F_Button_ok); });
+            Key(m, WF.Keys.F9);
+            t.Stop();
+        });
+        return m;
+    }
+
+    static void Click_slot(C_Setup_colors X_W, int X_I) { ((C_Control)((C_Setup_colors.St_colored_lab)X_W.F_Labels.get_obj(X_I).Obj).f_Label_.Obj).Do.M_Click(); }
+
+    [Fact]
+    public void F9_colour_setup_slot_clicked_after_the_folder_colour_is_the_one_edited()
+    {
+        string memo = null;
+        F9_on(new[] { "FF112233 abc", "FF445566 def" }, w =>
+        {
+            ((C_Control)w.F_Paintbox_d.Obj).Do.M_Click();
+            Click_slot(w, 1);
+            memo = ((C_Memo)w.F_Memo_ext.Obj).Do.M_Get_text();
+        });
+        Assert.Equal("def ", memo);
+    }
+
     [Fact]
     public void Folder_colour_is_saved_under_DirColors()
     {
