@@ -1120,8 +1120,9 @@ namespace EvviTor {
                             }
                             THIS.Do.M_enter_slot();
                             break;
-                        // Alt+Up from slot 0 goes to the directory entry. With nothing selected it
-                        // starts at 0 and, unless a slot was hidden, steps back from there.
+                        // Alt+Up from slot 0 goes to the directory entry, and steps back no further.
+                        // With nothing selected it starts at 0 and, unless a slot was hidden, steps
+                        // back from there.
                         case 38 :
                             if (((C_Setup_colors)THIS.hard_link.Obj).F_Cur == 0) {
                                 bool_11_17=THIS.Do.M_leave_slot(0);
@@ -1134,7 +1135,7 @@ namespace EvviTor {
                             else {
                                 bool_11_17=THIS.Do.M_leave_slot(((C_Setup_colors)THIS.hard_link.Obj).F_Cur);
                             }
-                            if (!bool_11_17) {
+                            if (!bool_11_17 && ((C_Setup_colors)THIS.hard_link.Obj).F_Cur >= 0) {
                                 ((C_Setup_colors)THIS.hard_link.Obj.write).F_Cur=AL4_system.Safe_rest(((C_Setup_colors)THIS.hard_link.Obj).F_Cur - 1,((C_Setup_colors)THIS.hard_link.Obj).F_Labels.Count);
                             }
                             THIS.Do.M_enter_slot();

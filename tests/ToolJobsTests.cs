@@ -381,6 +381,21 @@ public class ToolJobsTests : IDisposable
         Assert.Equal("def ", memo);
     }
 
+    static void Alt_key(C_Setup_colors X_W, WF.Keys X_Code)
+    {
+        C_Form.St_key_info k = (C_Form.St_key_info)X_W.F_Key.Obj;
+        k.f_Special = (long)X_Code; k.f_Alt = true; k.f_Ctrl = false; k.f_Shift = false;
+        X_W.Do.Fire(null, C_Form.Ev.key_down);
+    }
+
+    [Fact]
+    public void F9_colour_setup_Alt_Up_from_the_first_slot_and_back_keeps_the_folder_colour()
+    {
+        // One colour slot and the entry slot; Alt+Down to slot 0, Alt+Up to the folder entry, Alt+Down again.
+        C_Color_commander m = F9_on(new[] { "FF112233 abc" }, w => { Alt_key(w, WF.Keys.Down); Alt_key(w, WF.Keys.Up); Alt_key(w, WF.Keys.Down); });
+        Assert.Equal(0x0000FF, m.F_Highlight_dir & 0xFFFFFF);
+    }
+
     [Fact]
     public void Folder_colour_is_saved_under_DirColors()
     {
