@@ -364,7 +364,7 @@ namespace EvviTor {
                 ((C_Label)((C_Setup_colors.St_colored_lab)((C_Setup_colors)THIS.hard_link.Obj).F_Labels.get_obj((int)(X_pos)).Obj).f_Label_.Obj).Do.M_Set_background(THIS.Do.M_themed_back(0xffffffff));
                 // A slot left with no extensions is blanked so that M_hidden_control hides it. The
                 // last slot is kept visible as the entry slot. A true result tells the caller that
-                // slot positions it relies on may have shifted.
+                // the slot was hidden; it keeps its index in F_Labels.
                 if (((C_Setup_colors.St_colored_lab)((C_Setup_colors)THIS.hard_link.Obj).F_Labels.get_obj((int)(X_pos)).Obj).f_Ext.Count==0 && X_pos < ((C_Setup_colors)THIS.hard_link.Obj).F_Labels.Count - 1) {
                     ((C_Label)((C_Setup_colors.St_colored_lab)((C_Setup_colors)THIS.hard_link.Obj).F_Labels.get_obj((int)(X_pos)).Obj).f_Label_.Obj).Do.M_Set_text("");
                     result=true;
@@ -1103,9 +1103,8 @@ namespace EvviTor {
                     case_18_17=((C_Form.St_key_info)((C_Setup_colors)THIS.hard_link.Obj).F_Key.Obj).f_Special;
                     switch (case_18_17) { 
                         // Alt+Down moves from the directory to slot 0, or to the next slot,
-                        // wrapping around after the last one. When leaving hid a slot, the index
-                        // is not advanced, because the following slot has already moved into this
-                        // position.
+                        // wrapping around after the last one. A slot hidden on leaving keeps its
+                        // place, so the index is advanced past it as well.
                         case 40 :
                             if (((C_Setup_colors)THIS.hard_link.Obj).F_Dir) {
                                 bool_11_17=THIS.Do.M_leave_slot(-1);
@@ -1113,7 +1112,7 @@ namespace EvviTor {
                                 ((C_Setup_colors)THIS.hard_link.Obj.write).F_Cur=0;
                             }
                             else if (((C_Setup_colors)THIS.hard_link.Obj).F_Cur >= 0) {
-                                bool_11_17=THIS.Do.M_leave_slot(((C_Setup_colors)THIS.hard_link.Obj).F_Cur);
+                                THIS.Do.M_leave_slot(((C_Setup_colors)THIS.hard_link.Obj).F_Cur);
                             }
                             if (!bool_11_17) {
                                 ((C_Setup_colors)THIS.hard_link.Obj.write).F_Cur=AL4_system.Safe_rest(((C_Setup_colors)THIS.hard_link.Obj).F_Cur + 1,((C_Setup_colors)THIS.hard_link.Obj).F_Labels.Count);
@@ -1121,8 +1120,8 @@ namespace EvviTor {
                             THIS.Do.M_enter_slot();
                             break;
                         // Alt+Up from slot 0 goes to the directory entry, and steps back no further.
-                        // With nothing selected it starts at 0 and, unless a slot was hidden, steps
-                        // back from there.
+                        // With nothing selected it starts at 0 and steps back from there. A slot
+                        // hidden on leaving keeps its place, so the index steps back past it.
                         case 38 :
                             if (((C_Setup_colors)THIS.hard_link.Obj).F_Cur == 0) {
                                 bool_11_17=THIS.Do.M_leave_slot(0);
@@ -1133,7 +1132,7 @@ namespace EvviTor {
                                 ((C_Setup_colors)THIS.hard_link.Obj.write).F_Cur=0;
                             }
                             else {
-                                bool_11_17=THIS.Do.M_leave_slot(((C_Setup_colors)THIS.hard_link.Obj).F_Cur);
+                                THIS.Do.M_leave_slot(((C_Setup_colors)THIS.hard_link.Obj).F_Cur);
                             }
                             if (!bool_11_17 && ((C_Setup_colors)THIS.hard_link.Obj).F_Cur >= 0) {
                                 ((C_Setup_colors)THIS.hard_link.Obj.write).F_Cur=AL4_system.Safe_rest(((C_Setup_colors)THIS.hard_link.Obj).F_Cur - 1,((C_Setup_colors)THIS.hard_link.Obj).F_Labels.Count);

@@ -397,6 +397,20 @@ public class ToolJobsTests : IDisposable
     }
 
     [Fact]
+    public void F9_colour_setup_Alt_Down_steps_on_from_a_slot_left_without_extensions()
+    {
+        string memo = null;
+        F9_on(new[] { "FF112233 abc", "FF445566 def" }, w =>
+        {
+            Click_slot(w, 0);
+            ((C_Memo)w.F_Memo_ext.Obj).Native.Text = "";
+            Alt_key(w, WF.Keys.Down);
+            memo = ((C_Memo)w.F_Memo_ext.Obj).Do.M_Get_text();
+        });
+        Assert.Equal("def ", memo);
+    }
+
+    [Fact]
     public void Folder_colour_is_saved_under_DirColors()
     {
         Program_start.Run_ui(() =>
