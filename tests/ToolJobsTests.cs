@@ -334,18 +334,8 @@ public class ToolJobsTests : IDisposable
     public void F9_colour_setup_before_any_file_colour_is_read_keeps_the_saved_colours()
     {
         // A folder of folders only: no file row is painted, so no colour has been read yet.
-        Directory.CreateDirectory(dir + "sub");
-        string ccc = home + ".config" + S + "ColorCommander" + S + "Colors.ccc";
-        Directory.CreateDirectory(Path.GetDirectoryName(ccc));
-        File.WriteAllLines(ccc, new[] { "[Color commander colors]", "FF0000FF True <DIR>", "FF112233 abc" });
-        Program_start.Run_ui(() =>
-        {
-            C_Color_commander m = Main_window(dir);
-            WF.Timer t = On_modal<C_Setup_colors>(w => Click(w.F_Button_ok));
-            Key(m, WF.Keys.F9);
-            t.Stop();
-        });
-        Assert.Contains("FF112233 abc", File.ReadAllLines(ccc));
+        F9_on(new[] { "FF112233 abc" }, w => { });
+        Assert.Contains("FF112233 abc", File.ReadAllLines(home + ".config" + S + "ColorCommander" + S + "Colors.ccc"));
     }
 
     /// <summary>F9 in a folder of folders, Colors.ccc holding the folder colour FF0000FF and X_Colors: X_Act on
